@@ -1,0 +1,433 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+
+internal partial class Module1 {
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HasExcludingTiles(Judgement* judgement, std.cm* tiles, [MarshalAs(UnmanagedType.U1)] bool chitoi) {
+        // Lists here use a 32-bit layout of three pointers: first at offset 0, last at offset 4,
+        // and end of storage at offset 8.
+        int* first = (int*)*(int*)tiles;
+        int* last = (int*)*(int*)((nint)tiles + 4);
+        bool found = false;
+        // The list is scanned in full even after a match. An empty list returns false.
+        for (int* tile = first; tile != last; tile++) {
+            int code = *tile;
+            // These four codes count in every hand. The second group counts only when chitoi is
+            // false.
+            if (code == 32 || code == 59 || code == 60 || code == 105) {
+                found = true;
+            } else if (!chitoi && (code == 71 || code == 94 || code == 95 || code == 97 || code == 96 || code == 30 || code == 102)) {
+                found = true;
+            }
+        }
+        return found;
+    }
+    internal static unsafe int GradeTiles49And50(Judgement* judgement, std.cm* tiles) {
+        int* first = (int*)*(int*)tiles;
+        int* last = (int*)*(int*)((nint)tiles + 4);
+        int count = 0;
+        for (int* tile = first; tile != last; tile++) {
+            if (*tile == 49 || *tile == 50) {
+                count = count + 1;
+            }
+        }
+        int grade = 0;
+        // Three or more tiles that are 49 or 50 give grade 1, and exactly four give grade 2. With
+        // more than four, the grade stays 1, because the second test needs exactly four.
+        if (count >= 3) {
+            grade = 1;
+        }
+        if (count == 4) {
+            grade = 2;
+        }
+        return grade;
+    }
+    internal static unsafe int IsListedYaku(l.__l2.fg* owner, int yakuId) {
+        // Returns 1 for ids 1 to 6, 22, 24, 28, 32 to 34, 36 and 38. Every other id returns 0.
+        if ((yakuId < 1 || yakuId > 6) && yakuId != 22 && yakuId != 24 && yakuId != 28 && (yakuId < 32 || yakuId > 34) && yakuId != 36 && yakuId != 38) {
+            return 0;
+        }
+        return 1;
+    }
+    internal static unsafe void Release(std.fh* container) {
+        ark((std.hw*)container, (std.hx*)container);
+    }
+    internal static unsafe void LoadRules(Judgement* judgement) {
+        string[] keys = new string[] {
+            "DisplayYaku", "KuiTan", "PinFuTuMo", "KuiPinFuF30", "RenFonF4", "7ToiTuF50", "7ToiTu4Mai", "WReach",
+            "OReach", "1Patu", "RenKaiHo", "2SoChanKan", "5PinKaiHo", "1PinMoYue", "9PinRaoYui", "NagaSi",
+            "ManeMan", "RenHo", "8RenChan", "ToKanHo", "13PuTa", "13USi", "ChenPuKao", "7SinUSi",
+            "TuHaRon", "NanBokuSenSo", "5SinTuKan", "12RaoTai", "UFanHo", "3SoDoKo", "3RenKo", "1So3Shun",
+            "3FonKo", "KoFon3Ko", "4TuKo", "KyanDonHo", "2DoKo", "ShoTate", "3SoTuKan", "3SoRenKo",
+            "Txin3Ko", "ChaoPaiKo", "ChinPaiKo", "HonTanFon", "3Gen7Toi", "4Si7Toi", "1TuChanTa", "ShanRonChonChu",
+            "1TuJunChan", "ChinChiToRi", "ToChaoHanChanShue", "ChinPeKo", "5MenChi", "TanRon", "ChinTanFon", "4KanTu",
+            "Dai4Si", "4RenKo", "DaiSuRin", "ShoSuRin", "DaiShaRin", "ShoShaRin", "DaiZhuRin", "ShoZhuRin",
+            "BeniKuJaku", "Ko1Ten", "Ryu1SoNotHatu", "Ryu1SoRin", "Hei1So", "100ManGoku", "1So4Shun", "FuKaSetuGetu",
+            "KaChoFuGetu", "SinKanSen", "JiDoShaDo", "KinMonKyo", "AoNoDoMon", "Dai7Sin", "4AnTanKi", "JunKokuSi",
+            "Jun9Ren", "JunKinMon"
+        };
+        string[] fields;
+        System.IO.StreamReader reader = null;
+        try {
+            // The file is read from the current working directory.
+            reader = new StreamReader("MJCrule.dat", System.Text.Encoding.GetEncoding("utf-8"));
+            while (reader.Peek() > -1) {
+                fields = reader.ReadLine().Split(new char[]{','});
+                for (int i = 0; i < keys.Length; i++) {
+                    // IndexOf is a substring test, and the first key found in the name wins. Key
+                    // order therefore matters when one key's text occurs inside another line's
+                    // name. A line that matches no key is skipped.
+                    if (fields[0].IndexOf(keys[i], 0) >= 0) {
+                        *(int*)((nint)judgement + 200 + i * 4) = int.Parse(fields[1]);
+                        break;
+                    }
+                }
+            }
+        } catch (Exception) {
+        } finally {
+            if (reader != null) {
+                reader.Close();
+            }
+        }
+    }
+    internal static unsafe std.fj* ConstructRandomEngine(std.fj* engine, uint _Xx0) {
+        *(int*)((nint)engine + 4996) = -1;
+        // 1812433253 is the mt19937 seeding multiplier. It expands the seed into the state table.
+        ane((std.fk*)engine, _Xx0, 1812433253u);
+        return engine;
+    }
+    internal static unsafe uint NextRandom(std.fk* engine) {
+        uint result, index;
+        uint position = (uint)*(int*)engine;
+        // The engine keeps its read position in its first field. At exactly 624 the state table of
+        // 624 words is used up and gets refilled; at 1248 or more it takes the other refill path.
+        // Below 624 the stored word is read directly.
+        if (position == 624u) {
+            aku(engine);
+        } else if (1248u <= position) {
+            akv(engine);
+        }
+        index = (uint)*(int*)engine;
+        // The state words start 4 bytes into the engine, right after the position field. So for
+        // index 5 the word is read at byte 4 + 5*4 = 24.
+        result = (uint)*(int*)((int)(index*4u) + (nint)engine + 4);
+        *(int*)engine = (int)index + 1;
+        // These steps follow the standard mt19937 tempering. The first step uses the mask stored
+        // at offset 4996, which the constructor sets to all ones (-1).
+        result ^= (uint)*(int*)((nint)engine + 4996) & result >> 11;
+        result ^= (result & 4282013869u) << 7;
+        result ^= (result & 4294958988u) << 15;
+        return result ^ result >> 18;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IteratorNotEquals(std.cg* iterator, std.cg* _Right) {
+        // Iterators compare only by the address they hold.
+        return *(int*)iterator != *(int*)_Right;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IteratorEquals(std.cg* iterator, std.cg* _Right) {
+        return *(int*)iterator == *(int*)_Right;
+    }
+    internal static unsafe std.cg* Increment(std.cg* iterator) {
+        *(int*)iterator = *(int*)iterator + 4;
+        return iterator;
+    }
+    internal static unsafe int* Dereference(std.cg* iterator) {
+        return (int*)*(int*)iterator;
+    }
+    internal static unsafe std.cl* ConstructRange(std.cl* range, std.cm* _First_arg, std.cm* _Last_arg) {
+        *(int*)range = (int)_First_arg;
+        *(int*)((nint)range + 4) = (int)_Last_arg;
+        return range;
+    }
+    internal static unsafe std.ci* ConstructRange(std.ci* range, std.cj* _First_arg, std.cj* _Last_arg) {
+        *(int*)range = (int)_First_arg;
+        *(int*)((nint)range + 4) = (int)_Last_arg;
+        return range;
+    }
+    internal static unsafe std.cf* ConstructRange(std.cf* range, int* _First_arg, int* _Last_arg) {
+        *(int*)range = (int)_First_arg;
+        *(int*)((nint)range + 4) = (int)_Last_arg;
+        return range;
+    }
+    internal static unsafe std.ff* Back(std.fl* vector) {
+        // Elements of this list are 12 bytes each, so the last element begins 12 bytes before
+        // last. The list must not be empty.
+        return (std.ff*)(*(int*)((nint)vector + 4) - 12);
+    }
+    internal static unsafe std.ff* At(std.fl* vector, uint _Pos) {
+        // No bounds check is made. _Pos must be less than Size.
+        return (std.ff*)((int)(_Pos*12u) + *(int*)vector);
+    }
+    internal static unsafe uint Size(std.fl* vector) {
+        // With a 12-byte element size, a list whose last is 36 bytes past first holds 3 elements.
+        return (uint)((*(int*)((nint)vector + 4) - *(int*)vector) / 12);
+    }
+    internal static unsafe std.ff* LastPointer(std.fl* vector) {
+        return (std.ff*)*(int*)((nint)vector + 4);
+    }
+    internal static unsafe std.ff* FirstPointer(std.fl* vector) {
+        return (std.ff*)*(int*)vector;
+    }
+    internal static unsafe std.co* End(std.fl* vector, std.co* iterator) {
+        *(int*)iterator = *(int*)((nint)vector + 4);
+        return iterator;
+    }
+    internal static unsafe std.co* Begin(std.fl* vector, std.co* iterator) {
+        *(int*)iterator = *(int*)vector;
+        return iterator;
+    }
+    internal static unsafe std.fl* Assign(std.fl* vector, std.fl* _Right) {
+        // Assigning a list to itself leaves it unchanged.
+        if ((nint)vector != (nint)_Right) {
+            std.forward_iterator_tag tag = new std.forward_iterator_tag();
+            aze(vector, (std.ff*)*(int*)_Right, (std.ff*)*(int*)((nint)_Right + 4), tag);
+        }
+        return vector;
+    }
+    internal static unsafe void PushBackMoved(std.fl* vector, std.ff* _Val) {
+        EmplaceBackMoved(vector, _Val);
+    }
+    internal static unsafe void EmplaceBackMoved(std.fl* vector, std.ff* value) {
+        std.ff** lastSlot;
+        uint last;
+        std.fl* lastField = (std.fl*)((nint)vector + 4);
+        last = (uint)*(int*)lastField;
+        // When last equals end of storage there is no spare room, so the reallocating path takes
+        // over. Otherwise the element is built in place at last, and last moves up by one element.
+        if ((int)last != *(int*)((nint)vector + 8)) {
+            lastSlot = (std.ff**)lastField;
+            bmh((std.ff*)*(int*)lastSlot, value);
+            *(int*)lastSlot = *(int*)lastSlot + 12;
+        } else {
+            aqm(vector, last, value);
+        }
+    }
+    internal static unsafe void ConstructAtEndMoved(std.fl* vector, std.ff* value) {
+        // This assumes spare capacity. Nothing here checks last against end of storage.
+        bmh((std.ff*)*(int*)((nint)vector + 4), value);
+        *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 12;
+    }
+    internal static unsafe void PushBackCopied(std.fl* vector, std.ff* _Val) {
+        EmplaceBackCopied(vector, _Val);
+    }
+    internal static unsafe void EmplaceBackCopied(std.fl* vector, std.ff* value) {
+        std.ff** lastSlot;
+        uint last;
+        std.fl* lastField = (std.fl*)((nint)vector + 4);
+        last = (uint)*(int*)lastField;
+        if ((int)last != *(int*)((nint)vector + 8)) {
+            lastSlot = (std.ff**)lastField;
+            ajc((std.ff*)*(int*)lastSlot, value);
+            *(int*)lastSlot = *(int*)lastSlot + 12;
+        } else {
+            aqp(vector, last, value);
+        }
+    }
+    internal static unsafe void ConstructAtEndCopied(std.fl* vector, std.ff* value) {
+        ajc((std.ff*)*(int*)((nint)vector + 4), value);
+        *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 12;
+    }
+    internal static unsafe void Destroy(std.fl* vector) {
+        alh(vector);
+    }
+    internal static unsafe std.fl* Construct(std.fl* vector) {
+        *(int*)vector = 0;
+        *(int*)((nint)vector + 4) = 0;
+        *(int*)((nint)vector + 8) = 0;
+        return vector;
+    }
+    internal static unsafe std.cm* At(std.ff* vector, uint _Pos) {
+        return (std.cm*)((int)(_Pos*12u) + *(int*)vector);
+    }
+    internal static unsafe uint Size(std.ff* vector) {
+        return (uint)((*(int*)((nint)vector + 4) - *(int*)vector) / 12);
+    }
+    internal static unsafe std.cm* LastPointer(std.ff* vector) {
+        return (std.cm*)*(int*)((nint)vector + 4);
+    }
+    internal static unsafe std.cm* FirstPointer(std.ff* vector) {
+        return (std.cm*)*(int*)vector;
+    }
+    internal static unsafe std.ce* End(std.ff* vector, std.ce* iterator) {
+        *(int*)iterator = *(int*)((nint)vector + 4);
+        return iterator;
+    }
+    internal static unsafe std.ce* Begin(std.ff* vector, std.ce* iterator) {
+        *(int*)iterator = *(int*)vector;
+        return iterator;
+    }
+    internal static unsafe void Swap(std.ff* vector, std.ff* _Right) {
+        if ((nint)vector != (nint)_Right) {
+            alj((std.hu*)vector, (std.hu*)_Right);
+        }
+    }
+    internal static unsafe std.ff* Assign(std.ff* vector, std.ff* _Right) {
+        if ((nint)vector != (nint)_Right) {
+            std.forward_iterator_tag tag = new std.forward_iterator_tag();
+            azg(vector, (std.cm*)*(int*)_Right, (std.cm*)*(int*)((nint)_Right + 4), tag);
+        }
+        return vector;
+    }
+    internal static unsafe void PushBackMoved(std.ff* vector, std.cm* _Val) {
+        EmplaceBackMoved(vector, _Val);
+    }
+    internal static unsafe void EmplaceBackMoved(std.ff* vector, std.cm* value) {
+        std.cm** lastSlot;
+        uint last;
+        std.ff* lastField = (std.ff*)((nint)vector + 4);
+        last = (uint)*(int*)lastField;
+        if ((int)last != *(int*)((nint)vector + 8)) {
+            lastSlot = (std.cm**)lastField;
+            MoveConstruct((std.cm*)*(int*)lastSlot, value);
+            *(int*)lastSlot = *(int*)lastSlot + 12;
+        } else {
+            ara(vector, last, value);
+        }
+    }
+    internal static unsafe void ConstructAtEndMoved(std.ff* vector, std.cm* value) {
+        MoveConstruct((std.cm*)*(int*)((nint)vector + 4), value);
+        *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 12;
+    }
+    internal static unsafe void Destroy(std.ff* vector) {
+        alm(vector);
+    }
+    internal static unsafe std.ff* MoveAssign(std.ff* vector, std.ff* _Right) {
+        if ((nint)vector != (nint)_Right) {
+            // The current storage is released first. Then the three pointers are taken over, and
+            // the source is zeroed so it no longer owns the buffer and cannot free it a second
+            // time.
+            alm(vector);
+            *(int*)vector = *(int*)_Right;
+            *(int*)((nint)vector + 4) = *(int*)((nint)_Right + 4);
+            *(int*)((nint)vector + 8) = *(int*)((nint)_Right + 8);
+            *(int*)_Right = 0;
+            *(int*)((nint)_Right + 4) = 0;
+            *(int*)((nint)_Right + 8) = 0;
+        }
+        return vector;
+    }
+    internal static unsafe std.ff* Construct(std.ff* vector, uint _Count, std.cm* _Val, std.fm* _Al) {
+        *(int*)vector = 0;
+        *(int*)((nint)vector + 4) = 0;
+        *(int*)((nint)vector + 8) = 0;
+        // The pointers are zeroed before the fill. This way the fill call starts from an empty
+        // list.
+        are(vector, _Count, _Val);
+        return vector;
+    }
+    internal static unsafe std.ff* Construct(std.ff* vector) {
+        *(int*)vector = 0;
+        *(int*)((nint)vector + 4) = 0;
+        *(int*)((nint)vector + 8) = 0;
+        return vector;
+    }
+    internal static unsafe std.fm* ConstructAllocator(std.fm* allocator) {
+        return allocator;
+    }
+    internal static unsafe void Release(std.fn* container) {
+        ark((std.hw*)container, (std.hx*)container);
+    }
+    internal static unsafe int* At(std.cm* vector, uint _Pos) {
+        // No bounds check is made here either.
+        return (int*)((int)(_Pos*4u) + *(int*)vector);
+    }
+    internal static unsafe uint Size(std.cm* vector) {
+        // The elements are 4-byte ints, so the byte distance is shifted right by 2. For example,
+        // 20 bytes gives 5 elements.
+        return (uint)(*(int*)((nint)vector + 4) - *(int*)vector >> 2);
+    }
+    internal static unsafe int* LastPointer(std.cm* vector) {
+        return (int*)*(int*)((nint)vector + 4);
+    }
+    internal static unsafe int* FirstPointer(std.cm* vector) {
+        return (int*)*(int*)vector;
+    }
+    internal static unsafe std.cd* End(std.cm* vector, std.cd* iterator) {
+        *(int*)iterator = *(int*)((nint)vector + 4);
+        return iterator;
+    }
+    internal static unsafe std.cd* Begin(std.cm* vector, std.cd* iterator) {
+        *(int*)iterator = *(int*)vector;
+        return iterator;
+    }
+    internal static unsafe void Swap(std.cm* vector, std.cm* _Right) {
+        if ((nint)vector != (nint)_Right) {
+            alv((std.hz*)vector, (std.hz*)_Right);
+        }
+    }
+    internal static unsafe std.cm* Assign(std.cm* vector, std.cm* _Right) {
+        if ((nint)vector != (nint)_Right) {
+            std.forward_iterator_tag tag = new std.forward_iterator_tag();
+            azn(vector, (int*)*(int*)_Right, (int*)*(int*)((nint)_Right + 4), tag);
+        }
+        return vector;
+    }
+    internal static unsafe void PushBack(std.cm* vector, int* _Val) {
+        ajr(vector, _Val);
+    }
+    internal static unsafe void PushBackMoved(std.cm* vector, int* _Val) {
+        ajt(vector, _Val);
+    }
+    internal static unsafe void Destroy(std.cm* vector) {
+        aly(vector);
+    }
+    internal static unsafe std.cm* MoveAssign(std.cm* vector, std.cm* _Right) {
+        if ((nint)vector != (nint)_Right) {
+            aly(vector);
+            *(int*)vector = *(int*)_Right;
+            *(int*)((nint)vector + 4) = *(int*)((nint)_Right + 4);
+            *(int*)((nint)vector + 8) = *(int*)((nint)_Right + 8);
+            *(int*)_Right = 0;
+            *(int*)((nint)_Right + 4) = 0;
+            *(int*)((nint)_Right + 8) = 0;
+        }
+        return vector;
+    }
+    internal static unsafe std.cm* MoveConstruct(std.cm* vector, std.cm* _Right) {
+        int first, last;
+        // The pointers are read and zeroed one by one, so the source ends up empty. Because the
+        // target's old values are overwritten without being released, the target must not yet own
+        // storage.
+        int end = *(int*)((nint)_Right + 8);
+        *(int*)((nint)_Right + 8) = 0;
+        last = *(int*)((nint)_Right + 4);
+        *(int*)((nint)_Right + 4) = 0;
+        first = *(int*)_Right;
+        *(int*)_Right = 0;
+        *(int*)vector = first;
+        *(int*)((nint)vector + 4) = last;
+        *(int*)((nint)vector + 8) = end;
+        return vector;
+    }
+    internal static unsafe std.cm* Construct(std.cm* vector, uint _Count, int* _Val, std.fo* _Al) {
+        *(int*)vector = 0;
+        *(int*)((nint)vector + 4) = 0;
+        *(int*)((nint)vector + 8) = 0;
+        ash(vector, _Count, _Val);
+        return vector;
+    }
+    internal static unsafe std.cm* Construct(std.cm* vector) {
+        *(int*)vector = 0;
+        *(int*)((nint)vector + 4) = 0;
+        *(int*)((nint)vector + 8) = 0;
+        return vector;
+    }
+    internal static unsafe std.fo* ConstructAllocator(std.fo* allocator) {
+        return allocator;
+    }
+    internal static unsafe uint StringSize(std.et* text) {
+        // The length is stored at offset 16 and the capacity at offset 20.
+        return (uint)*(int*)((nint)text + 16);
+    }
+    internal static unsafe sbyte* StringPointer(std.et* text) {
+        sbyte* characters = (sbyte*)text;
+        // With a capacity of 16 or more, the characters live in a separate buffer whose address is
+        // stored at offset 0. Below that, they sit inline in the first 16 bytes of the object.
+        if (16u <= (uint)*(int*)((nint)text + 20)) {
+            characters = (sbyte*)*(int*)text;
+        }
+        return characters;
+    }
+}
