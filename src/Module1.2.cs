@@ -337,7 +337,7 @@ internal partial class Module1
     internal static unsafe void alo(std.ff* n, std.ff* _Right, std.cs __unnamed001)
     {
         std.forward_iterator_tag _ = new std.forward_iterator_tag();
-        azg(n, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), _);
+        aqu(n, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), _);
     }
 
 
@@ -436,7 +436,7 @@ internal partial class Module1
     internal static unsafe void ama(std.cm* n, std.cm* _Right, std.cs __unnamed001)
     {
         std.forward_iterator_tag _ = new std.forward_iterator_tag();
-        azn(n, unchecked((int*)*(int*)_Right), unchecked((int*)*(int*)((long)_Right + 4)), _);
+        ars(n, unchecked((int*)*(int*)_Right), unchecked((int*)*(int*)((long)_Right + 4)), _);
     }
 
 
@@ -1195,7 +1195,7 @@ internal partial class Module1
         {
             do
             {
-                bmg(_Dest, _First);
+                ajc(_Dest, _First);
                 _Dest = unchecked((std.ff*)((long)_Dest + 12));
                 _First = unchecked((std.ff*)((long)_First + 12));
             }
@@ -1237,7 +1237,7 @@ internal partial class Module1
 
     internal static unsafe void aql(std.ht* __unnamed000, std.ff* _Ptr, std.ff* n)
     {
-        bmh(_Ptr, n);
+        ann(unchecked((std.hu*)_Ptr), unchecked((std.hu*)n));
     }
 
 
@@ -1314,7 +1314,7 @@ internal partial class Module1
             {
                 do
                 {
-                    ajp(_Dest, _Source);
+                    Assign(_Dest, _Source);
                     _Dest = unchecked((std.cm*)((long)_Dest + 12));
                     _Source = unchecked((std.cm*)((long)_Source + 12));
                 }
@@ -1323,7 +1323,7 @@ internal partial class Module1
 
 
             var _Old_end = unchecked((std.cm*)*(int*)((long)n + 4));
-            *(int*)((long)n + 4) = unchecked((int)bcl(_Mid, _Last, _Old_end, unchecked((std.fm*)n)));
+            *(int*)((long)n + 4) = unchecked((int)ayd(_Mid, _Last, _Old_end, unchecked((std.fm*)n)));
             return;
         }
 
@@ -1336,7 +1336,7 @@ internal partial class Module1
         {
             do
             {
-                ajp(_Dest2, _Source2);
+                Assign(_Dest2, _Source2);
                 _Dest2 = unchecked((std.cm*)((long)_Dest2 + 12));
                 _Source2 = unchecked((std.cm*)((long)_Source2 + 12));
             }
@@ -1525,5 +1525,444 @@ internal partial class Module1
     internal static unsafe void ary(std.fo* __unnamed000, int* _Ptr, int* n)
     {
         *_Ptr = *n;
+    }
+
+
+    /// <summary>
+    /// Length error: a size past the maximum was asked for. It never returns.
+    /// </summary>
+    internal static void adf()
+    {
+        throw new System.ArgumentOutOfRangeException(null, "length error");
+    }
+
+
+    /// <summary>
+    /// A position past the end of the text. It never returns.
+    /// </summary>
+    internal static void aou()
+    {
+        throw new System.ArgumentOutOfRangeException(null, "position past the end");
+    }
+
+
+    /// <summary>
+    /// Large-block allocation: 35 bytes more are taken, the address is rounded up to 32, and the
+    /// block's own address is kept in the int just before it.
+    /// </summary>
+    internal static unsafe void* azs(uint _Bytes)
+    {
+        var _Block = unchecked((long)@new(unchecked(_Bytes + 35u)));
+        var _Ptr = unchecked((_Block + 35L) & ~31L);
+        *(int*)(_Ptr - 4) = unchecked((int)_Block);
+        return unchecked((void*)_Ptr);
+    }
+
+
+    /// <summary>
+    /// Frees storage by the rule it was taken by: from 4096 bytes on, the block is found in the
+    /// int before the address and is 35 bytes larger.
+    /// </summary>
+    internal static unsafe void azt(void* _Ptr, uint _Bytes)
+    {
+        if (_Bytes >= 4096u)
+        {
+            _Ptr = unchecked((void*)*(int*)((long)_Ptr - 4));
+            _Bytes = unchecked(_Bytes + 35u);
+        }
+        delete(_Ptr, _Bytes);
+    }
+
+
+    /// <summary>
+    /// Growth: the larger of what is asked and old + old / 2, never past _Max. Asking past _Max is
+    /// a length error.
+    /// </summary>
+    internal static uint azu(uint _Oldcap, uint _Newsize, uint _Max)
+    {
+        if (_Newsize > _Max)
+        {
+            adf();
+        }
+        if (_Oldcap > unchecked(_Max - _Oldcap / 2u))
+        {
+            return _Max;
+        }
+        var _Geometric = unchecked(_Oldcap + _Oldcap / 2u);
+        return (_Geometric < _Newsize) ? _Newsize : _Geometric;
+    }
+
+
+    /// <summary>
+    /// Frees the storage of an int list and leaves it empty. The nested lists call it for their
+    /// own storage once their elements are gone.
+    /// </summary>
+    internal static unsafe void aly(std.cm* n)
+    {
+        var _First = *(int*)n;
+        if (_First != 0)
+        {
+            azt(unchecked((void*)_First), unchecked((uint)(*(int*)((long)n + 8) - _First)));
+        }
+        *(int*)n = 0;
+        *(int*)((long)n + 4) = 0;
+        *(int*)((long)n + 8) = 0;
+    }
+
+
+    internal static unsafe void alm(std.ff* n)
+    {
+        ano(n, unchecked((std.cm*)*(int*)n), unchecked((std.cm*)*(int*)((long)n + 4)));
+        aly(unchecked((std.cm*)n));
+    }
+
+
+    internal static unsafe void alh(std.fl* n)
+    {
+        anj(n, unchecked((std.ff*)*(int*)n), unchecked((std.ff*)*(int*)((long)n + 4)));
+        aly(unchecked((std.cm*)n));
+    }
+
+
+    /// <summary>
+    /// Copy-constructs an int list into raw memory, with storage for exactly the source's size.
+    /// </summary>
+    internal static unsafe void bmn(std.cm* n, std.cm* _Right)
+    {
+        *(int*)n = 0;
+        *(int*)((long)n + 4) = 0;
+        *(int*)((long)n + 8) = 0;
+        var _Count = unchecked((uint)(*(int*)((long)_Right + 4) - *(int*)_Right >> 2));
+        if (_Count != 0u)
+        {
+            alz(n, _Count);
+            *(int*)((long)n + 4) = unchecked((int)aro(unchecked((int*)*(int*)_Right), unchecked((int*)*(int*)((long)_Right + 4)), unchecked((int*)*(int*)n)));
+        }
+    }
+
+
+    internal static unsafe void ajc(std.ff* n, std.ff* _Right)
+    {
+        *(int*)n = 0;
+        *(int*)((long)n + 4) = 0;
+        *(int*)((long)n + 8) = 0;
+        var _Count = unchecked((uint)((*(int*)((long)_Right + 4) - *(int*)_Right) / 12));
+        if (_Count != 0u)
+        {
+            aln(n, _Count);
+            *(int*)((long)n + 4) = unchecked((int)arc(n, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), unchecked((std.cm*)*(int*)n)));
+        }
+    }
+
+
+    internal static unsafe std.cm* ayd(std.cm* _First, std.cm* _Last, std.cm* _Dest, std.fm* _Al)
+    {
+        if (_First != _Last)
+        {
+            do
+            {
+                bmn(_Dest, _First);
+                _Dest = unchecked((std.cm*)((long)_Dest + 12));
+                _First = unchecked((std.cm*)((long)_First + 12));
+            }
+            while (_First != _Last);
+        }
+        return _Dest;
+    }
+
+
+    internal static unsafe void ash(std.cm* n, uint _Count, int* _Val)
+    {
+        if (_Count != 0u)
+        {
+            alz(n, _Count);
+            var _Ptr = unchecked((int*)*(int*)n);
+            for (var _Idx = 0u; _Idx < _Count; _Idx = unchecked(_Idx + 1u))
+            {
+                _Ptr[_Idx] = *_Val;
+            }
+            *(int*)((long)n + 4) = unchecked((int)(unchecked((int)_Count * 4) + (long)_Ptr));
+        }
+    }
+
+
+    internal static unsafe void are(std.ff* n, uint _Count, std.cm* _Val)
+    {
+        if (_Count != 0u)
+        {
+            aln(n, _Count);
+            var _Ptr = unchecked((std.cm*)*(int*)n);
+            for (var _Idx = 0u; _Idx < _Count; _Idx = unchecked(_Idx + 1u))
+            {
+                bmn(_Ptr, _Val);
+                _Ptr = unchecked((std.cm*)((long)_Ptr + 12));
+            }
+            *(int*)((long)n + 4) = unchecked((int)_Ptr);
+        }
+    }
+
+
+    /// <summary>
+    /// Appends an int. A full list takes new storage by the growth rule; the value is written
+    /// there before the old storage, where it may lie, is freed.
+    /// </summary>
+    internal static unsafe void ajr(std.cm* n, int* _Val)
+    {
+        var _Last = *(int*)((long)n + 4);
+        if (_Last != *(int*)((long)n + 8))
+        {
+            *(int*)_Last = *_Val;
+            *(int*)((long)n + 4) = unchecked(_Last + 4);
+            return;
+        }
+        var _First = *(int*)n;
+        var _Oldsize = unchecked((uint)(_Last - _First >> 2));
+        var _Newcap = azu(_Oldsize, unchecked(_Oldsize + 1u), 1073741823u);
+        var _Newvec = anw(unchecked((std.fo*)n), _Newcap);
+        _Newvec[_Oldsize] = *_Val;
+        aro(unchecked((int*)_First), unchecked((int*)_Last), _Newvec);
+        aly(n);
+        *(int*)n = unchecked((int)_Newvec);
+        *(int*)((long)n + 4) = unchecked((int)(_Newvec + _Oldsize + 1));
+        *(int*)((long)n + 8) = unchecked((int)(_Newvec + _Newcap));
+    }
+
+
+    /// <summary>
+    /// The full-storage path of EmplaceBack for lists of 12-byte lists: new storage by the growth
+    /// rule, the value moved or copied in at _Where, the old elements moved across word for word,
+    /// and the old storage freed. Returns the new element.
+    /// </summary>
+    internal static unsafe std.hu* azw(std.hu* n, uint _Where, std.hu* _Val, [MarshalAs(UnmanagedType.U1)] bool _Copy)
+    {
+        var _First = *(int*)n;
+        var _Last = *(int*)((long)n + 4);
+        var _Oldsize = unchecked((uint)((_Last - _First) / 12));
+        var _Newcap = azu(_Oldsize, unchecked(_Oldsize + 1u), 357913941u);
+        var _Newvec = unchecked((long)anp(unchecked((std.fm*)n), _Newcap));
+        var _Off = unchecked((int)_Where - _First);
+        var _Newptr = unchecked((std.hu*)(_Newvec + _Off));
+        if (_Copy)
+        {
+            ajc(unchecked((std.ff*)_Newptr), unchecked((std.ff*)_Val));
+        }
+        else
+        {
+            ann(_Newptr, _Val);
+        }
+        memmove(unchecked((void*)_Newvec), unchecked((void*)_First), unchecked((uint)_Off));
+        memmove(unchecked((void*)((long)_Newptr + 12)), unchecked((void*)_Where), unchecked((uint)(_Last - (int)_Where)));
+        aly(unchecked((std.cm*)n));
+        *(int*)n = unchecked((int)_Newvec);
+        *(int*)((long)n + 4) = unchecked((int)(unchecked((long)(_Oldsize + 1u) * 12) + _Newvec));
+        *(int*)((long)n + 8) = unchecked((int)(unchecked((long)_Newcap * 12) + _Newvec));
+        return _Newptr;
+    }
+
+
+    internal static unsafe std.cm* ara(std.ff* n, uint _Where, std.cm* _Val)
+    {
+        return unchecked((std.cm*)azw(unchecked((std.hu*)n), _Where, unchecked((std.hu*)_Val), false));
+    }
+
+
+    internal static unsafe std.ff* aqm(std.fl* n, uint _Where, std.ff* _Val)
+    {
+        return unchecked((std.ff*)azw(unchecked((std.hu*)n), _Where, unchecked((std.hu*)_Val), false));
+    }
+
+
+    internal static unsafe std.ff* aqp(std.fl* n, uint _Where, std.ff* _Val)
+    {
+        return unchecked((std.ff*)azw(unchecked((std.hu*)n), _Where, unchecked((std.hu*)_Val), true));
+    }
+
+
+    /// <summary>
+    /// Drops the old storage and takes storage for at least _Newsize ints by the growth rule; the
+    /// caller fills it.
+    /// </summary>
+    internal static unsafe void avr(std.cm* n, uint _Newsize)
+    {
+        var _Newcap = azu(unchecked((uint)(*(int*)((long)n + 8) - *(int*)n >> 2)), _Newsize, 1073741823u);
+        aly(n);
+        alz(n, _Newcap);
+    }
+
+
+    internal static unsafe void ave(std.ff* n, uint _Newsize)
+    {
+        var _Newcap = azu(unchecked((uint)((*(int*)((long)n + 8) - *(int*)n) / 12)), _Newsize, 357913941u);
+        alm(n);
+        aln(n, _Newcap);
+    }
+
+
+    /// <summary>
+    /// Assigns the nested lists of [_First, _Last) as aqu does one level down: live slots are
+    /// assigned, the rest copy-constructed, and a surplus tail destroyed.
+    /// </summary>
+    internal static unsafe void aze(std.fl* n, std.ff* _First, std.ff* _Last, std.forward_iterator_tag __unnamed003)
+    {
+        var @Lasting = unchecked((uint)(int)(((long)_Last - (long)_First) / 12));
+        var _Start = *(int*)n;
+        var _Oldcap = unchecked((uint)((*(int*)((long)n + 4) - _Start) / 12));
+        if (@Lasting > _Oldcap)
+        {
+            var _Cap = unchecked((uint)((*(int*)((long)n + 8) - _Start) / 12));
+            if (@Lasting > _Cap)
+            {
+                var _Newcap = azu(_Cap, @Lasting, 357913941u);
+                alh(n);
+                aln(unchecked((std.ff*)n), _Newcap);
+                _Oldcap = 0u;
+            }
+            var _Mid = unchecked((std.ff*)((int)(unchecked(_Oldcap * 12u)) + (long)_First));
+            var _Dest = unchecked((std.ff*)*(int*)n);
+            for (var _Source = _First; _Source != _Mid; _Source = unchecked((std.ff*)((long)_Source + 12)))
+            {
+                Assign(_Dest, _Source);
+                _Dest = unchecked((std.ff*)((long)_Dest + 12));
+            }
+            *(int*)((long)n + 4) = unchecked((int)aqf(_Mid, _Last, unchecked((std.ff*)*(int*)((long)n + 4))));
+            return;
+        }
+        var _Newlast = unchecked((std.ff*)((int)(unchecked(@Lasting * 12u)) + _Start));
+        var _Dest2 = unchecked((std.ff*)_Start);
+        for (var _Source2 = _First; _Source2 != _Last; _Source2 = unchecked((std.ff*)((long)_Source2 + 12)))
+        {
+            Assign(_Dest2, _Source2);
+            _Dest2 = unchecked((std.ff*)((long)_Dest2 + 12));
+        }
+        anj(n, _Newlast, unchecked((std.ff*)*(int*)((long)n + 4)));
+        *(int*)((long)n + 4) = unchecked((int)_Newlast);
+    }
+
+
+    /// <summary>
+    /// Puts _Count bytes from _Ptr after the first _Keep bytes of the text and ends it there. A
+    /// text too small takes a new heap buffer by the growth rule (the request rounded up with
+    /// | 15); the bytes, which may come from the text itself, are copied before the buffer it
+    /// leaves is freed.
+    /// </summary>
+    internal static unsafe std.et* azx(std.et* n, uint _Keep, sbyte* _Ptr, uint _Count)
+    {
+        var _Max = aof(n);
+        if (_Count > unchecked(_Max - _Keep))
+        {
+            adf();
+        }
+        var _Newsize = unchecked(_Keep + _Count);
+        var _Oldcap = unchecked((uint)(*(int*)((long)n + 20)));
+        var _Old = StringPointer(n);
+        var _Dest = _Old;
+        if (_Newsize > _Oldcap)
+        {
+            var _Newcap = azu(_Oldcap, _Newsize | 15u, _Max);
+            _Dest = aoi(amj(n), unchecked(_Newcap + 1u));
+            memmove(unchecked((void*)_Dest), unchecked((void*)_Old), _Keep);
+            memmove(unchecked((void*)((long)_Dest + _Keep)), unchecked((void*)_Ptr), _Count);
+            if (16u <= _Oldcap)
+            {
+                azt(unchecked((void*)_Old), unchecked(_Oldcap + 1u));
+            }
+            *(int*)n = unchecked((int)_Dest);
+            *(int*)((long)n + 20) = unchecked((int)_Newcap);
+        }
+        else
+        {
+            memmove(unchecked((void*)((long)_Dest + _Keep)), unchecked((void*)_Ptr), _Count);
+        }
+        *(int*)((long)n + 16) = unchecked((int)_Newsize);
+        *(sbyte*)((long)_Dest + _Newsize) = 0;
+        return n;
+    }
+
+
+    internal static unsafe std.et* akc(std.et* n, sbyte* _Ptr, uint _Count)
+    {
+        return azx(n, 0u, _Ptr, _Count);
+    }
+
+
+    internal static unsafe std.et* amm(std.et* n, sbyte* _Ptr, uint _Count)
+    {
+        return azx(n, unchecked((uint)(*(int*)((long)n + 16))), _Ptr, _Count);
+    }
+
+
+    internal static unsafe std.et* akf(std.et* n, sbyte* _Ptr)
+    {
+        aml(n);
+        akc(n, _Ptr);
+        return n;
+    }
+
+
+    /// <summary>
+    /// Writes _Count bytes to the stream. When the stream is not good, or its buffer takes fewer
+    /// bytes, the bad bit (4) is set.
+    /// </summary>
+    internal static unsafe std.gn* axx(std.gn* _Ostr, sbyte* _Data, uint _Count)
+    {
+        std.gn.sentry _Ok;
+        *(int*)&_Ok = unchecked((int)_Ostr);
+        *(sbyte*)((long)&_Ok + 4) = unchecked((sbyte)(bky(unchecked((std.ios_base*)_Ostr)) ? 1 : 0));
+        var _State = 0;
+        if (!akn(&_Ok))
+        {
+            _State = 4;
+        }
+        else if (bll(bld(unchecked((std.gp*)_Ostr)), _Data, _Count) != _Count)
+        {
+            _State = 4;
+        }
+        if (_State != 0)
+        {
+            ble(unchecked((std.gp*)_Ostr), _State, false);
+        }
+        return _Ostr;
+    }
+
+
+    /// <summary>
+    /// Allocates an empty head node of a name table: left, parent and right point to itself, and
+    /// it is black and marked as the head.
+    /// </summary>
+    internal static unsafe void* atw(std.hx* n)
+    {
+        var _Pnode = unchecked((long)@new(44u));
+        *(int*)_Pnode = unchecked((int)_Pnode);
+        *(int*)(_Pnode + 4) = unchecked((int)_Pnode);
+        *(int*)(_Pnode + 8) = unchecked((int)_Pnode);
+        *(sbyte*)(_Pnode + 12) = 1;
+        *(sbyte*)(_Pnode + 13) = 1;
+        return unchecked((void*)_Pnode);
+    }
+
+
+    /// <summary>
+    /// Frees every node below the head, with the heap buffer of its text, and then the head.
+    /// </summary>
+    internal static unsafe void ark(std.hw* n, std.hx* _Al)
+    {
+        static void _Erase(long _Rootnode)
+        {
+            while (*(sbyte*)(_Rootnode + 13) == 0)
+            {
+                _Erase(*(int*)(_Rootnode + 8));
+                var _Left = *(int*)_Rootnode;
+                var _Cap = unchecked((uint)(*(int*)(_Rootnode + 40)));
+                if (16u <= _Cap)
+                {
+                    azt(unchecked((void*)*(int*)(_Rootnode + 20)), unchecked(_Cap + 1u));
+                }
+                delete(unchecked((void*)_Rootnode), 44u);
+                _Rootnode = _Left;
+            }
+        }
+        var _Head = *(int*)n;
+        _Erase(*(int*)((long)_Head + 4));
+        delete(unchecked((void*)_Head), 44u);
     }
 }

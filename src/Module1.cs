@@ -198,7 +198,7 @@ internal partial class Module1 {
         // over. Otherwise the element is built in place at last, and last moves up by one element.
         if ((int)last != *(int*)((nint)vector + 8)) {
             lastSlot = (std.ff**)lastField;
-            bmh((std.ff*)*(int*)lastSlot, value);
+            ann((std.hu*)*(int*)lastSlot, (std.hu*)value);
             *(int*)lastSlot = *(int*)lastSlot + 12;
         } else {
             aqm(vector, last, value);
@@ -206,7 +206,7 @@ internal partial class Module1 {
     }
     internal static unsafe void ConstructAtEndMoved(std.fl* vector, std.ff* value) {
         // This assumes spare capacity. Nothing here checks last against end of storage.
-        bmh((std.ff*)*(int*)((nint)vector + 4), value);
+        ann((std.hu*)*(int*)((nint)vector + 4), (std.hu*)value);
         *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 12;
     }
     internal static unsafe void PushBackCopied(std.fl* vector, std.ff* _Val) {
@@ -266,7 +266,7 @@ internal partial class Module1 {
     internal static unsafe std.ff* Assign(std.ff* vector, std.ff* _Right) {
         if ((nint)vector != (nint)_Right) {
             std.forward_iterator_tag tag = new std.forward_iterator_tag();
-            azg(vector, (std.cm*)*(int*)_Right, (std.cm*)*(int*)((nint)_Right + 4), tag);
+            aqu(vector, (std.cm*)*(int*)_Right, (std.cm*)*(int*)((nint)_Right + 4), tag);
         }
         return vector;
     }
@@ -360,7 +360,7 @@ internal partial class Module1 {
     internal static unsafe std.cm* Assign(std.cm* vector, std.cm* _Right) {
         if ((nint)vector != (nint)_Right) {
             std.forward_iterator_tag tag = new std.forward_iterator_tag();
-            azn(vector, (int*)*(int*)_Right, (int*)*(int*)((nint)_Right + 4), tag);
+            ars(vector, (int*)*(int*)_Right, (int*)*(int*)((nint)_Right + 4), tag);
         }
         return vector;
     }
@@ -368,7 +368,7 @@ internal partial class Module1 {
         ajr(vector, _Val);
     }
     internal static unsafe void PushBackMoved(std.cm* vector, int* _Val) {
-        ajt(vector, _Val);
+        ajr(vector, _Val);
     }
     internal static unsafe void Destroy(std.cm* vector) {
         aly(vector);
