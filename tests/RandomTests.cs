@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 public unsafe class RandomTests
@@ -12,5 +13,20 @@ public unsafe class RandomTests
         for (int i = 2; i <= 10000; i++)
             value = Module1.NextRandom((std.fk*)&engine);
         Assert.Equal(4123659995u, value);
+
+        std.fk seeded;
+        Module1.akw(&seeded, 5489u, uint.MaxValue, 1812433253u);
+        Assert.Equal(3499211612u, Module1.NextRandom(&seeded));
+    }
+
+    [Fact]
+    public void RandomDeviceDrawsValues()
+    {
+        std.random_device device;
+        Assert.True(Module1.aew(&device) == &device);
+        var values = new uint[4];
+        for (int i = 0; i < values.Length; i++)
+            values[i] = Module1.aex(&device);
+        Assert.True(values.Distinct().Count() > 1);
     }
 }
