@@ -1802,7 +1802,7 @@ internal partial class Module1
     /// Assigns the nested lists of [_First, _Last) as aqu does one level down: live slots are
     /// assigned, the rest copy-constructed, and a surplus tail destroyed.
     /// </summary>
-    internal static unsafe void aze(std.fl* n, std.ff* _First, std.ff* _Last, std.forward_iterator_tag __unnamed003)
+    internal static unsafe void aze(std.fl* n, std.ff* _First, std.ff* _Last, std.forward_iterator_tag __unnamed002)
     {
         var @Lasting = unchecked((uint)(int)(((long)_Last - (long)_First) / 12));
         var _Start = *(int*)n;
