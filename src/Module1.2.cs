@@ -1604,9 +1604,7 @@ internal partial class Module1
         {
             azt(unchecked((void*)_First), unchecked((uint)(*(int*)((long)n + 8) - _First)));
         }
-        *(int*)n = 0;
-        *(int*)((long)n + 4) = 0;
-        *(int*)((long)n + 8) = 0;
+        Construct(n);
     }
 
 
@@ -1629,9 +1627,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void bmn(std.cm* n, std.cm* _Right)
     {
-        *(int*)n = 0;
-        *(int*)((long)n + 4) = 0;
-        *(int*)((long)n + 8) = 0;
+        Construct(n);
         var _Count = unchecked((uint)(*(int*)((long)_Right + 4) - *(int*)_Right >> 2));
         if (_Count != 0u)
         {
@@ -1643,9 +1639,7 @@ internal partial class Module1
 
     internal static unsafe void ajc(std.ff* n, std.ff* _Right)
     {
-        *(int*)n = 0;
-        *(int*)((long)n + 4) = 0;
-        *(int*)((long)n + 8) = 0;
+        Construct(n);
         var _Count = unchecked((uint)((*(int*)((long)_Right + 4) - *(int*)_Right) / 12));
         if (_Count != 0u)
         {
@@ -1908,18 +1902,9 @@ internal partial class Module1
         std.gn.sentry _Ok;
         *(int*)&_Ok = unchecked((int)_Ostr);
         *(sbyte*)((long)&_Ok + 4) = unchecked((sbyte)(bky(unchecked((std.ios_base*)_Ostr)) ? 1 : 0));
-        var _State = 0;
-        if (!akn(&_Ok))
+        if (!akn(&_Ok) || bll(bld(unchecked((std.gp*)_Ostr)), _Data, _Count) != _Count)
         {
-            _State = 4;
-        }
-        else if (bll(bld(unchecked((std.gp*)_Ostr)), _Data, _Count) != _Count)
-        {
-            _State = 4;
-        }
-        if (_State != 0)
-        {
-            ble(unchecked((std.gp*)_Ostr), _State, false);
+            ble(unchecked((std.gp*)_Ostr), 4, false);
         }
         return _Ostr;
     }
