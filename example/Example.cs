@@ -16,10 +16,10 @@ unsafe
     foreach (string arg in args)
     {
         int tile = int.Parse(arg);
-        Console.WriteLine($"tile {tile}: {Module1.aey(&judgement, tiles, tile, false)} in hand, {Module1.aey(&judgement, tiles, tile, true)} higher, " +
-            $"terminal or one digit {Module1.afe(&judgement, tile)}, listed yaku id {Module1.IsListedYaku(null, tile) == 1}");
+        Console.WriteLine($"tile {tile}: {Module1.Count(&judgement, tiles, tile, false)} in hand, {Module1.Count(&judgement, tiles, tile, true)} higher, " +
+            $"terminal or one digit {Module1.IsTerminalOrOneDigit(&judgement, tile)}, listed yaku id {Module1.IsListedYaku(null, tile) == 1}");
     }
-    Console.WriteLine($"dragon tile: {Module1.afd(&judgement)}");
+    Console.WriteLine($"dragon tile: {Module1.HasDragonTile(&judgement)}");
     Console.WriteLine($"excluding tiles: {Module1.HasExcludingTiles(&judgement, tiles, false)}, with seven pairs: {Module1.HasExcludingTiles(&judgement, tiles, true)}");
     Console.WriteLine($"49/50 grade: {Module1.GradeTiles49And50(&judgement, tiles)}");
     Module1.Destroy(tiles);

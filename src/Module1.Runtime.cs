@@ -55,7 +55,7 @@ internal unsafe partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     [SuppressUnmanagedCodeSecurity]
-    internal static partial bool bky(std.ios_base* p0);
+    internal static partial bool good(std.ios_base* p0);
 
     [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
@@ -82,10 +82,10 @@ internal unsafe partial class Module1
     internal static extern sbyte blc(std.gp* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial std.gy* bld(std.gp* p0);
+    internal static partial std.gy* rdbuf(std.gp* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial void ble(std.gp* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+    internal static partial void setstate(std.gp* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
     [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
@@ -112,7 +112,7 @@ internal unsafe partial class Module1
     internal static extern sbyte blk(std.gp* p0, sbyte p1);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial long bll(std.gy* p0, sbyte* p1, long p2);
+    internal static partial long sputn(std.gy* p0, sbyte* p1, long p2);
 
     [DllImport("msvcrt.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
@@ -153,7 +153,7 @@ internal unsafe partial class Module1
     internal static extern void blm(sbyte* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial uint bln();
+    internal static partial uint _Random_device();
 
     [DllImport("msvcrt.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
@@ -254,7 +254,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Releases the exception held by n; n must not be used as a live exception pointer after this.
     /// </summary>
-    internal static void adc(std.exception_ptr* n)
+    internal static void Destroy(std.exception_ptr* n)
     {
         __ExceptionPtrDestroy((void*)n);
     }
@@ -264,13 +264,13 @@ internal unsafe partial class Module1
     /// chained.
     /// </summary>
     [SpecialName]
-    internal static std.exception_ptr* ade(std.exception_ptr* n, std.exception_ptr* _Rhs)
+    internal static std.exception_ptr* Assign(std.exception_ptr* n, std.exception_ptr* _Rhs)
     {
         __ExceptionPtrCopy((void*)n, (void*)_Rhs);
         return n;
     }
 
-    internal static int adg()
+    internal static int MaxSize()
     {
         // Reports int.MaxValue as the largest allowed size.
         return int.MaxValue;
@@ -280,12 +280,12 @@ internal unsafe partial class Module1
     /// Memory from this call comes from the native new and has to go back through the matching
     /// native delete, not the managed heap.
     /// </summary>
-    internal static unsafe void* adh(uint _Bytes)
+    internal static unsafe void* Allocate(uint _Bytes)
     {
         return @new(_Bytes);
     }
 
-    internal static uint adj(uint _Len)
+    internal static uint ConvertSize(uint _Len)
     {
         return _Len;
     }
@@ -294,19 +294,19 @@ internal unsafe partial class Module1
     /// These container and iterator helpers have empty bodies, so calling them has no effect and
     /// their arguments may be null.
     /// </summary>
-    internal static unsafe void adk(std._Container_base0* n)
+    internal static unsafe void OrphanAll(std._Container_base0* n)
     {
     }
 
-    internal static unsafe void adl(std._Container_base0* n, std._Container_base0* _Right)
+    internal static unsafe void SwapProxyAndIterators(std._Container_base0* n, std._Container_base0* _Right)
     {
     }
 
-    internal static unsafe void adm(std._Container_base0* n, std._Fake_allocator* _Al)
+    internal static unsafe void AllocateProxy(std._Container_base0* n, std._Fake_allocator* _Al)
     {
     }
 
-    internal static unsafe void adn(std._Iterator_base0* n, void* _Ptr)
+    internal static unsafe void Adopt(std._Iterator_base0* n, void* _Ptr)
     {
     }
 
@@ -315,7 +315,7 @@ internal unsafe partial class Module1
     /// there is no parent, so an iterator made without a container starts out empty instead of
     /// holding stale data.
     /// </summary>
-    internal static unsafe void adq(std._Iterator_base12* n, std._Container_base12* _Parent)
+    internal static unsafe void Adopt(std._Iterator_base12* n, std._Container_base12* _Parent)
     {
         if (_Parent != null)
         {
@@ -330,17 +330,17 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns n unchanged; the allocator and container arguments are ignored.
     /// </summary>
-    internal static unsafe std._Fake_proxy_ptr_impl* adr(std._Fake_proxy_ptr_impl* n, std._Fake_allocator* _Al, std._Container_base0* _Cont)
+    internal static unsafe std._Fake_proxy_ptr_impl* ConstructProxy(std._Fake_proxy_ptr_impl* n, std._Fake_allocator* _Al, std._Container_base0* _Cont)
     {
         return n;
     }
 
-    internal static unsafe void ads(std._Fake_proxy_ptr_impl* n)
+    internal static unsafe void ReleaseProxy(std._Fake_proxy_ptr_impl* n)
     {
     }
 
     [SpecialName]
-    internal static unsafe std.fe* aeu(std.fe* n, std.fe* _Arr)
+    internal static unsafe std.fe* Assign(std.fe* n, std.fe* _Arr)
     {
         return n;
     }
@@ -348,17 +348,18 @@ internal unsafe partial class Module1
     /// <summary>
     /// Constructs nothing and returns n unchanged.
     /// </summary>
-    internal static std.random_device* aew(std.random_device* n)
+    internal static std.random_device* Construct(std.random_device* n)
     {
         return n;
     }
 
     /// <summary>
-    /// The generated value comes straight from bln; the random_device argument is not read.
+    /// The generated value comes straight from _Random_device; the random_device argument is not
+    /// read.
     /// </summary>
-    internal static unsafe uint aex(std.random_device* n)
+    internal static unsafe uint NextRandom(std.random_device* n)
     {
-        return bln();
+        return _Random_device();
     }
 
     /// <summary> 配列 arr の中にある n の数を返す </summary>
@@ -366,7 +367,7 @@ internal unsafe partial class Module1
     /// <param name="n"> 調査する値 </param>
     /// <param name="gt"> 大きさを調査するフラグ（arr の値が n より大きいとき true、arr の値が n と等しいとき false） </param>
     /// <returns> &lt;arr にある n の数&gt; </returns>
-    internal static unsafe int aey(Judgement* t, int[] arr, int n, [MarshalAs(UnmanagedType.U1)] bool gt)
+    internal static unsafe int Count(Judgement* t, int[] arr, int n, [MarshalAs(UnmanagedType.U1)] bool gt)
     {
         // The count cannot exceed the array length, so it never overflows int.
         int count = 0;
@@ -406,7 +407,7 @@ internal unsafe partial class Module1
     /// <param name="n"> 調査する値 </param>
     /// <param name="gt"> 大きさを調査するフラグ（v の値が n より大きいとき true、v の値が n と等しいとき false） </param>
     /// <returns> &lt;v にある n の数&gt; </returns>
-    internal static unsafe int aey(Judgement* t, std.cm* v, int n, [MarshalAs(UnmanagedType.U1)] bool gt)
+    internal static unsafe int Count(Judgement* t, std.cm* v, int n, [MarshalAs(UnmanagedType.U1)] bool gt)
     {
         int count = 0;
         // Reads the vector's first and last-plus-one element pointers from its 4-byte slots at
@@ -443,7 +444,7 @@ internal unsafe partial class Module1
     /// <summary> n のオフセット 104 にある std::vector に 47 / 48 / 49 のいずれかがあるか判定する </summary>
     /// <returns> いずれかがある場合 true、ない場合 false を返す </returns>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool afd(Judgement* n)
+    internal static unsafe bool HasDragonTile(Judgement* n)
     {
         // The tile list is read as a std::vector at byte offset 104 of the Judgement struct;
         // moving that field changes this offset and the count would read the wrong memory.
@@ -451,23 +452,23 @@ internal unsafe partial class Module1
         // The three codes are checked one at a time and the method returns on the first hit, so
         // the vector is walked up to three times; an empty vector gives 0 for each and the result
         // is false.
-        if (aey(n, tiles, 47, false) != 0)
+        if (Count(n, tiles, 47, false) != 0)
         {
             return true;
         }
-        if (aey(n, tiles, 48, false) != 0)
+        if (Count(n, tiles, 48, false) != 0)
         {
             return true;
         }
         // Only the count for 49 decides the result here, since 47 and 48 have already returned
         // when present.
-        return aey(n, tiles, 49, false) != 0;
+        return Count(n, tiles, 49, false) != 0;
     }
 
     /// <summary> n を 10 で割ったあまりが 1 / 9 かどうかを返す </summary>
     /// <returns> n を 10 で割った商が 0 のとき、またはあまりが 1 / 9 のとき true、その他では false を返す </returns>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool afe(Judgement* t, int n)
+    internal static unsafe bool IsTerminalOrOneDigit(Judgement* t, int n)
     {
         // Integer division truncates toward zero, so for negative n the remainder below is zero or
         // negative; -11 gives quotient -1 and remainder -1, which returns false.

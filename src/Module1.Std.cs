@@ -10,7 +10,7 @@ internal partial class Module1
     /// Measures the zero-terminated text up to its terminator and then passes the pointer and
     /// length on. Empty text gives a length of 0.
     /// </summary>
-    internal static unsafe std.et* akc(std.et* n, sbyte* _Ptr)
+    internal static unsafe std.et* Assign(std.et* n, sbyte* _Ptr)
     {
         sbyte* _ArgList = _Ptr;
         if (*_Ptr != 0)
@@ -22,11 +22,11 @@ internal partial class Module1
             while (*_ArgList != 0);
         }
         var _Old_size = unchecked((int)((long)_ArgList - (long)_Ptr));
-        return akc(n, _Ptr, unchecked((uint)(int)_Old_size));
+        return Assign(n, _Ptr, unchecked((uint)(int)_Old_size));
     }
 
 
-    internal static unsafe std.et* akd(std.et* n, sbyte* _Ptr)
+    internal static unsafe std.et* AddAssign(std.et* n, sbyte* _Ptr)
     {
         sbyte* _ArgList = _Ptr;
         if (*_Ptr != 0)
@@ -38,53 +38,53 @@ internal partial class Module1
             while (*_ArgList != 0);
         }
         var _Old_size = unchecked((int)((long)_ArgList - (long)_Ptr));
-        return amm(n, _Ptr, unchecked((uint)(int)_Old_size));
+        return Append(n, _Ptr, unchecked((uint)(int)_Old_size));
     }
 
 
-    internal static unsafe std.co* akg(std.co* n, std.ff* A_0, std._Container_base0* A_1)
+    internal static unsafe std.co* ConstructIterator(std.co* n, std.ff* A_0, std._Container_base0* A_1)
     {
         *(int*)n = unchecked((int)A_0);
         return n;
     }
 
 
-    internal static unsafe std.ce* akh(std.ce* n, std.cm* A_0, std._Container_base0* A_1)
+    internal static unsafe std.ce* ConstructIterator(std.ce* n, std.cm* A_0, std._Container_base0* A_1)
     {
         *(int*)n = unchecked((int)A_0);
         return n;
     }
 
 
-    internal static unsafe std.cd* aki(std.cd* n, int* A_0, std._Container_base0* A_1)
+    internal static unsafe std.cd* ConstructIterator(std.cd* n, int* A_0, std._Container_base0* A_1)
     {
         *(int*)n = unchecked((int)A_0);
         return n;
     }
 
 
-    internal static unsafe void akj(std.hj* n)
+    internal static unsafe void Destroy(std.hj* n)
     {
     }
 
 
-    internal static unsafe void akk(std.hk* n)
+    internal static unsafe void Destroy(std.hk* n)
     {
     }
 
 
-    internal static unsafe void akl(std.hn* n)
+    internal static unsafe void Destroy(std.hn* n)
     {
     }
 
 
-    internal static unsafe void akm(std.ho* n)
+    internal static unsafe void Destroy(std.ho* n)
     {
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool akn(std.gn.sentry* n)
+    internal static unsafe bool IsOk(std.gn.sentry* n)
     {
         // The byte at offset 4 records whether the sentry check succeeded.
         return *(sbyte*)((long)n + 4) != 0;
@@ -95,22 +95,22 @@ internal partial class Module1
     /// Releases the held vector only when the stored pointer is nonzero, so an empty holder is a
     /// no-op.
     /// </summary>
-    internal static unsafe void akq(std.hq* n)
+    internal static unsafe void Destroy(std.hq* n)
     {
         var _Al = unchecked((uint)(*(int*)n));
         if (_Al != 0u)
         {
-            aly(unchecked((std.cm*)_Al));
+            FreeStorage(unchecked((std.cm*)_Al));
         }
     }
 
 
-    internal static unsafe void akr(std.hr* n)
+    internal static unsafe void Destroy(std.hr* n)
     {
         var _Al = unchecked((uint)(*(int*)n));
         if (_Al != 0u)
         {
-            alm(unchecked((std.ff*)_Al));
+            FreeStorage(unchecked((std.ff*)_Al));
         }
     }
 
@@ -119,21 +119,21 @@ internal partial class Module1
     /// Advances the iterator by _Off elements of 12 bytes each, so an offset of 2 moves it 24
     /// bytes.
     /// </summary>
-    internal static unsafe std.co* aks(std.co* n, int _Off)
+    internal static unsafe std.co* Advance(std.co* n, int _Off)
     {
         *(int*)n = unchecked(*(int*)n + unchecked(_Off * 12));
         return n;
     }
 
 
-    internal static unsafe std.cp* akt(std.cp* n, std.ff* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.cp* ConstructIterator(std.cp* n, std.ff* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)n = unchecked((int)_Parg);
         return n;
     }
 
 
-    internal static unsafe void aku(std.fk* n)
+    internal static unsafe void RefillUpper(std.fk* n)
     {
         var _ArgList = unchecked((std.fk*)((long)n + 8));
         var _Old_size = 624u;
@@ -160,7 +160,7 @@ internal partial class Module1
     /// word 397 places ahead still holds old values. The second run covers 396 words whose partner
     /// has already been refreshed. The split is 227 + 396 + 1 = 624 words.
     /// </summary>
-    internal static unsafe void akv(std.fk* n)
+    internal static unsafe void RefillLower(std.fk* n)
     {
 
         // Reading starts at offset 2500, the bank that the copy step filled, and results are
@@ -206,16 +206,16 @@ internal partial class Module1
     /// Seeds the generator. The value at offset 4996 has to be stored before seeding because it
     /// sits outside the range that the seeding routine writes.
     /// </summary>
-    internal static unsafe std.fk* akw(std.fk* n, uint _Xx0, uint _Dxarg, uint _Fxarg)
+    internal static unsafe std.fk* ConstructRandomEngine(std.fk* n, uint _Xx0, uint _Dxarg, uint _Fxarg)
     {
 
         *(int*)((long)n + 4996) = unchecked((int)_Dxarg);
-        ane(n, _Xx0, _Fxarg);
+        Seed(n, _Xx0, _Fxarg);
         return n;
     }
 
 
-    internal static unsafe std.hs* akx(std.hs* n, std.cm* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.hs* ConstructIterator(std.hs* n, std.cm* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)n = unchecked((int)_Parg);
         return n;
@@ -225,64 +225,64 @@ internal partial class Module1
     /// <summary>
     /// Advances the iterator by _Off ints, so an offset of 3 moves it 12 bytes.
     /// </summary>
-    internal static unsafe std.cd* aky(std.cd* n, int _Off)
+    internal static unsafe std.cd* Advance(std.cd* n, int _Off)
     {
         *(int*)n = unchecked(*(int*)n + unchecked(_Off << 2));
         return n;
     }
 
 
-    internal static unsafe void akz(std.cg* n, std.cg* _Right)
+    internal static unsafe void CheckCompatible(std.cg* n, std.cg* _Right)
     {
     }
 
 
-    internal static unsafe std.cg* ala(std.cg* n, int* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.cg* ConstructIterator(std.cg* n, int* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)n = unchecked((int)_Parg);
         return n;
     }
 
 
-    internal static unsafe std.cm* alb(std.cl* n)
+    internal static unsafe std.cm* LastPointer(std.cl* n)
     {
         return unchecked((std.cm*)*(int*)((long)n + 4));
     }
 
 
-    internal static unsafe std.cm* alc(std.cl* n)
+    internal static unsafe std.cm* FirstPointer(std.cl* n)
     {
         return unchecked((std.cm*)*(int*)n);
     }
 
 
-    internal static unsafe int* ald(std.cf* n)
+    internal static unsafe int* LastPointer(std.cf* n)
     {
         return unchecked((int*)*(int*)((long)n + 4));
     }
 
 
-    internal static unsafe int* ale(std.cf* n)
+    internal static unsafe int* FirstPointer(std.cf* n)
     {
         return unchecked((int*)*(int*)n);
     }
 
 
-    internal static unsafe std.ht* alf(std.fl* n)
+    internal static unsafe std.ht* GetAllocator(std.fl* n)
     {
         return unchecked((std.ht*)n);
     }
 
 
-    internal static unsafe void alg(std.fl* n, std.ff* _First, std.ff* _Last)
+    internal static unsafe void OrphanRange(std.fl* n, std.ff* _First, std.ff* _Last)
     {
     }
 
 
-    internal static unsafe void ali(std.fl* n, std.fl* _Right, std.cs __unnamed001)
+    internal static unsafe void CopyAssign(std.fl* n, std.fl* _Right, std.cs __unnamed001)
     {
         std.forward_iterator_tag _ = new std.forward_iterator_tag();
-        aze(n, unchecked((std.ff*)*(int*)_Right), unchecked((std.ff*)*(int*)((long)_Right + 4)), _);
+        AssignRange(n, unchecked((std.ff*)*(int*)_Right), unchecked((std.ff*)*(int*)((long)_Right + 4)), _);
     }
 
 
@@ -290,7 +290,7 @@ internal partial class Module1
     /// Swaps the three pointer fields one by one. Ownership of both buffers changes sides and
     /// nothing is allocated.
     /// </summary>
-    internal static unsafe void alj(std.hu* n, std.hu* _Right)
+    internal static unsafe void Swap(std.hu* n, std.hu* _Right)
     {
         var x = *(int*)n;
         *(int*)n = *(int*)_Right;
@@ -304,19 +304,19 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.fm* alk(std.ff* n)
+    internal static unsafe std.fm* GetAllocator(std.ff* n)
     {
         return unchecked((std.fm*)n);
     }
 
 
-    internal static unsafe std.fm* bmr(std.ff* n)
+    internal static unsafe std.fm* GetConstAllocator(std.ff* n)
     {
         return unchecked((std.fm*)n);
     }
 
 
-    internal static unsafe void all(std.ff* n, std.cm* _First, std.cm* _Last)
+    internal static unsafe void OrphanRange(std.ff* n, std.cm* _First, std.cm* _Last)
     {
     }
 
@@ -325,19 +325,19 @@ internal partial class Module1
     /// Takes fresh storage for _Newcapacity 12-byte elements and leaves the vector empty, with
     /// begin equal to end and the capacity end at begin + 12 * _Newcapacity.
     /// </summary>
-    internal static unsafe void aln(std.ff* n, uint _Newcapacity)
+    internal static unsafe void AllocateStorage(std.ff* n, uint _Newcapacity)
     {
-        std.cm* _Res = anp(unchecked((std.fm*)n), _Newcapacity);
+        std.cm* _Res = Allocate(unchecked((std.fm*)n), _Newcapacity);
         *(int*)n = unchecked((int)_Res);
         *(int*)((long)n + 4) = unchecked((int)_Res);
         *(int*)((long)n + 8) = unchecked((int)(unchecked((int)_Newcapacity * 12) + (long)_Res));
     }
 
 
-    internal static unsafe void alo(std.ff* n, std.ff* _Right, std.cs __unnamed001)
+    internal static unsafe void CopyAssign(std.ff* n, std.ff* _Right, std.cs __unnamed001)
     {
         std.forward_iterator_tag _ = new std.forward_iterator_tag();
-        aqu(n, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), _);
+        AssignRange(n, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), _);
     }
 
 
@@ -345,10 +345,10 @@ internal partial class Module1
     /// Move assignment. The current contents are released first, then the three pointers are taken
     /// over, and the source is zeroed so that both objects never free the same buffer.
     /// </summary>
-    internal static unsafe void alp(std.ff* n, std.ff* _Right, std._Equal_allocators __unnamed001)
+    internal static unsafe void MoveAssign(std.ff* n, std.ff* _Right, std._Equal_allocators __unnamed001)
     {
 
-        alm(n);
+        FreeStorage(n);
         *(int*)n = *(int*)_Right;
         *(int*)((long)n + 4) = *(int*)((long)_Right + 4);
         *(int*)((long)n + 8) = *(int*)((long)_Right + 8);
@@ -358,19 +358,19 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.fm* alq(std.fm* n, std.fm* _Al)
+    internal static unsafe std.fm* ConstructAllocator(std.fm* n, std.fm* _Al)
     {
         return n;
     }
 
 
-    internal static unsafe std.hw* alr(std.fn* n)
+    internal static unsafe std.hw* GetTree(std.fn* n)
     {
         return unchecked((std.hw*)n);
     }
 
 
-    internal static unsafe std.hx* als(std.fn* n)
+    internal static unsafe std.hx* GetAllocator(std.fn* n)
     {
         return unchecked((std.hx*)n);
     }
@@ -380,17 +380,17 @@ internal partial class Module1
     /// Starts both fields at zero before the first field is filled in, so the object is never seen
     /// with uninitialised data.
     /// </summary>
-    internal static unsafe std.fn* alu(std.fn* n, std.hy* _Parg)
+    internal static unsafe std.fn* Construct(std.fn* n, std.hy* _Parg)
     {
 
         *(int*)n = 0;
         *(int*)((long)n + 4) = 0;
-        *(int*)n = unchecked((int)atw(unchecked((std.hx*)n)));
+        *(int*)n = unchecked((int)AllocateHeadNode(unchecked((std.hx*)n)));
         return n;
     }
 
 
-    internal static unsafe void alv(std.hz* n, std.hz* _Right)
+    internal static unsafe void Swap(std.hz* n, std.hz* _Right)
     {
         var x = *(int*)n;
         *(int*)n = *(int*)_Right;
@@ -404,19 +404,19 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.fo* alw(std.cm* n)
+    internal static unsafe std.fo* GetAllocator(std.cm* n)
     {
         return unchecked((std.fo*)n);
     }
 
 
-    internal static unsafe std.fo* bmu(std.cm* n)
+    internal static unsafe std.fo* GetConstAllocator(std.cm* n)
     {
         return unchecked((std.fo*)n);
     }
 
 
-    internal static unsafe void alx(std.cm* n, int* _First, int* _Last)
+    internal static unsafe void OrphanRange(std.cm* n, int* _First, int* _Last)
     {
     }
 
@@ -424,19 +424,19 @@ internal partial class Module1
     /// <summary>
     /// Int version of the above, where the capacity end is begin + 4 * _Newcapacity.
     /// </summary>
-    internal static unsafe void alz(std.cm* n, uint _Newcapacity)
+    internal static unsafe void AllocateStorage(std.cm* n, uint _Newcapacity)
     {
-        int* _Res = anw(unchecked((std.fo*)n), _Newcapacity);
+        int* _Res = Allocate(unchecked((std.fo*)n), _Newcapacity);
         *(int*)n = unchecked((int)_Res);
         *(int*)((long)n + 4) = unchecked((int)_Res);
         *(int*)((long)n + 8) = unchecked((int)(unchecked((int)_Newcapacity * 4) + (long)_Res));
     }
 
 
-    internal static unsafe void ama(std.cm* n, std.cm* _Right, std.cs __unnamed001)
+    internal static unsafe void CopyAssign(std.cm* n, std.cm* _Right, std.cs __unnamed001)
     {
         std.forward_iterator_tag _ = new std.forward_iterator_tag();
-        ars(n, unchecked((int*)*(int*)_Right), unchecked((int*)*(int*)((long)_Right + 4)), _);
+        AssignRange(n, unchecked((int*)*(int*)_Right), unchecked((int*)*(int*)((long)_Right + 4)), _);
     }
 
 
@@ -444,10 +444,10 @@ internal partial class Module1
     /// Int version of the move assignment, with the same ownership rule of releasing first and
     /// zeroing the source afterwards.
     /// </summary>
-    internal static unsafe void amb(std.cm* n, std.cm* _Right, std._Equal_allocators __unnamed001)
+    internal static unsafe void MoveAssign(std.cm* n, std.cm* _Right, std._Equal_allocators __unnamed001)
     {
 
-        aly(n);
+        FreeStorage(n);
         *(int*)n = *(int*)_Right;
         *(int*)((long)n + 4) = *(int*)((long)_Right + 4);
         *(int*)((long)n + 8) = *(int*)((long)_Right + 8);
@@ -457,13 +457,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.fo* amc(std.fo* n, std.fo* _Al)
+    internal static unsafe std.fo* ConstructAllocator(std.fo* n, std.fo* _Al)
     {
         return n;
     }
 
 
-    internal static unsafe std.ig* amd(std.fd* n)
+    internal static unsafe std.ig* GetAllocator(std.fd* n)
     {
         return unchecked((std.ig*)n);
     }
@@ -473,7 +473,7 @@ internal partial class Module1
     /// Resets to empty inline wide text with 0 length and capacity 7, which leaves one slot for the
     /// terminator out of 8.
     /// </summary>
-    internal static unsafe void amf(std.fd* n)
+    internal static unsafe void MakeEmpty(std.fd* n)
     {
         *(int*)((long)n + 16) = 0;
         *(int*)((long)n + 20) = 7;
@@ -481,7 +481,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void amh(std.hn._Bxty* n)
+    internal static unsafe void Destroy(std.hn._Bxty* n)
     {
     }
 
@@ -491,7 +491,7 @@ internal partial class Module1
     /// the heap and the first field points to them. Smaller capacities keep the characters inside
     /// the object itself.
     /// </summary>
-    internal static unsafe char* ami(std.hn* n)
+    internal static unsafe char* StringPointer(std.hn* n)
     {
 
         char* _Ptr = unchecked((char*)n);
@@ -504,13 +504,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ih* amj(std.et* n)
+    internal static unsafe std.ih* GetAllocator(std.et* n)
     {
         return unchecked((std.ih*)n);
     }
 
 
-    internal static unsafe std.ih* bmw(std.et* n)
+    internal static unsafe std.ih* GetConstAllocator(std.et* n)
     {
         return unchecked((std.ih*)n);
     }
@@ -520,7 +520,7 @@ internal partial class Module1
     /// Resets to empty inline byte text with capacity 15, which leaves room for the terminator
     /// within 16 bytes.
     /// </summary>
-    internal static unsafe void aml(std.et* n)
+    internal static unsafe void MakeEmpty(std.et* n)
     {
         *(int*)((long)n + 16) = 0;
         *(int*)((long)n + 20) = 15;
@@ -528,7 +528,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.et* amm(std.et* n, sbyte* _Ptr)
+    internal static unsafe std.et* Append(std.et* n, sbyte* _Ptr)
     {
 
         sbyte* _ArgList = _Ptr;
@@ -541,11 +541,11 @@ internal partial class Module1
             while (*_ArgList != 0);
         }
         var _Old_size2 = unchecked((int)((long)_ArgList - (long)_Ptr));
-        return amm(n, _Ptr, unchecked((uint)(int)_Old_size2));
+        return Append(n, _Ptr, unchecked((uint)(int)_Old_size2));
     }
 
 
-    internal static unsafe void ams(std.ho._Bxty* n)
+    internal static unsafe void Destroy(std.ho._Bxty* n)
     {
     }
 
@@ -553,7 +553,7 @@ internal partial class Module1
     /// <summary>
     /// Byte text buffer: the threshold is 16 because the inline area holds 16 bytes.
     /// </summary>
-    internal static unsafe sbyte* amt(std.ho* n)
+    internal static unsafe sbyte* StringPointer(std.ho* n)
     {
 
         var _Ptr = unchecked((sbyte*)n);
@@ -566,7 +566,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe sbyte* bmx(std.ho* n)
+    internal static unsafe sbyte* ConstStringPointer(std.ho* n)
     {
 
         var _Ptr = unchecked((sbyte*)n);
@@ -579,7 +579,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ih* amu(std.ih* n, std.ih* _Al)
+    internal static unsafe std.ih* ConstructAllocator(std.ih* n, std.ih* _Al)
     {
         return n;
     }
@@ -601,7 +601,7 @@ internal partial class Module1
     /// <summary>
     /// Counts the bytes before the terminator, so empty text returns 0.
     /// </summary>
-    internal static unsafe uint amx(sbyte* _First)
+    internal static unsafe uint StringLength(sbyte* _First)
     {
         sbyte* _ArgList = _First;
         if (*_First != 0)
@@ -616,7 +616,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.cp* anc(std.cp* n, int _Off)
+    internal static unsafe std.cp* Advance(std.cp* n, int _Off)
     {
         *(int*)n = unchecked(*(int*)n + unchecked(_Off * 12));
         return n;
@@ -627,7 +627,7 @@ internal partial class Module1
     /// Fills the state from one seed. Each word is i + (prev ^ (prev &gt;&gt; 30)) * _Fx, wrapping
     /// at 32 bits. With seed 1 and _Fx 1, word 1 is 1 + (1 ^ 0) * 1 = 2.
     /// </summary>
-    internal static unsafe void ane(std.fk* n, uint _Xx0, uint _Fx)
+    internal static unsafe void Seed(std.fk* n, uint _Xx0, uint _Fx)
     {
 
         *(int*)((long)n + 4) = unchecked((int)_Xx0);
@@ -648,32 +648,32 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.cg* anf(std.cg* n, int _Off)
+    internal static unsafe std.cg* Advance(std.cg* n, int _Off)
     {
         *(int*)n = unchecked(unchecked(*(int*)n + unchecked((int)_Off << 2)));
         return n;
     }
 
 
-    internal static unsafe std.cj* ang(std.ci* n)
+    internal static unsafe std.cj* LastPointer(std.ci* n)
     {
         return unchecked((std.cj*)*(int*)((long)n + 4));
     }
 
 
-    internal static unsafe std.cj* anh(std.ci* n)
+    internal static unsafe std.cj* FirstPointer(std.ci* n)
     {
         return unchecked((std.cj*)*(int*)n);
     }
 
 
-    internal static unsafe std.ht* ani(std.iq* n)
+    internal static unsafe std.ht* GetAllocator(std.iq* n)
     {
         return unchecked((std.ht*)n);
     }
 
 
-    internal static unsafe std.ht* bmq(std.fl* n)
+    internal static unsafe std.ht* GetConstAllocator(std.fl* n)
     {
         return unchecked((std.ht*)n);
     }
@@ -682,7 +682,7 @@ internal partial class Module1
     /// <summary>
     /// Destroys each 12-byte element in [_First, _Last). An empty range does nothing.
     /// </summary>
-    internal static unsafe void anj(std.fl* n, std.ff* _First, std.ff* _Last)
+    internal static unsafe void DestroyRange(std.fl* n, std.ff* _First, std.ff* _Last)
     {
 
         var _Pnext = _First;
@@ -690,7 +690,7 @@ internal partial class Module1
         {
             do
             {
-                alm(_Pnext);
+                FreeStorage(_Pnext);
                 _Pnext = unchecked((std.ff*)((long)_Pnext + 12));
             }
             while (_Pnext != _Last);
@@ -702,19 +702,19 @@ internal partial class Module1
     /// <summary>
     /// Returns the larger of the two by unsigned comparison, and on a tie returns _Left.
     /// </summary>
-    internal static unsafe uint* anl(uint* _Left, uint* _Right)
+    internal static unsafe uint* Max(uint* _Left, uint* _Right)
     {
         return (unchecked((uint)*(int*)_Left) >= unchecked((uint)*(int*)_Right)) ? _Left : _Right;
     }
 
 
-    internal static unsafe std.fm* anm(std.ir* n)
+    internal static unsafe std.fm* GetAllocator(std.ir* n)
     {
         return unchecked((std.fm*)n);
     }
 
 
-    internal static unsafe std.fm* bmz(std.ir* n)
+    internal static unsafe std.fm* GetConstAllocator(std.ir* n)
     {
         return unchecked((std.fm*)n);
     }
@@ -724,7 +724,7 @@ internal partial class Module1
     /// Move construction. This takes the three pointers and empties _Right without releasing
     /// anything, because the destination holds no buffer yet.
     /// </summary>
-    internal static unsafe void ann(std.hu* n, std.hu* _Right)
+    internal static unsafe void MoveConstruct(std.hu* n, std.hu* _Right)
     {
 
         *(int*)n = *(int*)_Right;
@@ -736,7 +736,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void ano(std.ff* n, std.cm* _First, std.cm* _Last)
+    internal static unsafe void DestroyRange(std.ff* n, std.cm* _First, std.cm* _Last)
     {
 
         var _Ptr = _First;
@@ -744,7 +744,7 @@ internal partial class Module1
         {
             do
             {
-                aly(_Ptr);
+                FreeStorage(_Ptr);
                 _Ptr = unchecked((std.cm*)((long)_Ptr + 12));
             }
             while (_Ptr != _Last);
@@ -758,11 +758,11 @@ internal partial class Module1
     /// size still fits in 32 bits, since 357913941 * 12 = 4294967292. Any count above it goes to
     /// the error path before the multiplication can overflow.
     /// </summary>
-    internal static unsafe std.cm* anp(std.fm* n, uint _Count)
+    internal static unsafe std.cm* Allocate(std.fm* n, uint _Count)
     {
         if (_Count > 357913941u)
         {
-            adf();
+            ThrowLengthError();
         }
         var _Size = unchecked(_Count * 12u);
         void* _Ptr;
@@ -770,7 +770,7 @@ internal partial class Module1
         // has to use the same size rule, or the block will be released the wrong way.
         if (_Size >= 4096u)
         {
-            _Ptr = azs(_Size);
+            _Ptr = AllocateAligned(_Size);
         }
         else
         {
@@ -781,31 +781,31 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.hx* anr(std.it* n)
+    internal static unsafe std.hx* GetAllocator(std.it* n)
     {
         return unchecked((std.hx*)n);
     }
 
 
-    internal static unsafe void ans(std.fn* n)
+    internal static unsafe void InitializeHead(std.fn* n)
     {
-        *(int*)n = unchecked((int)atw(unchecked((std.hx*)n)));
+        *(int*)n = unchecked((int)AllocateHeadNode(unchecked((std.hx*)n)));
     }
 
 
-    internal static unsafe std.fo* ant(std.iu* n)
-    {
-        return unchecked((std.fo*)n);
-    }
-
-
-    internal static unsafe std.fo* bnb(std.iu* n)
+    internal static unsafe std.fo* GetAllocator(std.iu* n)
     {
         return unchecked((std.fo*)n);
     }
 
 
-    internal static unsafe void anu(std.hz* n, std.hz* _Right)
+    internal static unsafe std.fo* GetConstAllocator(std.iu* n)
+    {
+        return unchecked((std.fo*)n);
+    }
+
+
+    internal static unsafe void MoveConstruct(std.hz* n, std.hz* _Right)
     {
 
         *(int*)n = *(int*)_Right;
@@ -826,17 +826,17 @@ internal partial class Module1
     /// Same scheme for 4-byte elements. 1073741823 * 4 = 4294967292, the largest size that does not
     /// wrap.
     /// </summary>
-    internal static unsafe int* anw(std.fo* n, uint _Count)
+    internal static unsafe int* Allocate(std.fo* n, uint _Count)
     {
         if (_Count > 1073741823u)
         {
-            adf();
+            ThrowLengthError();
         }
         var _Size = unchecked(_Count * 4u);
         void* _Ptr;
         if (_Size >= 4096u)
         {
-            _Ptr = azs(_Size);
+            _Ptr = AllocateAligned(_Size);
         }
         else
         {
@@ -846,52 +846,52 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ig* any(std.hj* n)
+    internal static unsafe std.ig* GetAllocator(std.hj* n)
     {
         return unchecked((std.ig*)n);
     }
 
 
-    internal static unsafe std.ig* bmv(std.fd* n)
+    internal static unsafe std.ig* GetConstAllocator(std.fd* n)
     {
         return unchecked((std.ig*)n);
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool aob(std.hn* n)
+    internal static unsafe bool IsOnHeap(std.hn* n)
     {
         var _Res = (8u <= (uint)(*(int*)((long)n + 20)));
         return unchecked((byte)(_Res ? byte.MaxValue : 0)) != 0;
     }
 
 
-    internal static unsafe std.ig* aoc(std.ig* n, std.ig* _Al)
+    internal static unsafe std.ig* ConstructAllocator(std.ig* n, std.ig* _Al)
     {
         return n;
     }
 
 
-    internal static unsafe std.ih* aoe(std.hk* n)
+    internal static unsafe std.ih* GetAllocator(std.hk* n)
     {
         return unchecked((std.ih*)n);
     }
 
 
-    internal static unsafe std.ih* bnd(std.hk* n)
+    internal static unsafe std.ih* GetConstAllocator(std.hk* n)
     {
         return unchecked((std.ih*)n);
     }
 
 
-    internal static unsafe uint aof(std.et* n)
+    internal static unsafe uint MaxSize(std.et* n)
     {
         return 2147483647u;
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool aoh(std.ho* n)
+    internal static unsafe bool IsOnHeap(std.ho* n)
     {
         var _Res = (16u <= (uint)(*(int*)((long)n + 20)));
         return unchecked((byte)(_Res ? byte.MaxValue : 0)) != 0;
@@ -901,12 +901,12 @@ internal partial class Module1
     /// <summary>
     /// Byte buffers need no overflow check because the count is already the size in bytes.
     /// </summary>
-    internal static unsafe sbyte* aoi(std.ih* n, uint _Count)
+    internal static unsafe sbyte* Allocate(std.ih* n, uint _Count)
     {
         void* _Ptr;
         if (_Count >= 4096u)
         {
-            _Ptr = azs(_Count);
+            _Ptr = AllocateAligned(_Count);
         }
         else
         {
@@ -916,48 +916,48 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void aok(sbyte* _Left, sbyte* _Right)
+    internal static unsafe void AssignChar(sbyte* _Left, sbyte* _Right)
     {
         *_Left = *_Right;
     }
 
 
-    internal static unsafe sbyte* aol(sbyte* _First1, sbyte* _First2, uint _Count)
+    internal static unsafe sbyte* MoveChars(sbyte* _First1, sbyte* _First2, uint _Count)
     {
         memmove(unchecked((void*)_First1), unchecked((void*)_First2), _Count);
         return _First1;
     }
 
 
-    internal static unsafe void aom(char* _Left, char* _Right)
+    internal static unsafe void AssignChar(char* _Left, char* _Right)
     {
         *unchecked((ushort*)_Left) = *unchecked((ushort*)_Right);
     }
 
 
-    internal static unsafe void aon(std.cp* n, int _Off)
+    internal static unsafe void VerifyOffset(std.cp* n, int _Off)
     {
     }
 
 
-    internal static unsafe void aoo(std.cg* n, int _Off)
+    internal static unsafe void VerifyOffset(std.cg* n, int _Off)
     {
     }
 
 
-    internal static unsafe std.ht* bmy(std.iq* n)
+    internal static unsafe std.ht* GetConstAllocator(std.iq* n)
     {
         return unchecked((std.ht*)n);
     }
 
 
-    internal static unsafe std.ig* bnc(std.hj* n)
+    internal static unsafe std.ig* GetConstAllocator(std.hj* n)
     {
         return unchecked((std.ig*)n);
     }
 
 
-    internal static unsafe uint aop(std.fd* n)
+    internal static unsafe uint MaxSize(std.fd* n)
     {
         return 2147483646u;
     }
@@ -966,17 +966,17 @@ internal partial class Module1
     /// <summary>
     /// Same scheme for 2-byte characters. The limit 2147483647 keeps _Count * 2 within 32 bits.
     /// </summary>
-    internal static unsafe char* aoq(std.ig* n, uint _Count)
+    internal static unsafe char* Allocate(std.ig* n, uint _Count)
     {
         if (_Count > 2147483647u)
         {
-            adf();
+            ThrowLengthError();
         }
         var _Size = unchecked(_Count * 2u);
         void* _Ptr;
         if (_Size >= 4096u)
         {
-            _Ptr = azs(_Size);
+            _Ptr = AllocateAligned(_Size);
         }
         else
         {
@@ -989,33 +989,33 @@ internal partial class Module1
     /// <summary>
     /// Reaches the error path when _Off is beyond the current length stored at offset 16.
     /// </summary>
-    internal static unsafe void aor(std.ho* n, uint _Off)
+    internal static unsafe void CheckOffset(std.ho* n, uint _Off)
     {
         if ((uint)(*(int*)((long)n + 16)) < _Off)
         {
-            aou();
+            ThrowOutOfRange();
         }
     }
 
 
-    internal static unsafe uint aos(std.ih* A_0)
+    internal static unsafe uint MaxSize(std.ih* A_0)
     {
         return uint.MaxValue;
     }
 
 
-    internal static unsafe uint aot(std.ig* A_0)
+    internal static unsafe uint MaxSize(std.ig* A_0)
     {
         return 2147483647u;
     }
 
 
-    internal static unsafe void aov(sbyte** _First, sbyte** _Last)
+    internal static unsafe void VerifyRange(sbyte** _First, sbyte** _Last)
     {
     }
 
 
-    internal static unsafe void aow(int* _Left, int* _Right)
+    internal static unsafe void Swap(int* _Left, int* _Right)
     {
 
         var _Tmp = *_Left;
@@ -1035,104 +1035,104 @@ internal partial class Module1
     /// Builds a pairing of a constant and its display text: the int is stored first, and the text
     /// is built 4 bytes further on.
     /// </summary>
-    internal static unsafe std.cj* apb(std.cj* n, Judgement.MJConst* _Val1, a.al* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* n, Judgement.MJConst* _Val1, a.al* _Val2)
     {
 
         *(int*)n = *(int*)_Val1;
-        akf(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
         return n;
     }
 
 
-    internal static unsafe std.cj* apc(std.cj* n, Judgement.MJConst* _Val1, a.aw* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* n, Judgement.MJConst* _Val1, a.aw* _Val2)
     {
 
         *(int*)n = *(int*)_Val1;
-        akf(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
         return n;
     }
 
 
-    internal static unsafe std.cj* apd(std.cj* n, Judgement.MJConst* _Val1, a.ao* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* n, Judgement.MJConst* _Val1, a.ao* _Val2)
     {
 
         *(int*)n = *(int*)_Val1;
-        akf(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
         return n;
     }
 
 
-    internal static unsafe std.cj* ape(std.cj* n, Judgement.Yaku* _Val1, a.aw* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.aw* _Val2)
     {
 
         *(int*)n = *(int*)_Val1;
-        akf(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
         return n;
     }
 
 
-    internal static unsafe std.cj* apf(std.cj* n, Judgement.Yaku* _Val1, a.aq* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.aq* _Val2)
     {
 
         *(int*)n = *(int*)_Val1;
-        akf(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
         return n;
     }
 
 
-    internal static unsafe std.cj* apg(std.cj* n, Judgement.Yaku* _Val1, a.ar* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.ar* _Val2)
     {
 
         *(int*)n = *(int*)_Val1;
-        akf(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
         return n;
     }
 
 
-    internal static unsafe std.cj* aph(std.cj* n, Judgement.Yaku* _Val1, a.ao* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.ao* _Val2)
     {
 
         *(int*)n = *(int*)_Val1;
-        akf(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
         return n;
     }
 
 
-    internal static unsafe std.cj* api(std.cj* n, Judgement.Yaku* _Val1, a.ap* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.ap* _Val2)
     {
 
         *(int*)n = *(int*)_Val1;
-        akf(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
         return n;
     }
 
 
-    internal static unsafe std.cj* apj(std.cj* n, Judgement.Yaku* _Val1, a.bh* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.bh* _Val2)
     {
 
         *(int*)n = *(int*)_Val1;
-        akf(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
         return n;
     }
 
 
-    internal static unsafe std.cj* apk(std.cj* n, Judgement.Yaku* _Val1, a.ck* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.ck* _Val2)
     {
 
         *(int*)n = *(int*)_Val1;
-        akf(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
         return n;
     }
 
 
-    internal static unsafe std.ch* app(std.ch* n, std.cm* _Cont)
+    internal static unsafe std.ch* Construct(std.ch* n, std.cm* _Cont)
     {
         *(int*)n = unchecked((int)_Cont);
         return n;
     }
 
 
-    internal static unsafe int* apr(std.cd* _It)
+    internal static unsafe int* Dereference(std.cd* _It)
     {
         return unchecked((int*)*(int*)_It);
     }
@@ -1142,13 +1142,13 @@ internal partial class Module1
     /// The byte distance between the two pointers is shifted right by 2 to give an int count. For
     /// example, 12 bytes gives 3.
     /// </summary>
-    internal static unsafe int aps(int** _First, int** _Last)
+    internal static unsafe int Distance(int** _First, int** _Last)
     {
         return unchecked(*(int*)_Last - *(int*)_First >> 2);
     }
 
 
-    internal static unsafe std.ch* apt(std.ch* _It, int _Off)
+    internal static unsafe std.ch* Increment(std.ch* _It, int _Off)
     {
         return _It;
     }
@@ -1164,7 +1164,7 @@ internal partial class Module1
     /// Writes the text to the stream using its stored length rather than a terminator, so embedded
     /// zero bytes are kept.
     /// </summary>
-    internal static unsafe std.gn* aqd(std.gn* _Ostr, std.et* _Str)
+    internal static unsafe std.gn* Write(std.gn* _Ostr, std.et* _Str)
     {
 
         sbyte* _Ptr = null;
@@ -1175,7 +1175,7 @@ internal partial class Module1
         {
             _Ptr = unchecked((sbyte*)*(int*)_Str);
         }
-        return axx(_Ostr, unchecked((sbyte*)_Ptr), _Size);
+        return Write(_Ostr, unchecked((sbyte*)_Ptr), _Size);
     }
 
 
@@ -1189,13 +1189,13 @@ internal partial class Module1
     /// Copy-constructs the source elements into consecutive destination slots and returns one past
     /// the last slot written.
     /// </summary>
-    internal static unsafe std.ff* aqf(std.ff* _First, std.ff* _Last, std.ff* _Dest)
+    internal static unsafe std.ff* UninitializedCopy(std.ff* _First, std.ff* _Last, std.ff* _Dest)
     {
         if (_First != _Last)
         {
             do
             {
-                ajc(_Dest, _First);
+                CopyConstruct(_Dest, _First);
                 _Dest = unchecked((std.ff*)((long)_Dest + 12));
                 _First = unchecked((std.ff*)((long)_First + 12));
             }
@@ -1211,9 +1211,9 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void aqh(std.ht* __unnamed000, std.ff* _Ptr)
+    internal static unsafe void Destroy(std.ht* __unnamed000, std.ff* _Ptr)
     {
-        alm(_Ptr);
+        FreeStorage(_Ptr);
     }
 
 
@@ -1235,9 +1235,9 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void aql(std.ht* __unnamed000, std.ff* _Ptr, std.ff* n)
+    internal static unsafe void MoveConstruct(std.ht* __unnamed000, std.ff* _Ptr, std.ff* n)
     {
-        ann(unchecked((std.hu*)_Ptr), unchecked((std.hu*)n));
+        MoveConstruct(unchecked((std.hu*)_Ptr), unchecked((std.hu*)n));
     }
 
 
@@ -1247,13 +1247,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void aqo(std.ht* __unnamed000, std.ff* _Ptr, std.ff* n)
+    internal static unsafe void CopyConstruct(std.ht* __unnamed000, std.ff* _Ptr, std.ff* n)
     {
-        ajc(_Ptr, n);
+        CopyConstruct(_Ptr, n);
     }
 
 
-    internal static unsafe std.iq* aqq(std.iq* n, std._Zero_then_variadic_args_t A_0)
+    internal static unsafe std.iq* Construct(std.iq* n, std._Zero_then_variadic_args_t A_0)
     {
         *(int*)n = 0;
         *(int*)((long)n + 4) = 0;
@@ -1285,7 +1285,7 @@ internal partial class Module1
     /// copy-constructed into raw space. Otherwise every element is assigned and the surplus tail is
     /// destroyed.
     /// </summary>
-    internal static unsafe void aqu(std.ff* n, std.cm* _First, std.cm* _Last, std.forward_iterator_tag __unnamed002)
+    internal static unsafe void AssignRange(std.ff* n, std.cm* _First, std.cm* _Last, std.forward_iterator_tag __unnamed002)
     {
 
 
@@ -1299,7 +1299,7 @@ internal partial class Module1
             // means no live slots remain to assign, so the whole range is constructed fresh.
             if (@Lasting > unchecked((uint)((*(int*)((long)n + 8) - _Start) / 12)))
             {
-                ave(n, @Lasting);
+                ClearAndReserve(n, @Lasting);
                 _Oldcap = 0u;
             }
 
@@ -1323,7 +1323,7 @@ internal partial class Module1
 
 
             var _Old_end = unchecked((std.cm*)*(int*)((long)n + 4));
-            *(int*)((long)n + 4) = unchecked((int)ayd(_Mid, _Last, _Old_end, unchecked((std.fm*)n)));
+            *(int*)((long)n + 4) = unchecked((int)UninitializedCopy(_Mid, _Last, _Old_end, unchecked((std.fm*)n)));
             return;
         }
 
@@ -1353,7 +1353,7 @@ internal partial class Module1
         {
             do
             {
-                aly(_Ptr);
+                FreeStorage(_Ptr);
                 _Ptr = unchecked((std.cm*)((long)_Ptr + 12));
             }
             while (_Ptr != _First2);
@@ -1388,13 +1388,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void aqz(std.fm* __unnamed000, std.cm* _Ptr, std.cm* n)
+    internal static unsafe void CopyConstruct(std.fm* __unnamed000, std.cm* _Ptr, std.cm* n)
     {
-        bmn(_Ptr, n);
+        CopyConstruct(_Ptr, n);
     }
 
 
-    internal static unsafe std.ir* arb(std.ir* n, std._One_then_variadic_args_t __unnamed000, std.fm* _Val1)
+    internal static unsafe std.ir* Construct(std.ir* n, std._One_then_variadic_args_t __unnamed000, std.fm* _Val1)
     {
         *(int*)n = 0;
         *(int*)((long)n + 4) = 0;
@@ -1403,9 +1403,9 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.cm* arc(std.ff* n, std.cm* _First, std.cm* _Last, std.cm* _Dest)
+    internal static unsafe std.cm* UninitializedCopy(std.ff* n, std.cm* _First, std.cm* _Last, std.cm* _Dest)
     {
-        return ayd(_First, _Last, _Dest, unchecked((std.fm*)n));
+        return UninitializedCopy(_First, _Last, _Dest, unchecked((std.fm*)n));
     }
 
 
@@ -1418,7 +1418,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ir* arg(std.ir* n, std._Zero_then_variadic_args_t A_0)
+    internal static unsafe std.ir* Construct(std.ir* n, std._Zero_then_variadic_args_t A_0)
     {
         *(int*)n = 0;
         *(int*)((long)n + 4) = 0;
@@ -1454,7 +1454,7 @@ internal partial class Module1
     /// _Count is in bytes, not elements, and the return value is _Dest advanced by that many bytes.
     /// memmove also allows the source and destination ranges to overlap.
     /// </summary>
-    internal static unsafe int* aro(int* _First, int* _Last, int* _Dest)
+    internal static unsafe int* UninitializedCopy(int* _First, int* _Last, int* _Dest)
     {
 
         var _Count = unchecked(unchecked((uint)(int)((long)_Last - (long)_First)));
@@ -1469,7 +1469,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void arq(std.fo* __unnamed000, int* _Ptr)
+    internal static unsafe void Destroy(std.fo* __unnamed000, int* _Ptr)
     {
     }
 
@@ -1478,7 +1478,7 @@ internal partial class Module1
     /// Assigns ints from a range. Reallocation happens only when the new count exceeds capacity.
     /// The bytes are then moved in with memmove, and the end pointer is set from the byte count.
     /// </summary>
-    internal static unsafe void ars(std.cm* n, int* _First, int* _Last, std.forward_iterator_tag __unnamed002)
+    internal static unsafe void AssignRange(std.cm* n, int* _First, int* _Last, std.forward_iterator_tag __unnamed002)
     {
 
 
@@ -1489,7 +1489,7 @@ internal partial class Module1
         var _Oldlast = unchecked((int*)((long)n + 4));
         if (_Newsize > unchecked((uint)(*(int*)((long)n + 8) - *(int*)n >> 2)))
         {
-            avr(n, _Newsize);
+            ClearAndReserve(n, _Newsize);
         }
 
         var _Ptr = *(int*)n;
@@ -1510,7 +1510,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void arv(std.fo* __unnamed000, int* _Ptr, int* n)
+    internal static unsafe void MoveConstruct(std.fo* __unnamed000, int* _Ptr, int* n)
     {
         *_Ptr = *n;
     }
@@ -1522,7 +1522,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void ary(std.fo* __unnamed000, int* _Ptr, int* n)
+    internal static unsafe void CopyConstruct(std.fo* __unnamed000, int* _Ptr, int* n)
     {
         *_Ptr = *n;
     }
@@ -1531,7 +1531,7 @@ internal partial class Module1
     /// <summary>
     /// Length error: a size past the maximum was asked for. It never returns.
     /// </summary>
-    internal static void adf()
+    internal static void ThrowLengthError()
     {
         throw new System.ArgumentOutOfRangeException(null, "length error");
     }
@@ -1540,7 +1540,7 @@ internal partial class Module1
     /// <summary>
     /// A position past the end of the text. It never returns.
     /// </summary>
-    internal static void aou()
+    internal static void ThrowOutOfRange()
     {
         throw new System.ArgumentOutOfRangeException(null, "position past the end");
     }
@@ -1550,7 +1550,7 @@ internal partial class Module1
     /// Large-block allocation: 35 bytes more are taken, the address is rounded up to 32, and the
     /// block's own address is kept in the int just before it.
     /// </summary>
-    internal static unsafe void* azs(uint _Bytes)
+    internal static unsafe void* AllocateAligned(uint _Bytes)
     {
         var _Block = unchecked((long)@new(unchecked(_Bytes + 35u)));
         var _Ptr = unchecked((_Block + 35L) & ~31L);
@@ -1563,7 +1563,7 @@ internal partial class Module1
     /// Frees storage by the rule it was taken by: from 4096 bytes on, the block is found in the
     /// int before the address and is 35 bytes larger.
     /// </summary>
-    internal static unsafe void azt(void* _Ptr, uint _Bytes)
+    internal static unsafe void Deallocate(void* _Ptr, uint _Bytes)
     {
         if (_Bytes >= 4096u)
         {
@@ -1578,11 +1578,11 @@ internal partial class Module1
     /// Growth: the larger of what is asked and old + old / 2, never past _Max. Asking past _Max is
     /// a length error.
     /// </summary>
-    internal static uint azu(uint _Oldcap, uint _Newsize, uint _Max)
+    internal static uint CalculateGrowth(uint _Oldcap, uint _Newsize, uint _Max)
     {
         if (_Newsize > _Max)
         {
-            adf();
+            ThrowLengthError();
         }
         if (_Oldcap > unchecked(_Max - _Oldcap / 2u))
         {
@@ -1597,65 +1597,65 @@ internal partial class Module1
     /// Frees the storage of an int list and leaves it empty. The nested lists call it for their
     /// own storage once their elements are gone.
     /// </summary>
-    internal static unsafe void aly(std.cm* n)
+    internal static unsafe void FreeStorage(std.cm* n)
     {
         var _First = *(int*)n;
         if (_First != 0)
         {
-            azt(unchecked((void*)_First), unchecked((uint)(*(int*)((long)n + 8) - _First)));
+            Deallocate(unchecked((void*)_First), unchecked((uint)(*(int*)((long)n + 8) - _First)));
         }
         Construct(n);
     }
 
 
-    internal static unsafe void alm(std.ff* n)
+    internal static unsafe void FreeStorage(std.ff* n)
     {
-        ano(n, unchecked((std.cm*)*(int*)n), unchecked((std.cm*)*(int*)((long)n + 4)));
-        aly(unchecked((std.cm*)n));
+        DestroyRange(n, unchecked((std.cm*)*(int*)n), unchecked((std.cm*)*(int*)((long)n + 4)));
+        FreeStorage(unchecked((std.cm*)n));
     }
 
 
-    internal static unsafe void alh(std.fl* n)
+    internal static unsafe void FreeStorage(std.fl* n)
     {
-        anj(n, unchecked((std.ff*)*(int*)n), unchecked((std.ff*)*(int*)((long)n + 4)));
-        aly(unchecked((std.cm*)n));
+        DestroyRange(n, unchecked((std.ff*)*(int*)n), unchecked((std.ff*)*(int*)((long)n + 4)));
+        FreeStorage(unchecked((std.cm*)n));
     }
 
 
     /// <summary>
     /// Copy-constructs an int list into raw memory, with storage for exactly the source's size.
     /// </summary>
-    internal static unsafe void bmn(std.cm* n, std.cm* _Right)
+    internal static unsafe void CopyConstruct(std.cm* n, std.cm* _Right)
     {
         Construct(n);
         var _Count = unchecked((uint)(*(int*)((long)_Right + 4) - *(int*)_Right >> 2));
         if (_Count != 0u)
         {
-            alz(n, _Count);
-            *(int*)((long)n + 4) = unchecked((int)aro(unchecked((int*)*(int*)_Right), unchecked((int*)*(int*)((long)_Right + 4)), unchecked((int*)*(int*)n)));
+            AllocateStorage(n, _Count);
+            *(int*)((long)n + 4) = unchecked((int)UninitializedCopy(unchecked((int*)*(int*)_Right), unchecked((int*)*(int*)((long)_Right + 4)), unchecked((int*)*(int*)n)));
         }
     }
 
 
-    internal static unsafe void ajc(std.ff* n, std.ff* _Right)
+    internal static unsafe void CopyConstruct(std.ff* n, std.ff* _Right)
     {
         Construct(n);
         var _Count = unchecked((uint)((*(int*)((long)_Right + 4) - *(int*)_Right) / 12));
         if (_Count != 0u)
         {
-            aln(n, _Count);
-            *(int*)((long)n + 4) = unchecked((int)arc(n, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), unchecked((std.cm*)*(int*)n)));
+            AllocateStorage(n, _Count);
+            *(int*)((long)n + 4) = unchecked((int)UninitializedCopy(n, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), unchecked((std.cm*)*(int*)n)));
         }
     }
 
 
-    internal static unsafe std.cm* ayd(std.cm* _First, std.cm* _Last, std.cm* _Dest, std.fm* _Al)
+    internal static unsafe std.cm* UninitializedCopy(std.cm* _First, std.cm* _Last, std.cm* _Dest, std.fm* _Al)
     {
         if (_First != _Last)
         {
             do
             {
-                bmn(_Dest, _First);
+                CopyConstruct(_Dest, _First);
                 _Dest = unchecked((std.cm*)((long)_Dest + 12));
                 _First = unchecked((std.cm*)((long)_First + 12));
             }
@@ -1665,11 +1665,11 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void ash(std.cm* n, uint _Count, int* _Val)
+    internal static unsafe void ConstructFill(std.cm* n, uint _Count, int* _Val)
     {
         if (_Count != 0u)
         {
-            alz(n, _Count);
+            AllocateStorage(n, _Count);
             var _Ptr = unchecked((int*)*(int*)n);
             for (var _Idx = 0u; _Idx < _Count; _Idx = unchecked(_Idx + 1u))
             {
@@ -1680,15 +1680,15 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void are(std.ff* n, uint _Count, std.cm* _Val)
+    internal static unsafe void ConstructFill(std.ff* n, uint _Count, std.cm* _Val)
     {
         if (_Count != 0u)
         {
-            aln(n, _Count);
+            AllocateStorage(n, _Count);
             var _Ptr = unchecked((std.cm*)*(int*)n);
             for (var _Idx = 0u; _Idx < _Count; _Idx = unchecked(_Idx + 1u))
             {
-                bmn(_Ptr, _Val);
+                CopyConstruct(_Ptr, _Val);
                 _Ptr = unchecked((std.cm*)((long)_Ptr + 12));
             }
             *(int*)((long)n + 4) = unchecked((int)_Ptr);
@@ -1700,7 +1700,7 @@ internal partial class Module1
     /// Appends an int. A full list takes new storage by the growth rule; the value is written
     /// there before the old storage, where it may lie, is freed.
     /// </summary>
-    internal static unsafe void ajr(std.cm* n, int* _Val)
+    internal static unsafe void EmplaceBack(std.cm* n, int* _Val)
     {
         var _Last = *(int*)((long)n + 4);
         if (_Last != *(int*)((long)n + 8))
@@ -1711,11 +1711,11 @@ internal partial class Module1
         }
         var _First = *(int*)n;
         var _Oldsize = unchecked((uint)(_Last - _First >> 2));
-        var _Newcap = azu(_Oldsize, unchecked(_Oldsize + 1u), 1073741823u);
-        var _Newvec = anw(unchecked((std.fo*)n), _Newcap);
+        var _Newcap = CalculateGrowth(_Oldsize, unchecked(_Oldsize + 1u), 1073741823u);
+        var _Newvec = Allocate(unchecked((std.fo*)n), _Newcap);
         _Newvec[_Oldsize] = *_Val;
-        aro(unchecked((int*)_First), unchecked((int*)_Last), _Newvec);
-        aly(n);
+        UninitializedCopy(unchecked((int*)_First), unchecked((int*)_Last), _Newvec);
+        FreeStorage(n);
         *(int*)n = unchecked((int)_Newvec);
         *(int*)((long)n + 4) = unchecked((int)(_Newvec + _Oldsize + 1));
         *(int*)((long)n + 8) = unchecked((int)(_Newvec + _Newcap));
@@ -1727,26 +1727,26 @@ internal partial class Module1
     /// rule, the value moved or copied in at _Where, the old elements moved across word for word,
     /// and the old storage freed. Returns the new element.
     /// </summary>
-    internal static unsafe std.hu* azw(std.hu* n, uint _Where, std.hu* _Val, [MarshalAs(UnmanagedType.U1)] bool _Copy)
+    internal static unsafe std.hu* EmplaceReallocate(std.hu* n, uint _Where, std.hu* _Val, [MarshalAs(UnmanagedType.U1)] bool _Copy)
     {
         var _First = *(int*)n;
         var _Last = *(int*)((long)n + 4);
         var _Oldsize = unchecked((uint)((_Last - _First) / 12));
-        var _Newcap = azu(_Oldsize, unchecked(_Oldsize + 1u), 357913941u);
-        var _Newvec = unchecked((long)anp(unchecked((std.fm*)n), _Newcap));
+        var _Newcap = CalculateGrowth(_Oldsize, unchecked(_Oldsize + 1u), 357913941u);
+        var _Newvec = unchecked((long)Allocate(unchecked((std.fm*)n), _Newcap));
         var _Off = unchecked((int)_Where - _First);
         var _Newptr = unchecked((std.hu*)(_Newvec + _Off));
         if (_Copy)
         {
-            ajc(unchecked((std.ff*)_Newptr), unchecked((std.ff*)_Val));
+            CopyConstruct(unchecked((std.ff*)_Newptr), unchecked((std.ff*)_Val));
         }
         else
         {
-            ann(_Newptr, _Val);
+            MoveConstruct(_Newptr, _Val);
         }
         memmove(unchecked((void*)_Newvec), unchecked((void*)_First), unchecked((uint)_Off));
         memmove(unchecked((void*)((long)_Newptr + 12)), unchecked((void*)_Where), unchecked((uint)(_Last - (int)_Where)));
-        aly(unchecked((std.cm*)n));
+        FreeStorage(unchecked((std.cm*)n));
         *(int*)n = unchecked((int)_Newvec);
         *(int*)((long)n + 4) = unchecked((int)(unchecked((long)(_Oldsize + 1u) * 12) + _Newvec));
         *(int*)((long)n + 8) = unchecked((int)(unchecked((long)_Newcap * 12) + _Newvec));
@@ -1754,21 +1754,21 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.cm* ara(std.ff* n, uint _Where, std.cm* _Val)
+    internal static unsafe std.cm* EmplaceReallocateMoved(std.ff* n, uint _Where, std.cm* _Val)
     {
-        return unchecked((std.cm*)azw(unchecked((std.hu*)n), _Where, unchecked((std.hu*)_Val), false));
+        return unchecked((std.cm*)EmplaceReallocate(unchecked((std.hu*)n), _Where, unchecked((std.hu*)_Val), false));
     }
 
 
-    internal static unsafe std.ff* aqm(std.fl* n, uint _Where, std.ff* _Val)
+    internal static unsafe std.ff* EmplaceReallocateMoved(std.fl* n, uint _Where, std.ff* _Val)
     {
-        return unchecked((std.ff*)azw(unchecked((std.hu*)n), _Where, unchecked((std.hu*)_Val), false));
+        return unchecked((std.ff*)EmplaceReallocate(unchecked((std.hu*)n), _Where, unchecked((std.hu*)_Val), false));
     }
 
 
-    internal static unsafe std.ff* aqp(std.fl* n, uint _Where, std.ff* _Val)
+    internal static unsafe std.ff* EmplaceReallocateCopied(std.fl* n, uint _Where, std.ff* _Val)
     {
-        return unchecked((std.ff*)azw(unchecked((std.hu*)n), _Where, unchecked((std.hu*)_Val), true));
+        return unchecked((std.ff*)EmplaceReallocate(unchecked((std.hu*)n), _Where, unchecked((std.hu*)_Val), true));
     }
 
 
@@ -1776,27 +1776,27 @@ internal partial class Module1
     /// Drops the old storage and takes storage for at least _Newsize ints by the growth rule; the
     /// caller fills it.
     /// </summary>
-    internal static unsafe void avr(std.cm* n, uint _Newsize)
+    internal static unsafe void ClearAndReserve(std.cm* n, uint _Newsize)
     {
-        var _Newcap = azu(unchecked((uint)(*(int*)((long)n + 8) - *(int*)n >> 2)), _Newsize, 1073741823u);
-        aly(n);
-        alz(n, _Newcap);
+        var _Newcap = CalculateGrowth(unchecked((uint)(*(int*)((long)n + 8) - *(int*)n >> 2)), _Newsize, 1073741823u);
+        FreeStorage(n);
+        AllocateStorage(n, _Newcap);
     }
 
 
-    internal static unsafe void ave(std.ff* n, uint _Newsize)
+    internal static unsafe void ClearAndReserve(std.ff* n, uint _Newsize)
     {
-        var _Newcap = azu(unchecked((uint)((*(int*)((long)n + 8) - *(int*)n) / 12)), _Newsize, 357913941u);
-        alm(n);
-        aln(n, _Newcap);
+        var _Newcap = CalculateGrowth(unchecked((uint)((*(int*)((long)n + 8) - *(int*)n) / 12)), _Newsize, 357913941u);
+        FreeStorage(n);
+        AllocateStorage(n, _Newcap);
     }
 
 
     /// <summary>
-    /// Assigns the nested lists of [_First, _Last) as aqu does one level down: live slots are
+    /// Assigns the nested lists of [_First, _Last) as AssignRange does one level down: live slots are
     /// assigned, the rest copy-constructed, and a surplus tail destroyed.
     /// </summary>
-    internal static unsafe void aze(std.fl* n, std.ff* _First, std.ff* _Last, std.forward_iterator_tag __unnamed002)
+    internal static unsafe void AssignRange(std.fl* n, std.ff* _First, std.ff* _Last, std.forward_iterator_tag __unnamed002)
     {
         var @Lasting = unchecked((uint)(int)(((long)_Last - (long)_First) / 12));
         var _Start = *(int*)n;
@@ -1806,9 +1806,9 @@ internal partial class Module1
             var _Cap = unchecked((uint)((*(int*)((long)n + 8) - _Start) / 12));
             if (@Lasting > _Cap)
             {
-                var _Newcap = azu(_Cap, @Lasting, 357913941u);
-                alh(n);
-                aln(unchecked((std.ff*)n), _Newcap);
+                var _Newcap = CalculateGrowth(_Cap, @Lasting, 357913941u);
+                FreeStorage(n);
+                AllocateStorage(unchecked((std.ff*)n), _Newcap);
                 _Oldcap = 0u;
             }
             var _Mid = unchecked((std.ff*)((int)(unchecked(_Oldcap * 12u)) + (long)_First));
@@ -1818,7 +1818,7 @@ internal partial class Module1
                 Assign(_Dest, _Source);
                 _Dest = unchecked((std.ff*)((long)_Dest + 12));
             }
-            *(int*)((long)n + 4) = unchecked((int)aqf(_Mid, _Last, unchecked((std.ff*)*(int*)((long)n + 4))));
+            *(int*)((long)n + 4) = unchecked((int)UninitializedCopy(_Mid, _Last, unchecked((std.ff*)*(int*)((long)n + 4))));
             return;
         }
         var _Newlast = unchecked((std.ff*)((int)(unchecked(@Lasting * 12u)) + _Start));
@@ -1828,7 +1828,7 @@ internal partial class Module1
             Assign(_Dest2, _Source2);
             _Dest2 = unchecked((std.ff*)((long)_Dest2 + 12));
         }
-        anj(n, _Newlast, unchecked((std.ff*)*(int*)((long)n + 4)));
+        DestroyRange(n, _Newlast, unchecked((std.ff*)*(int*)((long)n + 4)));
         *(int*)((long)n + 4) = unchecked((int)_Newlast);
     }
 
@@ -1839,12 +1839,12 @@ internal partial class Module1
     /// | 15); the bytes, which may come from the text itself, are copied before the buffer it
     /// leaves is freed.
     /// </summary>
-    internal static unsafe std.et* azx(std.et* n, uint _Keep, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.et* ReplaceFrom(std.et* n, uint _Keep, sbyte* _Ptr, uint _Count)
     {
-        var _Max = aof(n);
+        var _Max = MaxSize(n);
         if (_Count > unchecked(_Max - _Keep))
         {
-            adf();
+            ThrowLengthError();
         }
         var _Newsize = unchecked(_Keep + _Count);
         var _Oldcap = unchecked((uint)(*(int*)((long)n + 20)));
@@ -1852,13 +1852,13 @@ internal partial class Module1
         var _Dest = _Old;
         if (_Newsize > _Oldcap)
         {
-            var _Newcap = azu(_Oldcap, _Newsize | 15u, _Max);
-            _Dest = aoi(amj(n), unchecked(_Newcap + 1u));
+            var _Newcap = CalculateGrowth(_Oldcap, _Newsize | 15u, _Max);
+            _Dest = Allocate(GetAllocator(n), unchecked(_Newcap + 1u));
             memmove(unchecked((void*)_Dest), unchecked((void*)_Old), _Keep);
             memmove(unchecked((void*)((long)_Dest + _Keep)), unchecked((void*)_Ptr), _Count);
             if (16u <= _Oldcap)
             {
-                azt(unchecked((void*)_Old), unchecked(_Oldcap + 1u));
+                Deallocate(unchecked((void*)_Old), unchecked(_Oldcap + 1u));
             }
             *(int*)n = unchecked((int)_Dest);
             *(int*)((long)n + 20) = unchecked((int)_Newcap);
@@ -1873,22 +1873,22 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.et* akc(std.et* n, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.et* Assign(std.et* n, sbyte* _Ptr, uint _Count)
     {
-        return azx(n, 0u, _Ptr, _Count);
+        return ReplaceFrom(n, 0u, _Ptr, _Count);
     }
 
 
-    internal static unsafe std.et* amm(std.et* n, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.et* Append(std.et* n, sbyte* _Ptr, uint _Count)
     {
-        return azx(n, unchecked((uint)(*(int*)((long)n + 16))), _Ptr, _Count);
+        return ReplaceFrom(n, unchecked((uint)(*(int*)((long)n + 16))), _Ptr, _Count);
     }
 
 
-    internal static unsafe std.et* akf(std.et* n, sbyte* _Ptr)
+    internal static unsafe std.et* Construct(std.et* n, sbyte* _Ptr)
     {
-        aml(n);
-        akc(n, _Ptr);
+        MakeEmpty(n);
+        Assign(n, _Ptr);
         return n;
     }
 
@@ -1897,14 +1897,14 @@ internal partial class Module1
     /// Writes _Count bytes to the stream. When the stream is not good, or its buffer takes fewer
     /// bytes, the bad bit (4) is set.
     /// </summary>
-    internal static unsafe std.gn* axx(std.gn* _Ostr, sbyte* _Data, uint _Count)
+    internal static unsafe std.gn* Write(std.gn* _Ostr, sbyte* _Data, uint _Count)
     {
         std.gn.sentry _Ok;
         *(int*)&_Ok = unchecked((int)_Ostr);
-        *(sbyte*)((long)&_Ok + 4) = unchecked((sbyte)(bky(unchecked((std.ios_base*)_Ostr)) ? 1 : 0));
-        if (!akn(&_Ok) || bll(bld(unchecked((std.gp*)_Ostr)), _Data, _Count) != _Count)
+        *(sbyte*)((long)&_Ok + 4) = unchecked((sbyte)(good(unchecked((std.ios_base*)_Ostr)) ? 1 : 0));
+        if (!IsOk(&_Ok) || sputn(rdbuf(unchecked((std.gp*)_Ostr)), _Data, _Count) != _Count)
         {
-            ble(unchecked((std.gp*)_Ostr), 4, false);
+            setstate(unchecked((std.gp*)_Ostr), 4, false);
         }
         return _Ostr;
     }
@@ -1914,7 +1914,7 @@ internal partial class Module1
     /// Allocates an empty head node of a name table: left, parent and right point to itself, and
     /// it is black and marked as the head.
     /// </summary>
-    internal static unsafe void* atw(std.hx* n)
+    internal static unsafe void* AllocateHeadNode(std.hx* n)
     {
         var _Pnode = unchecked((long)@new(44u));
         *(int*)_Pnode = unchecked((int)_Pnode);
@@ -1929,7 +1929,7 @@ internal partial class Module1
     /// <summary>
     /// Frees every node below the head, with the heap buffer of its text, and then the head.
     /// </summary>
-    internal static unsafe void ark(std.hw* n, std.hx* _Al)
+    internal static unsafe void FreeTree(std.hw* n, std.hx* _Al)
     {
         static void _Erase(long _Rootnode)
         {
@@ -1940,7 +1940,7 @@ internal partial class Module1
                 var _Cap = unchecked((uint)(*(int*)(_Rootnode + 40)));
                 if (16u <= _Cap)
                 {
-                    azt(unchecked((void*)*(int*)(_Rootnode + 20)), unchecked(_Cap + 1u));
+                    Deallocate(unchecked((void*)*(int*)(_Rootnode + 20)), unchecked(_Cap + 1u));
                 }
                 delete(unchecked((void*)_Rootnode), 44u);
                 _Rootnode = _Left;

@@ -51,7 +51,7 @@ internal partial class Module1 {
         return 1;
     }
     internal static unsafe void Release(std.fh* container) {
-        ark((std.hw*)container, (std.hx*)container);
+        FreeTree((std.hw*)container, (std.hx*)container);
     }
     internal static unsafe void LoadRules(Judgement* judgement) {
         string[] keys = new string[] {
@@ -94,7 +94,7 @@ internal partial class Module1 {
     internal static unsafe std.fj* ConstructRandomEngine(std.fj* engine, uint _Xx0) {
         *(int*)((nint)engine + 4996) = -1;
         // 1812433253 is the mt19937 seeding multiplier. It expands the seed into the state table.
-        ane((std.fk*)engine, _Xx0, 1812433253u);
+        Seed((std.fk*)engine, _Xx0, 1812433253u);
         return engine;
     }
     internal static unsafe uint NextRandom(std.fk* engine) {
@@ -104,9 +104,9 @@ internal partial class Module1 {
         // 624 words is used up and gets refilled; at 1248 or more it takes the other refill path.
         // Below 624 the stored word is read directly.
         if (position == 624u) {
-            aku(engine);
+            RefillUpper(engine);
         } else if (1248u <= position) {
-            akv(engine);
+            RefillLower(engine);
         }
         index = (uint)*(int*)engine;
         // The state words start 4 bytes into the engine, right after the position field. So for
@@ -182,7 +182,7 @@ internal partial class Module1 {
         // Assigning a list to itself leaves it unchanged.
         if ((nint)vector != (nint)_Right) {
             std.forward_iterator_tag tag = new std.forward_iterator_tag();
-            aze(vector, (std.ff*)*(int*)_Right, (std.ff*)*(int*)((nint)_Right + 4), tag);
+            AssignRange(vector, (std.ff*)*(int*)_Right, (std.ff*)*(int*)((nint)_Right + 4), tag);
         }
         return vector;
     }
@@ -198,15 +198,15 @@ internal partial class Module1 {
         // over. Otherwise the element is built in place at last, and last moves up by one element.
         if ((int)last != *(int*)((nint)vector + 8)) {
             lastSlot = (std.ff**)lastField;
-            ann((std.hu*)*(int*)lastSlot, (std.hu*)value);
+            MoveConstruct((std.hu*)*(int*)lastSlot, (std.hu*)value);
             *(int*)lastSlot = *(int*)lastSlot + 12;
         } else {
-            aqm(vector, last, value);
+            EmplaceReallocateMoved(vector, last, value);
         }
     }
     internal static unsafe void ConstructAtEndMoved(std.fl* vector, std.ff* value) {
         // This assumes spare capacity. Nothing here checks last against end of storage.
-        ann((std.hu*)*(int*)((nint)vector + 4), (std.hu*)value);
+        MoveConstruct((std.hu*)*(int*)((nint)vector + 4), (std.hu*)value);
         *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 12;
     }
     internal static unsafe void PushBackCopied(std.fl* vector, std.ff* _Val) {
@@ -219,18 +219,18 @@ internal partial class Module1 {
         last = (uint)*(int*)lastField;
         if ((int)last != *(int*)((nint)vector + 8)) {
             lastSlot = (std.ff**)lastField;
-            ajc((std.ff*)*(int*)lastSlot, value);
+            CopyConstruct((std.ff*)*(int*)lastSlot, value);
             *(int*)lastSlot = *(int*)lastSlot + 12;
         } else {
-            aqp(vector, last, value);
+            EmplaceReallocateCopied(vector, last, value);
         }
     }
     internal static unsafe void ConstructAtEndCopied(std.fl* vector, std.ff* value) {
-        ajc((std.ff*)*(int*)((nint)vector + 4), value);
+        CopyConstruct((std.ff*)*(int*)((nint)vector + 4), value);
         *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 12;
     }
     internal static unsafe void Destroy(std.fl* vector) {
-        alh(vector);
+        FreeStorage(vector);
     }
     internal static unsafe std.fl* Construct(std.fl* vector) {
         *(int*)vector = 0;
@@ -260,13 +260,13 @@ internal partial class Module1 {
     }
     internal static unsafe void Swap(std.ff* vector, std.ff* _Right) {
         if ((nint)vector != (nint)_Right) {
-            alj((std.hu*)vector, (std.hu*)_Right);
+            Swap((std.hu*)vector, (std.hu*)_Right);
         }
     }
     internal static unsafe std.ff* Assign(std.ff* vector, std.ff* _Right) {
         if ((nint)vector != (nint)_Right) {
             std.forward_iterator_tag tag = new std.forward_iterator_tag();
-            aqu(vector, (std.cm*)*(int*)_Right, (std.cm*)*(int*)((nint)_Right + 4), tag);
+            AssignRange(vector, (std.cm*)*(int*)_Right, (std.cm*)*(int*)((nint)_Right + 4), tag);
         }
         return vector;
     }
@@ -283,7 +283,7 @@ internal partial class Module1 {
             MoveConstruct((std.cm*)*(int*)lastSlot, value);
             *(int*)lastSlot = *(int*)lastSlot + 12;
         } else {
-            ara(vector, last, value);
+            EmplaceReallocateMoved(vector, last, value);
         }
     }
     internal static unsafe void ConstructAtEndMoved(std.ff* vector, std.cm* value) {
@@ -291,14 +291,14 @@ internal partial class Module1 {
         *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 12;
     }
     internal static unsafe void Destroy(std.ff* vector) {
-        alm(vector);
+        FreeStorage(vector);
     }
     internal static unsafe std.ff* MoveAssign(std.ff* vector, std.ff* _Right) {
         if ((nint)vector != (nint)_Right) {
             // The current storage is released first. Then the three pointers are taken over, and
             // the source is zeroed so it no longer owns the buffer and cannot free it a second
             // time.
-            alm(vector);
+            FreeStorage(vector);
             *(int*)vector = *(int*)_Right;
             *(int*)((nint)vector + 4) = *(int*)((nint)_Right + 4);
             *(int*)((nint)vector + 8) = *(int*)((nint)_Right + 8);
@@ -314,7 +314,7 @@ internal partial class Module1 {
         *(int*)((nint)vector + 8) = 0;
         // The pointers are zeroed before the fill. This way the fill call starts from an empty
         // list.
-        are(vector, _Count, _Val);
+        ConstructFill(vector, _Count, _Val);
         return vector;
     }
     internal static unsafe std.ff* Construct(std.ff* vector) {
@@ -327,7 +327,7 @@ internal partial class Module1 {
         return allocator;
     }
     internal static unsafe void Release(std.fn* container) {
-        ark((std.hw*)container, (std.hx*)container);
+        FreeTree((std.hw*)container, (std.hx*)container);
     }
     internal static unsafe int* At(std.cm* vector, uint _Pos) {
         // No bounds check is made here either.
@@ -354,28 +354,28 @@ internal partial class Module1 {
     }
     internal static unsafe void Swap(std.cm* vector, std.cm* _Right) {
         if ((nint)vector != (nint)_Right) {
-            alv((std.hz*)vector, (std.hz*)_Right);
+            Swap((std.hz*)vector, (std.hz*)_Right);
         }
     }
     internal static unsafe std.cm* Assign(std.cm* vector, std.cm* _Right) {
         if ((nint)vector != (nint)_Right) {
             std.forward_iterator_tag tag = new std.forward_iterator_tag();
-            ars(vector, (int*)*(int*)_Right, (int*)*(int*)((nint)_Right + 4), tag);
+            AssignRange(vector, (int*)*(int*)_Right, (int*)*(int*)((nint)_Right + 4), tag);
         }
         return vector;
     }
     internal static unsafe void PushBack(std.cm* vector, int* _Val) {
-        ajr(vector, _Val);
+        EmplaceBack(vector, _Val);
     }
     internal static unsafe void PushBackMoved(std.cm* vector, int* _Val) {
-        ajr(vector, _Val);
+        EmplaceBack(vector, _Val);
     }
     internal static unsafe void Destroy(std.cm* vector) {
-        aly(vector);
+        FreeStorage(vector);
     }
     internal static unsafe std.cm* MoveAssign(std.cm* vector, std.cm* _Right) {
         if ((nint)vector != (nint)_Right) {
-            aly(vector);
+            FreeStorage(vector);
             *(int*)vector = *(int*)_Right;
             *(int*)((nint)vector + 4) = *(int*)((nint)_Right + 4);
             *(int*)((nint)vector + 8) = *(int*)((nint)_Right + 8);
@@ -405,7 +405,7 @@ internal partial class Module1 {
         *(int*)vector = 0;
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
-        ash(vector, _Count, _Val);
+        ConstructFill(vector, _Count, _Val);
         return vector;
     }
     internal static unsafe std.cm* Construct(std.cm* vector) {

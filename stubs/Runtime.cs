@@ -73,7 +73,7 @@ internal unsafe partial class Module1
         return p0;
     }
 
-    internal static partial uint bln()
+    internal static partial uint _Random_device()
     {
         Span<byte> bytes = stackalloc byte[4];
         RandomNumberGenerator.Fill(bytes);
@@ -102,18 +102,18 @@ internal unsafe partial class Module1
         return (std.gn*)p;
     }
 
-    internal static partial bool bky(std.ios_base* p0) => *(int*)p0 == 0;
+    internal static partial bool good(std.ios_base* p0) => *(int*)p0 == 0;
 
-    internal static partial std.gy* bld(std.gp* p0) => (std.gy*)((byte*)p0 + 8);
+    internal static partial std.gy* rdbuf(std.gp* p0) => (std.gy*)((byte*)p0 + 8);
 
-    internal static partial long bll(std.gy* p0, sbyte* p1, long p2)
+    internal static partial long sputn(std.gy* p0, sbyte* p1, long p2)
     {
         var stream = (Stream)GCHandle.FromIntPtr(*(nint*)p0).Target;
         stream.Write(new ReadOnlySpan<byte>(p1, checked((int)p2)));
         return p2;
     }
 
-    internal static partial void ble(std.gp* p0, int p1, bool p2)
+    internal static partial void setstate(std.gp* p0, int p1, bool p2)
     {
         *(int*)p0 |= p1;
     }

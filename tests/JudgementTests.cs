@@ -7,15 +7,15 @@ public unsafe class JudgementTests
     [Fact]
     public void CountsATileInAnArrayAndInAList()
     {
-        Assert.Equal(2, Module1.aey(null, new[] { 5, 7, 7 }, 5, true));
-        Assert.Equal(1, Module1.aey(null, new[] { 5, 7, 7 }, 5, false));
-        Assert.Equal(0, Module1.aey(null, new int[0], 5, false));
+        Assert.Equal(2, Module1.Count(null, new[] { 5, 7, 7 }, 5, true));
+        Assert.Equal(1, Module1.Count(null, new[] { 5, 7, 7 }, 5, false));
+        Assert.Equal(0, Module1.Count(null, new int[0], 5, false));
         std.cm tiles;
         Lists.Fill(&tiles, 5, 7, 7, 3, 7);
-        Assert.Equal(3, Module1.aey(null, &tiles, 5, true));
-        Assert.Equal(3, Module1.aey(null, &tiles, 7, false));
+        Assert.Equal(3, Module1.Count(null, &tiles, 5, true));
+        Assert.Equal(3, Module1.Count(null, &tiles, 7, false));
         Module1.Destroy(&tiles);
-        Assert.Equal(0, Module1.aey(null, &tiles, 0, false));
+        Assert.Equal(0, Module1.Count(null, &tiles, 0, false));
     }
 
     [Fact]
@@ -23,15 +23,15 @@ public unsafe class JudgementTests
     {
         Judgement judgement = default;
         var tiles = (std.cm*)((byte*)&judgement + 104);
-        Assert.False(Module1.afd(&judgement));
+        Assert.False(Module1.HasDragonTile(&judgement));
         Lists.Fill(tiles, 11, 19, 46, 50);
-        Assert.False(Module1.afd(&judgement));
+        Assert.False(Module1.HasDragonTile(&judgement));
         foreach (int dragon in new[] { 47, 48, 49 })
         {
             int d = dragon;
             Lists.Fill(tiles, 11, 19);
             Module1.PushBack(tiles, &d);
-            Assert.True(Module1.afd(&judgement));
+            Assert.True(Module1.HasDragonTile(&judgement));
             Module1.Destroy(tiles);
         }
     }
@@ -39,11 +39,11 @@ public unsafe class JudgementTests
     [Fact]
     public void TellsTerminalAndOneDigitTiles()
     {
-        Assert.True(Module1.afe(null, 11));
-        Assert.True(Module1.afe(null, 19));
-        Assert.False(Module1.afe(null, 23));
-        Assert.True(Module1.afe(null, 5));
-        Assert.False(Module1.afe(null, -11));
+        Assert.True(Module1.IsTerminalOrOneDigit(null, 11));
+        Assert.True(Module1.IsTerminalOrOneDigit(null, 19));
+        Assert.False(Module1.IsTerminalOrOneDigit(null, 23));
+        Assert.True(Module1.IsTerminalOrOneDigit(null, 5));
+        Assert.False(Module1.IsTerminalOrOneDigit(null, -11));
     }
 
     [Fact]

@@ -29,13 +29,13 @@ public unsafe class ListTests
         std.cd it, end;
         Module1.Begin(&a, &it);
         Module1.End(&a, &end);
-        Assert.True(Module1.FirstPointer(&a) == Module1.apr(&it));
+        Assert.True(Module1.FirstPointer(&a) == Module1.Dereference(&it));
         Assert.True(Module1.LastPointer(&a) == Module1.apv(&end));
-        Assert.Equal(7, Module1.aps((int**)&it, (int**)&end));
-        Assert.Equal(0, *Module1.apr(Module1.aky(&it, 3)));
+        Assert.Equal(7, Module1.Distance((int**)&it, (int**)&end));
+        Assert.Equal(0, *Module1.Dereference(Module1.Advance(&it, 3)));
         std.cg at, last;
-        Module1.ala(&at, Module1.FirstPointer(&a), null);
-        Module1.ala(&last, Module1.At(&a, 1), null);
+        Module1.ConstructIterator(&at, Module1.FirstPointer(&a), null);
+        Module1.ConstructIterator(&last, Module1.At(&a, 1), null);
         Assert.True(Module1.IteratorEquals(Module1.Increment(&at), &last));
         Assert.Equal(7, *Module1.Dereference(&at));
 

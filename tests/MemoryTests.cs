@@ -6,27 +6,27 @@ public unsafe class MemoryTests
     [Fact]
     public void AllocatesSmallLargeAndPlacedBlocks()
     {
-        void* small = Module1.adh(100u);
+        void* small = Module1.Allocate(100u);
         Assert.True(small != null && (long)small < int.MaxValue);
-        int* large = Module1.anw(null, 1024u);
+        int* large = Module1.Allocate((std.fo*)null, 1024u);
         Assert.Equal(0L, (long)large % 32);
         long block = *((int*)large - 1);
         Assert.InRange((long)large - block, 4L, 35L);
         Assert.True(Module1.@new(4u, small, default) == small);
         Assert.True(Module1.@new(4u, small) == small);
 
-        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.anp(null, 357913942u));
-        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.anw(null, 1073741824u));
-        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.aoq(null, 2147483648u));
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.Allocate((std.fm*)null, 357913942u));
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.Allocate((std.fo*)null, 1073741824u));
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.Allocate((std.ig*)null, 2147483648u));
     }
 
     [Fact]
     public void CopiesAndReleasesExceptionPointers()
     {
         long source = 0x0000000200000001, target = 0;
-        Assert.True(Module1.ade((std.exception_ptr*)&target, (std.exception_ptr*)&source) == (std.exception_ptr*)&target);
+        Assert.True(Module1.Assign((std.exception_ptr*)&target, (std.exception_ptr*)&source) == (std.exception_ptr*)&target);
         Assert.Equal(source, target);
-        Module1.adc((std.exception_ptr*)&target);
+        Module1.Destroy((std.exception_ptr*)&target);
         Assert.Equal(0L, target);
     }
 }
@@ -44,14 +44,14 @@ public unsafe class NameTableTests
         std.cj pair;
         var constant = (Judgement.MJConst)12;
         fixed (byte* name = "a constant's long name\0"u8)
-            Module1.apb(&pair, &constant, (a.al*)name);
+            Module1.Construct(&pair, &constant, (a.al*)name);
         Assert.Equal(12, *(int*)&pair);
         var text = (std.et*)((byte*)&pair + 4);
         Assert.Equal(22u, Module1.StringSize(text));
         sbyte* buffer = Module1.StringPointer(text);
 
         std.fn table;
-        Module1.alu(&table, null);
+        Module1.Construct(&table, null);
         int head = *(int*)&table;
         Assert.Equal(new[] { head, head, head }, new[] { *(int*)head, *(int*)(head + 4), *(int*)(head + 8) });
         Assert.Equal(1, *(byte*)(head + 12));

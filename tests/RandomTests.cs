@@ -15,7 +15,7 @@ public unsafe class RandomTests
         Assert.Equal(4123659995u, value);
 
         std.fk seeded;
-        Module1.akw(&seeded, 5489u, uint.MaxValue, 1812433253u);
+        Module1.ConstructRandomEngine(&seeded, 5489u, uint.MaxValue, 1812433253u);
         Assert.Equal(3499211612u, Module1.NextRandom(&seeded));
     }
 
@@ -23,10 +23,10 @@ public unsafe class RandomTests
     public void RandomDeviceDrawsValues()
     {
         std.random_device device;
-        Assert.True(Module1.aew(&device) == &device);
+        Assert.True(Module1.Construct(&device) == &device);
         var values = new uint[4];
         for (int i = 0; i < values.Length; i++)
-            values[i] = Module1.aex(&device);
+            values[i] = Module1.NextRandom(&device);
         Assert.True(values.Distinct().Count() > 1);
     }
 }
