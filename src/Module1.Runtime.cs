@@ -55,7 +55,7 @@ internal unsafe partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     [SuppressUnmanagedCodeSecurity]
-    internal static partial bool good(std.ios_base* p0);
+    internal static partial bool good(std.ios_base* ios);
 
     [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
@@ -82,10 +82,10 @@ internal unsafe partial class Module1
     internal static extern sbyte blc(std.gp* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial std.gy* rdbuf(std.gp* p0);
+    internal static partial std.gy* rdbuf(std.gp* ios);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial void setstate(std.gp* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+    internal static partial void setstate(std.gp* ios, int state, [MarshalAs(UnmanagedType.U1)] bool reraise);
 
     [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
@@ -112,7 +112,7 @@ internal unsafe partial class Module1
     internal static extern sbyte blk(std.gp* p0, sbyte p1);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial long sputn(std.gy* p0, sbyte* p1, long p2);
+    internal static partial long sputn(std.gy* buffer, sbyte* data, long count);
 
     [DllImport("msvcrt.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
@@ -139,10 +139,10 @@ internal unsafe partial class Module1
     internal static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial void __ExceptionPtrDestroy(void* p0);
+    internal static partial void __ExceptionPtrDestroy(void* pointer);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial void delete(void* p0, uint p1);
+    internal static partial void delete(void* block, uint bytes);
 
     [DllImport("msvcrt.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
@@ -169,17 +169,17 @@ internal unsafe partial class Module1
     internal static extern bool blq();
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial void __ExceptionPtrCopy(void* p0, void* p1);
+    internal static partial void __ExceptionPtrCopy(void* dest, void* source);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial void* @new(uint p0);
+    internal static partial void* @new(uint bytes);
 
     [DllImport("msvcrt.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial void* memmove(void* p0, void* p1, uint p2);
+    internal static partial void* memmove(void* dest, void* source, uint count);
 
     [DllImport("msvcrt.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
@@ -241,7 +241,7 @@ internal unsafe partial class Module1
     /// Placement forms of new allocate nothing and hand back the given address unchanged; the size
     /// argument is ignored.
     /// </summary>
-    internal static void* @new(uint __unnamed000, void* _Where, j.__clr_placement_new_t __unnamed002)
+    internal static void* @new(uint _Size, void* _Where, j.__clr_placement_new_t tag)
     {
         return _Where;
     }
@@ -252,22 +252,23 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Releases the exception held by n; n must not be used as a live exception pointer after this.
+    /// Releases the exception held by pointer, which must not be used as a live exception pointer
+    /// after this.
     /// </summary>
-    internal static void Destroy(std.exception_ptr* n)
+    internal static void Destroy(std.exception_ptr* pointer)
     {
-        __ExceptionPtrDestroy((void*)n);
+        __ExceptionPtrDestroy((void*)pointer);
     }
 
     /// <summary>
-    /// Copies the exception pointer held by _Rhs into n and returns n so assignments can be
+    /// Copies the exception pointer held by _Rhs into pointer and returns it so assignments can be
     /// chained.
     /// </summary>
     [SpecialName]
-    internal static std.exception_ptr* Assign(std.exception_ptr* n, std.exception_ptr* _Rhs)
+    internal static std.exception_ptr* Assign(std.exception_ptr* pointer, std.exception_ptr* _Rhs)
     {
-        __ExceptionPtrCopy((void*)n, (void*)_Rhs);
-        return n;
+        __ExceptionPtrCopy((void*)pointer, (void*)_Rhs);
+        return pointer;
     }
 
     internal static int MaxSize()
@@ -294,19 +295,19 @@ internal unsafe partial class Module1
     /// These container and iterator helpers have empty bodies, so calling them has no effect and
     /// their arguments may be null.
     /// </summary>
-    internal static unsafe void OrphanAll(std._Container_base0* n)
+    internal static unsafe void OrphanAll(std._Container_base0* container)
     {
     }
 
-    internal static unsafe void SwapProxyAndIterators(std._Container_base0* n, std._Container_base0* _Right)
+    internal static unsafe void SwapProxyAndIterators(std._Container_base0* container, std._Container_base0* _Right)
     {
     }
 
-    internal static unsafe void AllocateProxy(std._Container_base0* n, std._Fake_allocator* _Al)
+    internal static unsafe void AllocateProxy(std._Container_base0* container, std._Fake_allocator* _Al)
     {
     }
 
-    internal static unsafe void Adopt(std._Iterator_base0* n, void* _Ptr)
+    internal static unsafe void Adopt(std._Iterator_base0* iterator, void* _Ptr)
     {
     }
 
@@ -315,49 +316,49 @@ internal unsafe partial class Module1
     /// there is no parent, so an iterator made without a container starts out empty instead of
     /// holding stale data.
     /// </summary>
-    internal static unsafe void Adopt(std._Iterator_base12* n, std._Container_base12* _Parent)
+    internal static unsafe void Adopt(std._Iterator_base12* iterator, std._Container_base12* _Parent)
     {
         if (_Parent != null)
         {
-            *(int*)n = *(int*)_Parent;
+            *(int*)iterator = *(int*)_Parent;
         }
         else
         {
-            *(int*)n = 0;
+            *(int*)iterator = 0;
         }
     }
 
     /// <summary>
-    /// Returns n unchanged; the allocator and container arguments are ignored.
+    /// Returns proxy unchanged; the allocator and container arguments are ignored.
     /// </summary>
-    internal static unsafe std._Fake_proxy_ptr_impl* ConstructProxy(std._Fake_proxy_ptr_impl* n, std._Fake_allocator* _Al, std._Container_base0* _Cont)
+    internal static unsafe std._Fake_proxy_ptr_impl* ConstructProxy(std._Fake_proxy_ptr_impl* proxy, std._Fake_allocator* _Al, std._Container_base0* _Cont)
     {
-        return n;
+        return proxy;
     }
 
-    internal static unsafe void ReleaseProxy(std._Fake_proxy_ptr_impl* n)
+    internal static unsafe void ReleaseProxy(std._Fake_proxy_ptr_impl* proxy)
     {
     }
 
     [SpecialName]
-    internal static unsafe std.fe* Assign(std.fe* n, std.fe* _Arr)
+    internal static unsafe std.fe* Assign(std.fe* array, std.fe* _Arr)
     {
-        return n;
+        return array;
     }
 
     /// <summary>
-    /// Constructs nothing and returns n unchanged.
+    /// Constructs nothing and returns device unchanged.
     /// </summary>
-    internal static std.random_device* Construct(std.random_device* n)
+    internal static std.random_device* Construct(std.random_device* device)
     {
-        return n;
+        return device;
     }
 
     /// <summary>
     /// The generated value comes straight from _Random_device; the random_device argument is not
     /// read.
     /// </summary>
-    internal static unsafe uint NextRandom(std.random_device* n)
+    internal static unsafe uint NextRandom(std.random_device* device)
     {
         return _Random_device();
     }

@@ -10,84 +10,84 @@ internal partial class Module1
     /// Measures the zero-terminated text up to its terminator and then passes the pointer and
     /// length on. Empty text gives a length of 0.
     /// </summary>
-    internal static unsafe std.et* Assign(std.et* n, sbyte* _Ptr)
+    internal static unsafe std.et* Assign(std.et* text, sbyte* _Ptr)
     {
-        sbyte* _ArgList = _Ptr;
+        sbyte* _End = _Ptr;
         if (*_Ptr != 0)
         {
             do
             {
-                _ArgList = unchecked((sbyte*)((long)_ArgList + 1));
+                _End = unchecked((sbyte*)((long)_End + 1));
             }
-            while (*_ArgList != 0);
+            while (*_End != 0);
         }
-        var _Old_size = unchecked((int)((long)_ArgList - (long)_Ptr));
-        return Assign(n, _Ptr, unchecked((uint)(int)_Old_size));
+        var _Count = unchecked((int)((long)_End - (long)_Ptr));
+        return Assign(text, _Ptr, unchecked((uint)(int)_Count));
     }
 
 
-    internal static unsafe std.et* AddAssign(std.et* n, sbyte* _Ptr)
+    internal static unsafe std.et* AddAssign(std.et* text, sbyte* _Ptr)
     {
-        sbyte* _ArgList = _Ptr;
+        sbyte* _End = _Ptr;
         if (*_Ptr != 0)
         {
             do
             {
-                _ArgList = unchecked((sbyte*)((long)_ArgList + 1));
+                _End = unchecked((sbyte*)((long)_End + 1));
             }
-            while (*_ArgList != 0);
+            while (*_End != 0);
         }
-        var _Old_size = unchecked((int)((long)_ArgList - (long)_Ptr));
-        return Append(n, _Ptr, unchecked((uint)(int)_Old_size));
+        var _Count = unchecked((int)((long)_End - (long)_Ptr));
+        return Append(text, _Ptr, unchecked((uint)(int)_Count));
     }
 
 
-    internal static unsafe std.co* ConstructIterator(std.co* n, std.ff* A_0, std._Container_base0* A_1)
+    internal static unsafe std.co* ConstructIterator(std.co* iterator, std.ff* _Parg, std._Container_base0* _Pvector)
     {
-        *(int*)n = unchecked((int)A_0);
-        return n;
+        *(int*)iterator = unchecked((int)_Parg);
+        return iterator;
     }
 
 
-    internal static unsafe std.ce* ConstructIterator(std.ce* n, std.cm* A_0, std._Container_base0* A_1)
+    internal static unsafe std.ce* ConstructIterator(std.ce* iterator, std.cm* _Parg, std._Container_base0* _Pvector)
     {
-        *(int*)n = unchecked((int)A_0);
-        return n;
+        *(int*)iterator = unchecked((int)_Parg);
+        return iterator;
     }
 
 
-    internal static unsafe std.cd* ConstructIterator(std.cd* n, int* A_0, std._Container_base0* A_1)
+    internal static unsafe std.cd* ConstructIterator(std.cd* iterator, int* _Parg, std._Container_base0* _Pvector)
     {
-        *(int*)n = unchecked((int)A_0);
-        return n;
+        *(int*)iterator = unchecked((int)_Parg);
+        return iterator;
     }
 
 
-    internal static unsafe void Destroy(std.hj* n)
-    {
-    }
-
-
-    internal static unsafe void Destroy(std.hk* n)
+    internal static unsafe void Destroy(std.hj* pair)
     {
     }
 
 
-    internal static unsafe void Destroy(std.hn* n)
+    internal static unsafe void Destroy(std.hk* pair)
     {
     }
 
 
-    internal static unsafe void Destroy(std.ho* n)
+    internal static unsafe void Destroy(std.hn* text)
+    {
+    }
+
+
+    internal static unsafe void Destroy(std.ho* text)
     {
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsOk(std.gn.sentry* n)
+    internal static unsafe bool IsOk(std.gn.sentry* sentry)
     {
         // The byte at offset 4 records whether the sentry check succeeded.
-        return *(sbyte*)((long)n + 4) != 0;
+        return *(sbyte*)((long)sentry + 4) != 0;
     }
 
 
@@ -95,9 +95,9 @@ internal partial class Module1
     /// Releases the held vector only when the stored pointer is nonzero, so an empty holder is a
     /// no-op.
     /// </summary>
-    internal static unsafe void Destroy(std.hq* n)
+    internal static unsafe void Destroy(std.hq* guard)
     {
-        var _Al = unchecked((uint)(*(int*)n));
+        var _Al = unchecked((uint)(*(int*)guard));
         if (_Al != 0u)
         {
             FreeStorage(unchecked((std.cm*)_Al));
@@ -105,9 +105,9 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void Destroy(std.hr* n)
+    internal static unsafe void Destroy(std.hr* guard)
     {
-        var _Al = unchecked((uint)(*(int*)n));
+        var _Al = unchecked((uint)(*(int*)guard));
         if (_Al != 0u)
         {
             FreeStorage(unchecked((std.ff*)_Al));
@@ -119,39 +119,39 @@ internal partial class Module1
     /// Advances the iterator by _Off elements of 12 bytes each, so an offset of 2 moves it 24
     /// bytes.
     /// </summary>
-    internal static unsafe std.co* Advance(std.co* n, int _Off)
+    internal static unsafe std.co* Advance(std.co* iterator, int _Off)
     {
-        *(int*)n = unchecked(*(int*)n + unchecked(_Off * 12));
-        return n;
+        *(int*)iterator = unchecked(*(int*)iterator + unchecked(_Off * 12));
+        return iterator;
     }
 
 
-    internal static unsafe std.cp* ConstructIterator(std.cp* n, std.ff* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.cp* ConstructIterator(std.cp* iterator, std.ff* _Parg, std._Container_base0* _Pvector)
     {
-        *(int*)n = unchecked((int)_Parg);
-        return n;
+        *(int*)iterator = unchecked((int)_Parg);
+        return iterator;
     }
 
 
-    internal static unsafe void RefillUpper(std.fk* n)
+    internal static unsafe void RefillUpper(std.fk* engine)
     {
-        var _ArgList = unchecked((std.fk*)((long)n + 8));
-        var _Old_size = 624u;
+        var _State = unchecked((std.fk*)((long)engine + 8));
+        var _Remaining = 624u;
         do
         {
             // Mersenne Twister regeneration of all 624 state words: each pass takes the top bit of
             // the earlier word and the low 31 bits of the next, then mixes in the word 397 places
             // ahead. The state words start 8 bytes into the object, after the index at offset 0
             // and the seed copy at offset 4.
-            var y = unchecked((uint)((*(int*)((long)_ArgList - 4) ^ *(int*)_ArgList) & int.MaxValue ^ *(int*)((long)_ArgList - 4)));
+            var y = unchecked((uint)((*(int*)((long)_State - 4) ^ *(int*)_State) & int.MaxValue ^ *(int*)((long)_State - 4)));
             // The odd-bit mask is XORed in only when the combined word is odd, so an even word
             // adds nothing beyond the shift.
             var mag01 = unchecked(((y & 1u) == 0u) ? ((int)(0u)) : ((int)(2567483615u)));
-            *(int*)((long)_ArgList + 2492) = unchecked((int)(*(int*)((long)_ArgList + 1584) ^ unchecked((int)(y >> 1)) ^ unchecked((int)(mag01))));
-            _ArgList = unchecked((std.fk*)((long)_ArgList + 4));
-            _Old_size = unchecked(_Old_size - 1u);
+            *(int*)((long)_State + 2492) = unchecked((int)(*(int*)((long)_State + 1584) ^ unchecked((int)(y >> 1)) ^ unchecked((int)(mag01))));
+            _State = unchecked((std.fk*)((long)_State + 4));
+            _Remaining = unchecked(_Remaining - 1u);
         }
-        while (_Old_size > 0u);
+        while (_Remaining > 0u);
     }
 
 
@@ -160,45 +160,45 @@ internal partial class Module1
     /// word 397 places ahead still holds old values. The second run covers 396 words whose partner
     /// has already been refreshed. The split is 227 + 396 + 1 = 624 words.
     /// </summary>
-    internal static unsafe void RefillLower(std.fk* n)
+    internal static unsafe void RefillLower(std.fk* engine)
     {
 
         // Reading starts at offset 2500, the bank that the copy step filled, and results are
         // written 2496 bytes back. This order keeps every read ahead of the matching write.
-        var last = unchecked((std.fk*)((long)n + 2500));
-        var _Old_size = 227u;
+        var _State = unchecked((std.fk*)((long)engine + 2500));
+        var _Remaining = 227u;
         do
         {
-            var _Src = unchecked((std.fk*)((long)last + 4));
-            var y = unchecked((uint)((*(int*)_Src ^ *(int*)last) & int.MaxValue ^ *(int*)last));
+            var _Next = unchecked((std.fk*)((long)_State + 4));
+            var y = unchecked((uint)((*(int*)_Next ^ *(int*)_State) & int.MaxValue ^ *(int*)_State));
             var mag01 = unchecked(((y & 1u) == 0u) ? ((int)(0u)) : ((int)(2567483615u)));
-            *(int*)((long)last - 2496) = unchecked((int)(*(int*)((long)last + 1588) ^ unchecked((int)(y >> 1)) ^ unchecked((int)(mag01))));
-            last = unchecked(_Src);
-            _Old_size = unchecked(_Old_size - 1u);
+            *(int*)((long)_State - 2496) = unchecked((int)(*(int*)((long)_State + 1588) ^ unchecked((int)(y >> 1)) ^ unchecked((int)(mag01))));
+            _State = unchecked(_Next);
+            _Remaining = unchecked(_Remaining - 1u);
         }
-        while (_Old_size > 0u);
+        while (_Remaining > 0u);
 
         // The second run reads its partner 3404 bytes back, in words that the first run has
         // already rewritten. Swapping the order of the two runs would mix old and new state.
-        var _ArgList = unchecked((std.fk*)((long)n + 3408));
-        var _Old_size2 = 396u;
+        var _State2 = unchecked((std.fk*)((long)engine + 3408));
+        var _Remaining2 = 396u;
         do
         {
-            var _Src2 = unchecked((std.fk*)((long)_ArgList + 4));
-            var y2 = unchecked((uint)((*(int*)_Src2 ^ *(int*)_ArgList) & int.MaxValue ^ *(int*)_ArgList));
+            var _Next2 = unchecked((std.fk*)((long)_State2 + 4));
+            var y2 = unchecked((uint)((*(int*)_Next2 ^ *(int*)_State2) & int.MaxValue ^ *(int*)_State2));
             var mag012 = unchecked(((y2 & 1u) == 0u) ? ((int)(0u)) : ((int)(2567483615u)));
-            *(int*)((long)_ArgList - 2496) = unchecked((int)(*(int*)((long)_ArgList - 3404) ^ unchecked((int)(y2 >> 1)) ^ unchecked((int)(mag012))));
-            _ArgList = unchecked(_Src2);
-            _Old_size2 = unchecked(_Old_size2 - 1u);
+            *(int*)((long)_State2 - 2496) = unchecked((int)(*(int*)((long)_State2 - 3404) ^ unchecked((int)(y2 >> 1)) ^ unchecked((int)(mag012))));
+            _State2 = unchecked(_Next2);
+            _Remaining2 = unchecked(_Remaining2 - 1u);
         }
-        while (_Old_size2 > 0u);
+        while (_Remaining2 > 0u);
 
         // The last word wraps around and pairs with the first state word at offset 4, so it is
         // handled on its own after both loops.
-        var y3 = unchecked((uint)((*(int*)((long)n + 4992) ^ *(int*)((long)n + 4)) & int.MaxValue ^ *(int*)((long)n + 4992)));
+        var y3 = unchecked((uint)((*(int*)((long)engine + 4992) ^ *(int*)((long)engine + 4)) & int.MaxValue ^ *(int*)((long)engine + 4992)));
         var mag013 = unchecked(((y3 & 1u) == 0u) ? ((int)(0u)) : ((int)(2567483615u)));
-        *(int*)((long)n + 2496) = unchecked((int)(*(int*)((long)n + 1588) ^ unchecked((int)(y3 >> 1)) ^ unchecked((int)(mag013))));
-        *(int*)n = 0;
+        *(int*)((long)engine + 2496) = unchecked((int)(*(int*)((long)engine + 1588) ^ unchecked((int)(y3 >> 1)) ^ unchecked((int)(mag013))));
+        *(int*)engine = 0;
     }
 
 
@@ -206,83 +206,83 @@ internal partial class Module1
     /// Seeds the generator. The value at offset 4996 has to be stored before seeding because it
     /// sits outside the range that the seeding routine writes.
     /// </summary>
-    internal static unsafe std.fk* ConstructRandomEngine(std.fk* n, uint _Xx0, uint _Dxarg, uint _Fxarg)
+    internal static unsafe std.fk* ConstructRandomEngine(std.fk* engine, uint _Xx0, uint _Dxarg, uint _Fxarg)
     {
 
-        *(int*)((long)n + 4996) = unchecked((int)_Dxarg);
-        Seed(n, _Xx0, _Fxarg);
-        return n;
+        *(int*)((long)engine + 4996) = unchecked((int)_Dxarg);
+        Seed(engine, _Xx0, _Fxarg);
+        return engine;
     }
 
 
-    internal static unsafe std.hs* ConstructIterator(std.hs* n, std.cm* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.hs* ConstructIterator(std.hs* iterator, std.cm* _Parg, std._Container_base0* _Pvector)
     {
-        *(int*)n = unchecked((int)_Parg);
-        return n;
+        *(int*)iterator = unchecked((int)_Parg);
+        return iterator;
     }
 
 
     /// <summary>
     /// Advances the iterator by _Off ints, so an offset of 3 moves it 12 bytes.
     /// </summary>
-    internal static unsafe std.cd* Advance(std.cd* n, int _Off)
+    internal static unsafe std.cd* Advance(std.cd* iterator, int _Off)
     {
-        *(int*)n = unchecked(*(int*)n + unchecked(_Off << 2));
-        return n;
+        *(int*)iterator = unchecked(*(int*)iterator + unchecked(_Off << 2));
+        return iterator;
     }
 
 
-    internal static unsafe void CheckCompatible(std.cg* n, std.cg* _Right)
-    {
-    }
-
-
-    internal static unsafe std.cg* ConstructIterator(std.cg* n, int* _Parg, std._Container_base0* _Pvector)
-    {
-        *(int*)n = unchecked((int)_Parg);
-        return n;
-    }
-
-
-    internal static unsafe std.cm* LastPointer(std.cl* n)
-    {
-        return unchecked((std.cm*)*(int*)((long)n + 4));
-    }
-
-
-    internal static unsafe std.cm* FirstPointer(std.cl* n)
-    {
-        return unchecked((std.cm*)*(int*)n);
-    }
-
-
-    internal static unsafe int* LastPointer(std.cf* n)
-    {
-        return unchecked((int*)*(int*)((long)n + 4));
-    }
-
-
-    internal static unsafe int* FirstPointer(std.cf* n)
-    {
-        return unchecked((int*)*(int*)n);
-    }
-
-
-    internal static unsafe std.ht* GetAllocator(std.fl* n)
-    {
-        return unchecked((std.ht*)n);
-    }
-
-
-    internal static unsafe void OrphanRange(std.fl* n, std.ff* _First, std.ff* _Last)
+    internal static unsafe void CheckCompatible(std.cg* iterator, std.cg* _Right)
     {
     }
 
 
-    internal static unsafe void CopyAssign(std.fl* n, std.fl* _Right, std.cs __unnamed001)
+    internal static unsafe std.cg* ConstructIterator(std.cg* iterator, int* _Parg, std._Container_base0* _Pvector)
     {
-        std.forward_iterator_tag _ = new std.forward_iterator_tag();
-        AssignRange(n, unchecked((std.ff*)*(int*)_Right), unchecked((std.ff*)*(int*)((long)_Right + 4)), _);
+        *(int*)iterator = unchecked((int)_Parg);
+        return iterator;
+    }
+
+
+    internal static unsafe std.cm* LastPointer(std.cl* range)
+    {
+        return unchecked((std.cm*)*(int*)((long)range + 4));
+    }
+
+
+    internal static unsafe std.cm* FirstPointer(std.cl* range)
+    {
+        return unchecked((std.cm*)*(int*)range);
+    }
+
+
+    internal static unsafe int* LastPointer(std.cf* range)
+    {
+        return unchecked((int*)*(int*)((long)range + 4));
+    }
+
+
+    internal static unsafe int* FirstPointer(std.cf* range)
+    {
+        return unchecked((int*)*(int*)range);
+    }
+
+
+    internal static unsafe std.ht* GetAllocator(std.fl* vector)
+    {
+        return unchecked((std.ht*)vector);
+    }
+
+
+    internal static unsafe void OrphanRange(std.fl* vector, std.ff* _First, std.ff* _Last)
+    {
+    }
+
+
+    internal static unsafe void CopyAssign(std.fl* vector, std.fl* _Right, std.cs kind)
+    {
+        std.forward_iterator_tag tag = new std.forward_iterator_tag();
+        AssignRange(vector, unchecked((std.ff*)*(int*)_Right), unchecked((std.ff*)*(int*)((long)_Right + 4)), tag);
     }
 
 
@@ -290,33 +290,33 @@ internal partial class Module1
     /// Swaps the three pointer fields one by one. Ownership of both buffers changes sides and
     /// nothing is allocated.
     /// </summary>
-    internal static unsafe void Swap(std.hu* n, std.hu* _Right)
+    internal static unsafe void Swap(std.hu* vector, std.hu* _Right)
     {
-        var x = *(int*)n;
-        *(int*)n = *(int*)_Right;
+        var x = *(int*)vector;
+        *(int*)vector = *(int*)_Right;
         *(int*)_Right = x;
-        var y = *(int*)((long)n + 4);
-        *(int*)((long)n + 4) = *(int*)((long)_Right + 4);
+        var y = *(int*)((long)vector + 4);
+        *(int*)((long)vector + 4) = *(int*)((long)_Right + 4);
         *(int*)((long)_Right + 4) = y;
-        var z = *(int*)((long)n + 8);
-        *(int*)((long)n + 8) = *(int*)((long)_Right + 8);
+        var z = *(int*)((long)vector + 8);
+        *(int*)((long)vector + 8) = *(int*)((long)_Right + 8);
         *(int*)((long)_Right + 8) = z;
     }
 
 
-    internal static unsafe std.fm* GetAllocator(std.ff* n)
+    internal static unsafe std.fm* GetAllocator(std.ff* vector)
     {
-        return unchecked((std.fm*)n);
+        return unchecked((std.fm*)vector);
     }
 
 
-    internal static unsafe std.fm* GetConstAllocator(std.ff* n)
+    internal static unsafe std.fm* GetConstAllocator(std.ff* vector)
     {
-        return unchecked((std.fm*)n);
+        return unchecked((std.fm*)vector);
     }
 
 
-    internal static unsafe void OrphanRange(std.ff* n, std.cm* _First, std.cm* _Last)
+    internal static unsafe void OrphanRange(std.ff* vector, std.cm* _First, std.cm* _Last)
     {
     }
 
@@ -325,19 +325,19 @@ internal partial class Module1
     /// Takes fresh storage for _Newcapacity 12-byte elements and leaves the vector empty, with
     /// begin equal to end and the capacity end at begin + 12 * _Newcapacity.
     /// </summary>
-    internal static unsafe void AllocateStorage(std.ff* n, uint _Newcapacity)
+    internal static unsafe void AllocateStorage(std.ff* vector, uint _Newcapacity)
     {
-        std.cm* _Res = Allocate(unchecked((std.fm*)n), _Newcapacity);
-        *(int*)n = unchecked((int)_Res);
-        *(int*)((long)n + 4) = unchecked((int)_Res);
-        *(int*)((long)n + 8) = unchecked((int)(unchecked((int)_Newcapacity * 12) + (long)_Res));
+        std.cm* _Res = Allocate(unchecked((std.fm*)vector), _Newcapacity);
+        *(int*)vector = unchecked((int)_Res);
+        *(int*)((long)vector + 4) = unchecked((int)_Res);
+        *(int*)((long)vector + 8) = unchecked((int)(unchecked((int)_Newcapacity * 12) + (long)_Res));
     }
 
 
-    internal static unsafe void CopyAssign(std.ff* n, std.ff* _Right, std.cs __unnamed001)
+    internal static unsafe void CopyAssign(std.ff* vector, std.ff* _Right, std.cs kind)
     {
-        std.forward_iterator_tag _ = new std.forward_iterator_tag();
-        AssignRange(n, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), _);
+        std.forward_iterator_tag tag = new std.forward_iterator_tag();
+        AssignRange(vector, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), tag);
     }
 
 
@@ -345,34 +345,34 @@ internal partial class Module1
     /// Move assignment. The current contents are released first, then the three pointers are taken
     /// over, and the source is zeroed so that both objects never free the same buffer.
     /// </summary>
-    internal static unsafe void MoveAssign(std.ff* n, std.ff* _Right, std._Equal_allocators __unnamed001)
+    internal static unsafe void MoveAssign(std.ff* vector, std.ff* _Right, std._Equal_allocators tag)
     {
 
-        FreeStorage(n);
-        *(int*)n = *(int*)_Right;
-        *(int*)((long)n + 4) = *(int*)((long)_Right + 4);
-        *(int*)((long)n + 8) = *(int*)((long)_Right + 8);
+        FreeStorage(vector);
+        *(int*)vector = *(int*)_Right;
+        *(int*)((long)vector + 4) = *(int*)((long)_Right + 4);
+        *(int*)((long)vector + 8) = *(int*)((long)_Right + 8);
         *(int*)_Right = 0;
         *(int*)((long)_Right + 4) = 0;
         *(int*)((long)_Right + 8) = 0;
     }
 
 
-    internal static unsafe std.fm* ConstructAllocator(std.fm* n, std.fm* _Al)
+    internal static unsafe std.fm* ConstructAllocator(std.fm* allocator, std.fm* _Al)
     {
-        return n;
+        return allocator;
     }
 
 
-    internal static unsafe std.hw* GetTree(std.fn* n)
+    internal static unsafe std.hw* GetTree(std.fn* container)
     {
-        return unchecked((std.hw*)n);
+        return unchecked((std.hw*)container);
     }
 
 
-    internal static unsafe std.hx* GetAllocator(std.fn* n)
+    internal static unsafe std.hx* GetAllocator(std.fn* container)
     {
-        return unchecked((std.hx*)n);
+        return unchecked((std.hx*)container);
     }
 
 
@@ -380,43 +380,43 @@ internal partial class Module1
     /// Starts both fields at zero before the first field is filled in, so the object is never seen
     /// with uninitialised data.
     /// </summary>
-    internal static unsafe std.fn* Construct(std.fn* n, std.hy* _Parg)
+    internal static unsafe std.fn* Construct(std.fn* container, std.hy* _Parg)
     {
 
-        *(int*)n = 0;
-        *(int*)((long)n + 4) = 0;
-        *(int*)n = unchecked((int)AllocateHeadNode(unchecked((std.hx*)n)));
-        return n;
+        *(int*)container = 0;
+        *(int*)((long)container + 4) = 0;
+        *(int*)container = unchecked((int)AllocateHeadNode(unchecked((std.hx*)container)));
+        return container;
     }
 
 
-    internal static unsafe void Swap(std.hz* n, std.hz* _Right)
+    internal static unsafe void Swap(std.hz* vector, std.hz* _Right)
     {
-        var x = *(int*)n;
-        *(int*)n = *(int*)_Right;
+        var x = *(int*)vector;
+        *(int*)vector = *(int*)_Right;
         *(int*)_Right = x;
-        var y = *(int*)((long)n + 4);
-        *(int*)((long)n + 4) = *(int*)((long)_Right + 4);
+        var y = *(int*)((long)vector + 4);
+        *(int*)((long)vector + 4) = *(int*)((long)_Right + 4);
         *(int*)((long)_Right + 4) = y;
-        var z = *(int*)((long)n + 8);
-        *(int*)((long)n + 8) = *(int*)((long)_Right + 8);
+        var z = *(int*)((long)vector + 8);
+        *(int*)((long)vector + 8) = *(int*)((long)_Right + 8);
         *(int*)((long)_Right + 8) = z;
     }
 
 
-    internal static unsafe std.fo* GetAllocator(std.cm* n)
+    internal static unsafe std.fo* GetAllocator(std.cm* vector)
     {
-        return unchecked((std.fo*)n);
+        return unchecked((std.fo*)vector);
     }
 
 
-    internal static unsafe std.fo* GetConstAllocator(std.cm* n)
+    internal static unsafe std.fo* GetConstAllocator(std.cm* vector)
     {
-        return unchecked((std.fo*)n);
+        return unchecked((std.fo*)vector);
     }
 
 
-    internal static unsafe void OrphanRange(std.cm* n, int* _First, int* _Last)
+    internal static unsafe void OrphanRange(std.cm* vector, int* _First, int* _Last)
     {
     }
 
@@ -424,19 +424,19 @@ internal partial class Module1
     /// <summary>
     /// Int version of the above, where the capacity end is begin + 4 * _Newcapacity.
     /// </summary>
-    internal static unsafe void AllocateStorage(std.cm* n, uint _Newcapacity)
+    internal static unsafe void AllocateStorage(std.cm* vector, uint _Newcapacity)
     {
-        int* _Res = Allocate(unchecked((std.fo*)n), _Newcapacity);
-        *(int*)n = unchecked((int)_Res);
-        *(int*)((long)n + 4) = unchecked((int)_Res);
-        *(int*)((long)n + 8) = unchecked((int)(unchecked((int)_Newcapacity * 4) + (long)_Res));
+        int* _Res = Allocate(unchecked((std.fo*)vector), _Newcapacity);
+        *(int*)vector = unchecked((int)_Res);
+        *(int*)((long)vector + 4) = unchecked((int)_Res);
+        *(int*)((long)vector + 8) = unchecked((int)(unchecked((int)_Newcapacity * 4) + (long)_Res));
     }
 
 
-    internal static unsafe void CopyAssign(std.cm* n, std.cm* _Right, std.cs __unnamed001)
+    internal static unsafe void CopyAssign(std.cm* vector, std.cm* _Right, std.cs kind)
     {
-        std.forward_iterator_tag _ = new std.forward_iterator_tag();
-        AssignRange(n, unchecked((int*)*(int*)_Right), unchecked((int*)*(int*)((long)_Right + 4)), _);
+        std.forward_iterator_tag tag = new std.forward_iterator_tag();
+        AssignRange(vector, unchecked((int*)*(int*)_Right), unchecked((int*)*(int*)((long)_Right + 4)), tag);
     }
 
 
@@ -444,28 +444,28 @@ internal partial class Module1
     /// Int version of the move assignment, with the same ownership rule of releasing first and
     /// zeroing the source afterwards.
     /// </summary>
-    internal static unsafe void MoveAssign(std.cm* n, std.cm* _Right, std._Equal_allocators __unnamed001)
+    internal static unsafe void MoveAssign(std.cm* vector, std.cm* _Right, std._Equal_allocators tag)
     {
 
-        FreeStorage(n);
-        *(int*)n = *(int*)_Right;
-        *(int*)((long)n + 4) = *(int*)((long)_Right + 4);
-        *(int*)((long)n + 8) = *(int*)((long)_Right + 8);
+        FreeStorage(vector);
+        *(int*)vector = *(int*)_Right;
+        *(int*)((long)vector + 4) = *(int*)((long)_Right + 4);
+        *(int*)((long)vector + 8) = *(int*)((long)_Right + 8);
         *(int*)_Right = 0;
         *(int*)((long)_Right + 4) = 0;
         *(int*)((long)_Right + 8) = 0;
     }
 
 
-    internal static unsafe std.fo* ConstructAllocator(std.fo* n, std.fo* _Al)
+    internal static unsafe std.fo* ConstructAllocator(std.fo* allocator, std.fo* _Al)
     {
-        return n;
+        return allocator;
     }
 
 
-    internal static unsafe std.ig* GetAllocator(std.fd* n)
+    internal static unsafe std.ig* GetAllocator(std.fd* text)
     {
-        return unchecked((std.ig*)n);
+        return unchecked((std.ig*)text);
     }
 
 
@@ -473,15 +473,15 @@ internal partial class Module1
     /// Resets to empty inline wide text with 0 length and capacity 7, which leaves one slot for the
     /// terminator out of 8.
     /// </summary>
-    internal static unsafe void MakeEmpty(std.fd* n)
+    internal static unsafe void MakeEmpty(std.fd* text)
     {
-        *(int*)((long)n + 16) = 0;
-        *(int*)((long)n + 20) = 7;
-        *(short*)n = 0;
+        *(int*)((long)text + 16) = 0;
+        *(int*)((long)text + 20) = 7;
+        *(short*)text = 0;
     }
 
 
-    internal static unsafe void Destroy(std.hn._Bxty* n)
+    internal static unsafe void Destroy(std.hn._Bxty* storage)
     {
     }
 
@@ -491,28 +491,28 @@ internal partial class Module1
     /// the heap and the first field points to them. Smaller capacities keep the characters inside
     /// the object itself.
     /// </summary>
-    internal static unsafe char* StringPointer(std.hn* n)
+    internal static unsafe char* StringPointer(std.hn* text)
     {
 
-        char* _Ptr = unchecked((char*)n);
-        var _Res = (8u <= (uint)(*(int*)((long)n + 20)));
+        char* _Ptr = unchecked((char*)text);
+        var _Res = (8u <= (uint)(*(int*)((long)text + 20)));
         if (unchecked((byte)(_Res ? byte.MaxValue : 0)) != 0)
         {
-            _Ptr = unchecked((char*)*(int*)n);
+            _Ptr = unchecked((char*)*(int*)text);
         }
         return _Ptr;
     }
 
 
-    internal static unsafe std.ih* GetAllocator(std.et* n)
+    internal static unsafe std.ih* GetAllocator(std.et* text)
     {
-        return unchecked((std.ih*)n);
+        return unchecked((std.ih*)text);
     }
 
 
-    internal static unsafe std.ih* GetConstAllocator(std.et* n)
+    internal static unsafe std.ih* GetConstAllocator(std.et* text)
     {
-        return unchecked((std.ih*)n);
+        return unchecked((std.ih*)text);
     }
 
 
@@ -520,32 +520,32 @@ internal partial class Module1
     /// Resets to empty inline byte text with capacity 15, which leaves room for the terminator
     /// within 16 bytes.
     /// </summary>
-    internal static unsafe void MakeEmpty(std.et* n)
+    internal static unsafe void MakeEmpty(std.et* text)
     {
-        *(int*)((long)n + 16) = 0;
-        *(int*)((long)n + 20) = 15;
-        *(sbyte*)n = 0;
+        *(int*)((long)text + 16) = 0;
+        *(int*)((long)text + 20) = 15;
+        *(sbyte*)text = 0;
     }
 
 
-    internal static unsafe std.et* Append(std.et* n, sbyte* _Ptr)
+    internal static unsafe std.et* Append(std.et* text, sbyte* _Ptr)
     {
 
-        sbyte* _ArgList = _Ptr;
+        sbyte* _End = _Ptr;
         if (*_Ptr != 0)
         {
             do
             {
-                _ArgList = unchecked((sbyte*)((long)_ArgList + 1));
+                _End = unchecked((sbyte*)((long)_End + 1));
             }
-            while (*_ArgList != 0);
+            while (*_End != 0);
         }
-        var _Old_size2 = unchecked((int)((long)_ArgList - (long)_Ptr));
-        return Append(n, _Ptr, unchecked((uint)(int)_Old_size2));
+        var _Count = unchecked((int)((long)_End - (long)_Ptr));
+        return Append(text, _Ptr, unchecked((uint)(int)_Count));
     }
 
 
-    internal static unsafe void Destroy(std.ho._Bxty* n)
+    internal static unsafe void Destroy(std.ho._Bxty* storage)
     {
     }
 
@@ -553,35 +553,35 @@ internal partial class Module1
     /// <summary>
     /// Byte text buffer: the threshold is 16 because the inline area holds 16 bytes.
     /// </summary>
-    internal static unsafe sbyte* StringPointer(std.ho* n)
+    internal static unsafe sbyte* StringPointer(std.ho* text)
     {
 
-        var _Ptr = unchecked((sbyte*)n);
-        var _Res2 = (16u <= (uint)(*(int*)((long)n + 20)));
+        var _Ptr = unchecked((sbyte*)text);
+        var _Res2 = (16u <= (uint)(*(int*)((long)text + 20)));
         if (unchecked((byte)(_Res2 ? byte.MaxValue : 0)) != 0)
         {
-            _Ptr = unchecked((sbyte*)*(int*)n);
+            _Ptr = unchecked((sbyte*)*(int*)text);
         }
         return _Ptr;
     }
 
 
-    internal static unsafe sbyte* ConstStringPointer(std.ho* n)
+    internal static unsafe sbyte* ConstStringPointer(std.ho* text)
     {
 
-        var _Ptr = unchecked((sbyte*)n);
-        var _Res2 = (16u <= (uint)(*(int*)((long)n + 20)));
+        var _Ptr = unchecked((sbyte*)text);
+        var _Res2 = (16u <= (uint)(*(int*)((long)text + 20)));
         if (unchecked((byte)(_Res2 ? byte.MaxValue : 0)) != 0)
         {
-            _Ptr = unchecked((sbyte*)*(int*)n);
+            _Ptr = unchecked((sbyte*)*(int*)text);
         }
         return _Ptr;
     }
 
 
-    internal static unsafe std.ih* ConstructAllocator(std.ih* n, std.ih* _Al)
+    internal static unsafe std.ih* ConstructAllocator(std.ih* allocator, std.ih* _Al)
     {
-        return n;
+        return allocator;
     }
 
 
@@ -603,23 +603,23 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint StringLength(sbyte* _First)
     {
-        sbyte* _ArgList = _First;
+        sbyte* _End = _First;
         if (*_First != 0)
         {
             do
             {
-                _ArgList = unchecked((sbyte*)((long)_ArgList + 1));
+                _End = unchecked((sbyte*)((long)_End + 1));
             }
-            while (*_ArgList != 0);
+            while (*_End != 0);
         }
-        return unchecked((uint)(int)((long)_ArgList - (long)_First));
+        return unchecked((uint)(int)((long)_End - (long)_First));
     }
 
 
-    internal static unsafe std.cp* Advance(std.cp* n, int _Off)
+    internal static unsafe std.cp* Advance(std.cp* iterator, int _Off)
     {
-        *(int*)n = unchecked(*(int*)n + unchecked(_Off * 12));
-        return n;
+        *(int*)iterator = unchecked(*(int*)iterator + unchecked(_Off * 12));
+        return iterator;
     }
 
 
@@ -627,62 +627,62 @@ internal partial class Module1
     /// Fills the state from one seed. Each word is i + (prev ^ (prev &gt;&gt; 30)) * _Fx, wrapping
     /// at 32 bits. With seed 1 and _Fx 1, word 1 is 1 + (1 ^ 0) * 1 = 2.
     /// </summary>
-    internal static unsafe void Seed(std.fk* n, uint _Xx0, uint _Fx)
+    internal static unsafe void Seed(std.fk* engine, uint _Xx0, uint _Fx)
     {
 
-        *(int*)((long)n + 4) = unchecked((int)_Xx0);
+        *(int*)((long)engine + 4) = unchecked((int)_Xx0);
         var y = unchecked(_Xx0);
-        var _ArgList = 1u;
-        var _Old_size2 = unchecked((std.fk*)((long)n + 8));
+        var _Index = 1u;
+        var _State = unchecked((std.fk*)((long)engine + 8));
         do
         {
-            *(int*)_Old_size2 = unchecked((int)(_ArgList + unchecked((y >> 30 ^ y) * _Fx)));
+            *(int*)_State = unchecked((int)(_Index + unchecked((y >> 30 ^ y) * _Fx)));
             // The next word is computed again from the same previous value before the state array
             // is overwritten, so the chain never reads the slot it has just written.
-            y = unchecked(_ArgList + unchecked((y >> 30 ^ y) * _Fx));
-            _ArgList = unchecked(_ArgList + 1u);
-            _Old_size2 = unchecked((std.fk*)((long)_Old_size2 + 4));
+            y = unchecked(_Index + unchecked((y >> 30 ^ y) * _Fx));
+            _Index = unchecked(_Index + 1u);
+            _State = unchecked((std.fk*)((long)_State + 4));
         }
-        while (_ArgList < 624u);
-        *(int*)n = 624;
+        while (_Index < 624u);
+        *(int*)engine = 624;
     }
 
 
-    internal static unsafe std.cg* Advance(std.cg* n, int _Off)
+    internal static unsafe std.cg* Advance(std.cg* iterator, int _Off)
     {
-        *(int*)n = unchecked(unchecked(*(int*)n + unchecked((int)_Off << 2)));
-        return n;
+        *(int*)iterator = unchecked(unchecked(*(int*)iterator + unchecked((int)_Off << 2)));
+        return iterator;
     }
 
 
-    internal static unsafe std.cj* LastPointer(std.ci* n)
+    internal static unsafe std.cj* LastPointer(std.ci* range)
     {
-        return unchecked((std.cj*)*(int*)((long)n + 4));
+        return unchecked((std.cj*)*(int*)((long)range + 4));
     }
 
 
-    internal static unsafe std.cj* FirstPointer(std.ci* n)
+    internal static unsafe std.cj* FirstPointer(std.ci* range)
     {
-        return unchecked((std.cj*)*(int*)n);
+        return unchecked((std.cj*)*(int*)range);
     }
 
 
-    internal static unsafe std.ht* GetAllocator(std.iq* n)
+    internal static unsafe std.ht* GetAllocator(std.iq* vector)
     {
-        return unchecked((std.ht*)n);
+        return unchecked((std.ht*)vector);
     }
 
 
-    internal static unsafe std.ht* GetConstAllocator(std.fl* n)
+    internal static unsafe std.ht* GetConstAllocator(std.fl* vector)
     {
-        return unchecked((std.ht*)n);
+        return unchecked((std.ht*)vector);
     }
 
 
     /// <summary>
     /// Destroys each 12-byte element in [_First, _Last). An empty range does nothing.
     /// </summary>
-    internal static unsafe void DestroyRange(std.fl* n, std.ff* _First, std.ff* _Last)
+    internal static unsafe void DestroyRange(std.fl* vector, std.ff* _First, std.ff* _Last)
     {
 
         var _Pnext = _First;
@@ -708,15 +708,15 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.fm* GetAllocator(std.ir* n)
+    internal static unsafe std.fm* GetAllocator(std.ir* vector)
     {
-        return unchecked((std.fm*)n);
+        return unchecked((std.fm*)vector);
     }
 
 
-    internal static unsafe std.fm* GetConstAllocator(std.ir* n)
+    internal static unsafe std.fm* GetConstAllocator(std.ir* vector)
     {
-        return unchecked((std.fm*)n);
+        return unchecked((std.fm*)vector);
     }
 
 
@@ -724,19 +724,19 @@ internal partial class Module1
     /// Move construction. This takes the three pointers and empties _Right without releasing
     /// anything, because the destination holds no buffer yet.
     /// </summary>
-    internal static unsafe void MoveConstruct(std.hu* n, std.hu* _Right)
+    internal static unsafe void MoveConstruct(std.hu* vector, std.hu* _Right)
     {
 
-        *(int*)n = *(int*)_Right;
-        *(int*)((long)n + 4) = *(int*)((long)_Right + 4);
-        *(int*)((long)n + 8) = *(int*)((long)_Right + 8);
+        *(int*)vector = *(int*)_Right;
+        *(int*)((long)vector + 4) = *(int*)((long)_Right + 4);
+        *(int*)((long)vector + 8) = *(int*)((long)_Right + 8);
         *(int*)_Right = 0;
         *(int*)((long)_Right + 4) = 0;
         *(int*)((long)_Right + 8) = 0;
     }
 
 
-    internal static unsafe void DestroyRange(std.ff* n, std.cm* _First, std.cm* _Last)
+    internal static unsafe void DestroyRange(std.ff* vector, std.cm* _First, std.cm* _Last)
     {
 
         var _Ptr = _First;
@@ -758,7 +758,7 @@ internal partial class Module1
     /// size still fits in 32 bits, since 357913941 * 12 = 4294967292. Any count above it goes to
     /// the error path before the multiplication can overflow.
     /// </summary>
-    internal static unsafe std.cm* Allocate(std.fm* n, uint _Count)
+    internal static unsafe std.cm* Allocate(std.fm* allocator, uint _Count)
     {
         if (_Count > 357913941u)
         {
@@ -781,43 +781,43 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.hx* GetAllocator(std.it* n)
+    internal static unsafe std.hx* GetAllocator(std.it* vector)
     {
-        return unchecked((std.hx*)n);
+        return unchecked((std.hx*)vector);
     }
 
 
-    internal static unsafe void InitializeHead(std.fn* n)
+    internal static unsafe void InitializeHead(std.fn* container)
     {
-        *(int*)n = unchecked((int)AllocateHeadNode(unchecked((std.hx*)n)));
+        *(int*)container = unchecked((int)AllocateHeadNode(unchecked((std.hx*)container)));
     }
 
 
-    internal static unsafe std.fo* GetAllocator(std.iu* n)
+    internal static unsafe std.fo* GetAllocator(std.iu* vector)
     {
-        return unchecked((std.fo*)n);
+        return unchecked((std.fo*)vector);
     }
 
 
-    internal static unsafe std.fo* GetConstAllocator(std.iu* n)
+    internal static unsafe std.fo* GetConstAllocator(std.iu* vector)
     {
-        return unchecked((std.fo*)n);
+        return unchecked((std.fo*)vector);
     }
 
 
-    internal static unsafe void MoveConstruct(std.hz* n, std.hz* _Right)
+    internal static unsafe void MoveConstruct(std.hz* vector, std.hz* _Right)
     {
 
-        *(int*)n = *(int*)_Right;
-        *(int*)((long)n + 4) = *(int*)((long)_Right + 4);
-        *(int*)((long)n + 8) = *(int*)((long)_Right + 8);
+        *(int*)vector = *(int*)_Right;
+        *(int*)((long)vector + 4) = *(int*)((long)_Right + 4);
+        *(int*)((long)vector + 8) = *(int*)((long)_Right + 8);
         *(int*)_Right = 0;
         *(int*)((long)_Right + 4) = 0;
         *(int*)((long)_Right + 8) = 0;
     }
 
 
-    internal static unsafe void anv(std.cm* n, int* _First, int* _Last)
+    internal static unsafe void anv(std.cm* vector, int* _First, int* _Last)
     {
     }
 
@@ -826,7 +826,7 @@ internal partial class Module1
     /// Same scheme for 4-byte elements. 1073741823 * 4 = 4294967292, the largest size that does not
     /// wrap.
     /// </summary>
-    internal static unsafe int* Allocate(std.fo* n, uint _Count)
+    internal static unsafe int* Allocate(std.fo* allocator, uint _Count)
     {
         if (_Count > 1073741823u)
         {
@@ -846,54 +846,54 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ig* GetAllocator(std.hj* n)
+    internal static unsafe std.ig* GetAllocator(std.hj* pair)
     {
-        return unchecked((std.ig*)n);
+        return unchecked((std.ig*)pair);
     }
 
 
-    internal static unsafe std.ig* GetConstAllocator(std.fd* n)
+    internal static unsafe std.ig* GetConstAllocator(std.fd* text)
     {
-        return unchecked((std.ig*)n);
+        return unchecked((std.ig*)text);
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsOnHeap(std.hn* n)
+    internal static unsafe bool IsOnHeap(std.hn* text)
     {
-        var _Res = (8u <= (uint)(*(int*)((long)n + 20)));
+        var _Res = (8u <= (uint)(*(int*)((long)text + 20)));
         return unchecked((byte)(_Res ? byte.MaxValue : 0)) != 0;
     }
 
 
-    internal static unsafe std.ig* ConstructAllocator(std.ig* n, std.ig* _Al)
+    internal static unsafe std.ig* ConstructAllocator(std.ig* allocator, std.ig* _Al)
     {
-        return n;
+        return allocator;
     }
 
 
-    internal static unsafe std.ih* GetAllocator(std.hk* n)
+    internal static unsafe std.ih* GetAllocator(std.hk* pair)
     {
-        return unchecked((std.ih*)n);
+        return unchecked((std.ih*)pair);
     }
 
 
-    internal static unsafe std.ih* GetConstAllocator(std.hk* n)
+    internal static unsafe std.ih* GetConstAllocator(std.hk* pair)
     {
-        return unchecked((std.ih*)n);
+        return unchecked((std.ih*)pair);
     }
 
 
-    internal static unsafe uint MaxSize(std.et* n)
+    internal static unsafe uint MaxSize(std.et* text)
     {
         return 2147483647u;
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsOnHeap(std.ho* n)
+    internal static unsafe bool IsOnHeap(std.ho* text)
     {
-        var _Res = (16u <= (uint)(*(int*)((long)n + 20)));
+        var _Res = (16u <= (uint)(*(int*)((long)text + 20)));
         return unchecked((byte)(_Res ? byte.MaxValue : 0)) != 0;
     }
 
@@ -901,7 +901,7 @@ internal partial class Module1
     /// <summary>
     /// Byte buffers need no overflow check because the count is already the size in bytes.
     /// </summary>
-    internal static unsafe sbyte* Allocate(std.ih* n, uint _Count)
+    internal static unsafe sbyte* Allocate(std.ih* allocator, uint _Count)
     {
         void* _Ptr;
         if (_Count >= 4096u)
@@ -935,29 +935,29 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void VerifyOffset(std.cp* n, int _Off)
+    internal static unsafe void VerifyOffset(std.cp* iterator, int _Off)
     {
     }
 
 
-    internal static unsafe void VerifyOffset(std.cg* n, int _Off)
+    internal static unsafe void VerifyOffset(std.cg* iterator, int _Off)
     {
     }
 
 
-    internal static unsafe std.ht* GetConstAllocator(std.iq* n)
+    internal static unsafe std.ht* GetConstAllocator(std.iq* vector)
     {
-        return unchecked((std.ht*)n);
+        return unchecked((std.ht*)vector);
     }
 
 
-    internal static unsafe std.ig* GetConstAllocator(std.hj* n)
+    internal static unsafe std.ig* GetConstAllocator(std.hj* pair)
     {
-        return unchecked((std.ig*)n);
+        return unchecked((std.ig*)pair);
     }
 
 
-    internal static unsafe uint MaxSize(std.fd* n)
+    internal static unsafe uint MaxSize(std.fd* text)
     {
         return 2147483646u;
     }
@@ -966,7 +966,7 @@ internal partial class Module1
     /// <summary>
     /// Same scheme for 2-byte characters. The limit 2147483647 keeps _Count * 2 within 32 bits.
     /// </summary>
-    internal static unsafe char* Allocate(std.ig* n, uint _Count)
+    internal static unsafe char* Allocate(std.ig* allocator, uint _Count)
     {
         if (_Count > 2147483647u)
         {
@@ -989,22 +989,22 @@ internal partial class Module1
     /// <summary>
     /// Reaches the error path when _Off is beyond the current length stored at offset 16.
     /// </summary>
-    internal static unsafe void CheckOffset(std.ho* n, uint _Off)
+    internal static unsafe void CheckOffset(std.ho* text, uint _Off)
     {
-        if ((uint)(*(int*)((long)n + 16)) < _Off)
+        if ((uint)(*(int*)((long)text + 16)) < _Off)
         {
             ThrowOutOfRange();
         }
     }
 
 
-    internal static unsafe uint MaxSize(std.ih* A_0)
+    internal static unsafe uint MaxSize(std.ih* allocator)
     {
         return uint.MaxValue;
     }
 
 
-    internal static unsafe uint MaxSize(std.ig* A_0)
+    internal static unsafe uint MaxSize(std.ig* allocator)
     {
         return 2147483647u;
     }
@@ -1035,100 +1035,100 @@ internal partial class Module1
     /// Builds a pairing of a constant and its display text: the int is stored first, and the text
     /// is built 4 bytes further on.
     /// </summary>
-    internal static unsafe std.cj* Construct(std.cj* n, Judgement.MJConst* _Val1, a.al* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* pair, Judgement.MJConst* _Val1, a.al* _Val2)
     {
 
-        *(int*)n = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
-        return n;
+        *(int*)pair = *(int*)_Val1;
+        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        return pair;
     }
 
 
-    internal static unsafe std.cj* Construct(std.cj* n, Judgement.MJConst* _Val1, a.aw* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* pair, Judgement.MJConst* _Val1, a.aw* _Val2)
     {
 
-        *(int*)n = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
-        return n;
+        *(int*)pair = *(int*)_Val1;
+        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        return pair;
     }
 
 
-    internal static unsafe std.cj* Construct(std.cj* n, Judgement.MJConst* _Val1, a.ao* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* pair, Judgement.MJConst* _Val1, a.ao* _Val2)
     {
 
-        *(int*)n = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
-        return n;
+        *(int*)pair = *(int*)_Val1;
+        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        return pair;
     }
 
 
-    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.aw* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* pair, Judgement.Yaku* _Val1, a.aw* _Val2)
     {
 
-        *(int*)n = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
-        return n;
+        *(int*)pair = *(int*)_Val1;
+        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        return pair;
     }
 
 
-    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.aq* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* pair, Judgement.Yaku* _Val1, a.aq* _Val2)
     {
 
-        *(int*)n = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
-        return n;
+        *(int*)pair = *(int*)_Val1;
+        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        return pair;
     }
 
 
-    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.ar* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* pair, Judgement.Yaku* _Val1, a.ar* _Val2)
     {
 
-        *(int*)n = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
-        return n;
+        *(int*)pair = *(int*)_Val1;
+        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        return pair;
     }
 
 
-    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.ao* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* pair, Judgement.Yaku* _Val1, a.ao* _Val2)
     {
 
-        *(int*)n = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
-        return n;
+        *(int*)pair = *(int*)_Val1;
+        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        return pair;
     }
 
 
-    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.ap* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* pair, Judgement.Yaku* _Val1, a.ap* _Val2)
     {
 
-        *(int*)n = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
-        return n;
+        *(int*)pair = *(int*)_Val1;
+        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        return pair;
     }
 
 
-    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.bh* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* pair, Judgement.Yaku* _Val1, a.bh* _Val2)
     {
 
-        *(int*)n = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
-        return n;
+        *(int*)pair = *(int*)_Val1;
+        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        return pair;
     }
 
 
-    internal static unsafe std.cj* Construct(std.cj* n, Judgement.Yaku* _Val1, a.ck* _Val2)
+    internal static unsafe std.cj* Construct(std.cj* pair, Judgement.Yaku* _Val1, a.ck* _Val2)
     {
 
-        *(int*)n = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)n + 4)), unchecked((sbyte*)_Val2));
-        return n;
+        *(int*)pair = *(int*)_Val1;
+        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        return pair;
     }
 
 
-    internal static unsafe std.ch* Construct(std.ch* n, std.cm* _Cont)
+    internal static unsafe std.ch* Construct(std.ch* iterator, std.cm* _Cont)
     {
-        *(int*)n = unchecked((int)_Cont);
-        return n;
+        *(int*)iterator = unchecked((int)_Cont);
+        return iterator;
     }
 
 
@@ -1211,7 +1211,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void Destroy(std.ht* __unnamed000, std.ff* _Ptr)
+    internal static unsafe void Destroy(std.ht* allocator, std.ff* _Ptr)
     {
         FreeStorage(_Ptr);
     }
@@ -1235,9 +1235,9 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void MoveConstruct(std.ht* __unnamed000, std.ff* _Ptr, std.ff* n)
+    internal static unsafe void MoveConstruct(std.ht* allocator, std.ff* _Ptr, std.ff* _Val)
     {
-        MoveConstruct(unchecked((std.hu*)_Ptr), unchecked((std.hu*)n));
+        MoveConstruct(unchecked((std.hu*)_Ptr), unchecked((std.hu*)_Val));
     }
 
 
@@ -1247,18 +1247,18 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void CopyConstruct(std.ht* __unnamed000, std.ff* _Ptr, std.ff* n)
+    internal static unsafe void CopyConstruct(std.ht* allocator, std.ff* _Ptr, std.ff* _Val)
     {
-        CopyConstruct(_Ptr, n);
+        CopyConstruct(_Ptr, _Val);
     }
 
 
-    internal static unsafe std.iq* Construct(std.iq* n, std._Zero_then_variadic_args_t A_0)
+    internal static unsafe std.iq* Construct(std.iq* vector, std._Zero_then_variadic_args_t tag)
     {
-        *(int*)n = 0;
-        *(int*)((long)n + 4) = 0;
-        *(int*)((long)n + 8) = 0;
-        return n;
+        *(int*)vector = 0;
+        *(int*)((long)vector + 4) = 0;
+        *(int*)((long)vector + 8) = 0;
+        return vector;
     }
 
 
@@ -1285,30 +1285,30 @@ internal partial class Module1
     /// copy-constructed into raw space. Otherwise every element is assigned and the surplus tail is
     /// destroyed.
     /// </summary>
-    internal static unsafe void AssignRange(std.ff* n, std.cm* _First, std.cm* _Last, std.forward_iterator_tag __unnamed002)
+    internal static unsafe void AssignRange(std.ff* vector, std.cm* _First, std.cm* _Last, std.forward_iterator_tag tag)
     {
 
 
-        var @Lasting = unchecked((uint)(int)(((long)_Last - (long)_First) / 12));
-        var _Start = *(int*)n;
-        var _Oldcap = unchecked((uint)((*(int*)((long)n + 4) - _Start) / 12));
-        if (@Lasting > _Oldcap)
+        var _Newsize = unchecked((uint)(int)(((long)_Last - (long)_First) / 12));
+        var _Start = *(int*)vector;
+        var _Oldsize = unchecked((uint)((*(int*)((long)vector + 4) - _Start) / 12));
+        if (_Newsize > _Oldsize)
         {
 
-            // When capacity is too small, the vector is reallocated. Setting _Oldcap to 0 then
+            // When capacity is too small, the vector is reallocated. Setting _Oldsize to 0 then
             // means no live slots remain to assign, so the whole range is constructed fresh.
-            if (@Lasting > unchecked((uint)((*(int*)((long)n + 8) - _Start) / 12)))
+            if (_Newsize > unchecked((uint)((*(int*)((long)vector + 8) - _Start) / 12)))
             {
-                ClearAndReserve(n, @Lasting);
-                _Oldcap = 0u;
+                ClearAndReserve(vector, _Newsize);
+                _Oldsize = 0u;
             }
 
 
             // _Mid splits the source at the old size. With 2 live elements and 5 incoming, the
             // first 2 are assigned and the remaining 3 are constructed after the old end.
-            var _Mid = unchecked(unchecked((std.cm*)((int)(unchecked(_Oldcap * 12u)) + (long)_First)));
+            var _Mid = unchecked(unchecked((std.cm*)((int)(unchecked(_Oldsize * 12u)) + (long)_First)));
 
-            var _Dest = unchecked((std.cm*)*(int*)n);
+            var _Dest = unchecked((std.cm*)*(int*)vector);
             var _Source = unchecked(_First);
             if (_First != _Mid)
             {
@@ -1322,13 +1322,13 @@ internal partial class Module1
             }
 
 
-            var _Old_end = unchecked((std.cm*)*(int*)((long)n + 4));
-            *(int*)((long)n + 4) = unchecked((int)UninitializedCopy(_Mid, _Last, _Old_end, unchecked((std.fm*)n)));
+            var _Old_end = unchecked((std.cm*)*(int*)((long)vector + 4));
+            *(int*)((long)vector + 4) = unchecked((int)UninitializedCopy(_Mid, _Last, _Old_end, unchecked((std.fm*)vector)));
             return;
         }
 
 
-        var _Newlast = unchecked(unchecked((std.cm*)((int)(unchecked(@Lasting * 12u)) + _Start)));
+        var _Newlast = unchecked(unchecked((std.cm*)((int)(unchecked(_Newsize * 12u)) + _Start)));
 
         var _Dest2 = unchecked((std.cm*)_Start);
         var _Source2 = unchecked(_First);
@@ -1347,20 +1347,20 @@ internal partial class Module1
         // Elements between the new end and the old end were not overwritten and must be destroyed
         // before the end pointer moves back. If the end moved first, their buffers would never be
         // freed.
-        var _First2 = unchecked((std.cm*)*(int*)((long)n + 4));
+        var _Oldlast = unchecked((std.cm*)*(int*)((long)vector + 4));
         var _Ptr = _Newlast;
-        if (_Newlast != _First2)
+        if (_Newlast != _Oldlast)
         {
             do
             {
                 FreeStorage(_Ptr);
                 _Ptr = unchecked((std.cm*)((long)_Ptr + 12));
             }
-            while (_Ptr != _First2);
+            while (_Ptr != _Oldlast);
         }
 
 
-        *(int*)((long)n + 4) = unchecked((int)_Newlast);
+        *(int*)((long)vector + 4) = unchecked((int)_Newlast);
     }
 
 
@@ -1388,42 +1388,42 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void CopyConstruct(std.fm* __unnamed000, std.cm* _Ptr, std.cm* n)
+    internal static unsafe void CopyConstruct(std.fm* allocator, std.cm* _Ptr, std.cm* _Val)
     {
-        CopyConstruct(_Ptr, n);
+        CopyConstruct(_Ptr, _Val);
     }
 
 
-    internal static unsafe std.ir* Construct(std.ir* n, std._One_then_variadic_args_t __unnamed000, std.fm* _Val1)
+    internal static unsafe std.ir* Construct(std.ir* vector, std._One_then_variadic_args_t tag, std.fm* _Val1)
     {
-        *(int*)n = 0;
-        *(int*)((long)n + 4) = 0;
-        *(int*)((long)n + 8) = 0;
-        return n;
+        *(int*)vector = 0;
+        *(int*)((long)vector + 4) = 0;
+        *(int*)((long)vector + 8) = 0;
+        return vector;
     }
 
 
-    internal static unsafe std.cm* UninitializedCopy(std.ff* n, std.cm* _First, std.cm* _Last, std.cm* _Dest)
+    internal static unsafe std.cm* UninitializedCopy(std.ff* vector, std.cm* _First, std.cm* _Last, std.cm* _Dest)
     {
-        return UninitializedCopy(_First, _Last, _Dest, unchecked((std.fm*)n));
+        return UninitializedCopy(_First, _Last, _Dest, unchecked((std.fm*)vector));
     }
 
 
-    internal static unsafe std.ir* ard(std.ir* n, std._One_then_variadic_args_t __unnamed000, std.fm* _Val1)
+    internal static unsafe std.ir* ard(std.ir* vector, std._One_then_variadic_args_t tag, std.fm* _Val1)
     {
-        *(int*)n = 0;
-        *(int*)((long)n + 4) = 0;
-        *(int*)((long)n + 8) = 0;
-        return n;
+        *(int*)vector = 0;
+        *(int*)((long)vector + 4) = 0;
+        *(int*)((long)vector + 8) = 0;
+        return vector;
     }
 
 
-    internal static unsafe std.ir* Construct(std.ir* n, std._Zero_then_variadic_args_t A_0)
+    internal static unsafe std.ir* Construct(std.ir* vector, std._Zero_then_variadic_args_t tag)
     {
-        *(int*)n = 0;
-        *(int*)((long)n + 4) = 0;
-        *(int*)((long)n + 8) = 0;
-        return n;
+        *(int*)vector = 0;
+        *(int*)((long)vector + 4) = 0;
+        *(int*)((long)vector + 8) = 0;
+        return vector;
     }
 
 
@@ -1469,7 +1469,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void Destroy(std.fo* __unnamed000, int* _Ptr)
+    internal static unsafe void Destroy(std.fo* allocator, int* _Ptr)
     {
     }
 
@@ -1478,7 +1478,7 @@ internal partial class Module1
     /// Assigns ints from a range. Reallocation happens only when the new count exceeds capacity.
     /// The bytes are then moved in with memmove, and the end pointer is set from the byte count.
     /// </summary>
-    internal static unsafe void AssignRange(std.cm* n, int* _First, int* _Last, std.forward_iterator_tag __unnamed002)
+    internal static unsafe void AssignRange(std.cm* vector, int* _First, int* _Last, std.forward_iterator_tag tag)
     {
 
 
@@ -1486,13 +1486,13 @@ internal partial class Module1
         var _Newsize = unchecked(_Bytes >> 2);
         // This keeps the address of the end field rather than its value, because reallocating
         // rewrites the pointers.
-        var _Oldlast = unchecked((int*)((long)n + 4));
-        if (_Newsize > unchecked((uint)(*(int*)((long)n + 8) - *(int*)n >> 2)))
+        var _Oldlast = unchecked((int*)((long)vector + 4));
+        if (_Newsize > unchecked((uint)(*(int*)((long)vector + 8) - *(int*)vector >> 2)))
         {
-            ClearAndReserve(n, _Newsize);
+            ClearAndReserve(vector, _Newsize);
         }
 
-        var _Ptr = *(int*)n;
+        var _Ptr = *(int*)vector;
         memmove(unchecked((void*)_Ptr), unchecked((void*)_First), _Bytes);
         *(int*)_Oldlast = unchecked((int)(_Bytes + (long)_Ptr));
     }
@@ -1510,9 +1510,9 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void MoveConstruct(std.fo* __unnamed000, int* _Ptr, int* n)
+    internal static unsafe void MoveConstruct(std.fo* allocator, int* _Ptr, int* _Val)
     {
-        *_Ptr = *n;
+        *_Ptr = *_Val;
     }
 
 
@@ -1522,9 +1522,9 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void CopyConstruct(std.fo* __unnamed000, int* _Ptr, int* n)
+    internal static unsafe void CopyConstruct(std.fo* allocator, int* _Ptr, int* _Val)
     {
-        *_Ptr = *n;
+        *_Ptr = *_Val;
     }
 
 
@@ -1597,54 +1597,54 @@ internal partial class Module1
     /// Frees the storage of an int list and leaves it empty. The nested lists call it for their
     /// own storage once their elements are gone.
     /// </summary>
-    internal static unsafe void FreeStorage(std.cm* n)
+    internal static unsafe void FreeStorage(std.cm* vector)
     {
-        var _First = *(int*)n;
+        var _First = *(int*)vector;
         if (_First != 0)
         {
-            Deallocate(unchecked((void*)_First), unchecked((uint)(*(int*)((long)n + 8) - _First)));
+            Deallocate(unchecked((void*)_First), unchecked((uint)(*(int*)((long)vector + 8) - _First)));
         }
-        Construct(n);
+        Construct(vector);
     }
 
 
-    internal static unsafe void FreeStorage(std.ff* n)
+    internal static unsafe void FreeStorage(std.ff* vector)
     {
-        DestroyRange(n, unchecked((std.cm*)*(int*)n), unchecked((std.cm*)*(int*)((long)n + 4)));
-        FreeStorage(unchecked((std.cm*)n));
+        DestroyRange(vector, unchecked((std.cm*)*(int*)vector), unchecked((std.cm*)*(int*)((long)vector + 4)));
+        FreeStorage(unchecked((std.cm*)vector));
     }
 
 
-    internal static unsafe void FreeStorage(std.fl* n)
+    internal static unsafe void FreeStorage(std.fl* vector)
     {
-        DestroyRange(n, unchecked((std.ff*)*(int*)n), unchecked((std.ff*)*(int*)((long)n + 4)));
-        FreeStorage(unchecked((std.cm*)n));
+        DestroyRange(vector, unchecked((std.ff*)*(int*)vector), unchecked((std.ff*)*(int*)((long)vector + 4)));
+        FreeStorage(unchecked((std.cm*)vector));
     }
 
 
     /// <summary>
     /// Copy-constructs an int list into raw memory, with storage for exactly the source's size.
     /// </summary>
-    internal static unsafe void CopyConstruct(std.cm* n, std.cm* _Right)
+    internal static unsafe void CopyConstruct(std.cm* vector, std.cm* _Right)
     {
-        Construct(n);
+        Construct(vector);
         var _Count = unchecked((uint)(*(int*)((long)_Right + 4) - *(int*)_Right >> 2));
         if (_Count != 0u)
         {
-            AllocateStorage(n, _Count);
-            *(int*)((long)n + 4) = unchecked((int)UninitializedCopy(unchecked((int*)*(int*)_Right), unchecked((int*)*(int*)((long)_Right + 4)), unchecked((int*)*(int*)n)));
+            AllocateStorage(vector, _Count);
+            *(int*)((long)vector + 4) = unchecked((int)UninitializedCopy(unchecked((int*)*(int*)_Right), unchecked((int*)*(int*)((long)_Right + 4)), unchecked((int*)*(int*)vector)));
         }
     }
 
 
-    internal static unsafe void CopyConstruct(std.ff* n, std.ff* _Right)
+    internal static unsafe void CopyConstruct(std.ff* vector, std.ff* _Right)
     {
-        Construct(n);
+        Construct(vector);
         var _Count = unchecked((uint)((*(int*)((long)_Right + 4) - *(int*)_Right) / 12));
         if (_Count != 0u)
         {
-            AllocateStorage(n, _Count);
-            *(int*)((long)n + 4) = unchecked((int)UninitializedCopy(n, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), unchecked((std.cm*)*(int*)n)));
+            AllocateStorage(vector, _Count);
+            *(int*)((long)vector + 4) = unchecked((int)UninitializedCopy(vector, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), unchecked((std.cm*)*(int*)vector)));
         }
     }
 
@@ -1665,33 +1665,33 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void ConstructFill(std.cm* n, uint _Count, int* _Val)
+    internal static unsafe void ConstructFill(std.cm* vector, uint _Count, int* _Val)
     {
         if (_Count != 0u)
         {
-            AllocateStorage(n, _Count);
-            var _Ptr = unchecked((int*)*(int*)n);
+            AllocateStorage(vector, _Count);
+            var _Ptr = unchecked((int*)*(int*)vector);
             for (var _Idx = 0u; _Idx < _Count; _Idx = unchecked(_Idx + 1u))
             {
                 _Ptr[_Idx] = *_Val;
             }
-            *(int*)((long)n + 4) = unchecked((int)(unchecked((int)_Count * 4) + (long)_Ptr));
+            *(int*)((long)vector + 4) = unchecked((int)(unchecked((int)_Count * 4) + (long)_Ptr));
         }
     }
 
 
-    internal static unsafe void ConstructFill(std.ff* n, uint _Count, std.cm* _Val)
+    internal static unsafe void ConstructFill(std.ff* vector, uint _Count, std.cm* _Val)
     {
         if (_Count != 0u)
         {
-            AllocateStorage(n, _Count);
-            var _Ptr = unchecked((std.cm*)*(int*)n);
+            AllocateStorage(vector, _Count);
+            var _Ptr = unchecked((std.cm*)*(int*)vector);
             for (var _Idx = 0u; _Idx < _Count; _Idx = unchecked(_Idx + 1u))
             {
                 CopyConstruct(_Ptr, _Val);
                 _Ptr = unchecked((std.cm*)((long)_Ptr + 12));
             }
-            *(int*)((long)n + 4) = unchecked((int)_Ptr);
+            *(int*)((long)vector + 4) = unchecked((int)_Ptr);
         }
     }
 
@@ -1700,25 +1700,25 @@ internal partial class Module1
     /// Appends an int. A full list takes new storage by the growth rule; the value is written
     /// there before the old storage, where it may lie, is freed.
     /// </summary>
-    internal static unsafe void EmplaceBack(std.cm* n, int* _Val)
+    internal static unsafe void EmplaceBack(std.cm* vector, int* _Val)
     {
-        var _Last = *(int*)((long)n + 4);
-        if (_Last != *(int*)((long)n + 8))
+        var _Last = *(int*)((long)vector + 4);
+        if (_Last != *(int*)((long)vector + 8))
         {
             *(int*)_Last = *_Val;
-            *(int*)((long)n + 4) = unchecked(_Last + 4);
+            *(int*)((long)vector + 4) = unchecked(_Last + 4);
             return;
         }
-        var _First = *(int*)n;
+        var _First = *(int*)vector;
         var _Oldsize = unchecked((uint)(_Last - _First >> 2));
         var _Newcap = CalculateGrowth(_Oldsize, unchecked(_Oldsize + 1u), 1073741823u);
-        var _Newvec = Allocate(unchecked((std.fo*)n), _Newcap);
+        var _Newvec = Allocate(unchecked((std.fo*)vector), _Newcap);
         _Newvec[_Oldsize] = *_Val;
         UninitializedCopy(unchecked((int*)_First), unchecked((int*)_Last), _Newvec);
-        FreeStorage(n);
-        *(int*)n = unchecked((int)_Newvec);
-        *(int*)((long)n + 4) = unchecked((int)(_Newvec + _Oldsize + 1));
-        *(int*)((long)n + 8) = unchecked((int)(_Newvec + _Newcap));
+        FreeStorage(vector);
+        *(int*)vector = unchecked((int)_Newvec);
+        *(int*)((long)vector + 4) = unchecked((int)(_Newvec + _Oldsize + 1));
+        *(int*)((long)vector + 8) = unchecked((int)(_Newvec + _Newcap));
     }
 
 
@@ -1727,13 +1727,13 @@ internal partial class Module1
     /// rule, the value moved or copied in at _Where, the old elements moved across word for word,
     /// and the old storage freed. Returns the new element.
     /// </summary>
-    internal static unsafe std.hu* EmplaceReallocate(std.hu* n, uint _Where, std.hu* _Val, [MarshalAs(UnmanagedType.U1)] bool _Copy)
+    internal static unsafe std.hu* EmplaceReallocate(std.hu* vector, uint _Where, std.hu* _Val, [MarshalAs(UnmanagedType.U1)] bool _Copy)
     {
-        var _First = *(int*)n;
-        var _Last = *(int*)((long)n + 4);
+        var _First = *(int*)vector;
+        var _Last = *(int*)((long)vector + 4);
         var _Oldsize = unchecked((uint)((_Last - _First) / 12));
         var _Newcap = CalculateGrowth(_Oldsize, unchecked(_Oldsize + 1u), 357913941u);
-        var _Newvec = unchecked((long)Allocate(unchecked((std.fm*)n), _Newcap));
+        var _Newvec = unchecked((long)Allocate(unchecked((std.fm*)vector), _Newcap));
         var _Off = unchecked((int)_Where - _First);
         var _Newptr = unchecked((std.hu*)(_Newvec + _Off));
         if (_Copy)
@@ -1746,29 +1746,29 @@ internal partial class Module1
         }
         memmove(unchecked((void*)_Newvec), unchecked((void*)_First), unchecked((uint)_Off));
         memmove(unchecked((void*)((long)_Newptr + 12)), unchecked((void*)_Where), unchecked((uint)(_Last - (int)_Where)));
-        FreeStorage(unchecked((std.cm*)n));
-        *(int*)n = unchecked((int)_Newvec);
-        *(int*)((long)n + 4) = unchecked((int)(unchecked((long)(_Oldsize + 1u) * 12) + _Newvec));
-        *(int*)((long)n + 8) = unchecked((int)(unchecked((long)_Newcap * 12) + _Newvec));
+        FreeStorage(unchecked((std.cm*)vector));
+        *(int*)vector = unchecked((int)_Newvec);
+        *(int*)((long)vector + 4) = unchecked((int)(unchecked((long)(_Oldsize + 1u) * 12) + _Newvec));
+        *(int*)((long)vector + 8) = unchecked((int)(unchecked((long)_Newcap * 12) + _Newvec));
         return _Newptr;
     }
 
 
-    internal static unsafe std.cm* EmplaceReallocateMoved(std.ff* n, uint _Where, std.cm* _Val)
+    internal static unsafe std.cm* EmplaceReallocateMoved(std.ff* vector, uint _Where, std.cm* _Val)
     {
-        return unchecked((std.cm*)EmplaceReallocate(unchecked((std.hu*)n), _Where, unchecked((std.hu*)_Val), false));
+        return unchecked((std.cm*)EmplaceReallocate(unchecked((std.hu*)vector), _Where, unchecked((std.hu*)_Val), false));
     }
 
 
-    internal static unsafe std.ff* EmplaceReallocateMoved(std.fl* n, uint _Where, std.ff* _Val)
+    internal static unsafe std.ff* EmplaceReallocateMoved(std.fl* vector, uint _Where, std.ff* _Val)
     {
-        return unchecked((std.ff*)EmplaceReallocate(unchecked((std.hu*)n), _Where, unchecked((std.hu*)_Val), false));
+        return unchecked((std.ff*)EmplaceReallocate(unchecked((std.hu*)vector), _Where, unchecked((std.hu*)_Val), false));
     }
 
 
-    internal static unsafe std.ff* EmplaceReallocateCopied(std.fl* n, uint _Where, std.ff* _Val)
+    internal static unsafe std.ff* EmplaceReallocateCopied(std.fl* vector, uint _Where, std.ff* _Val)
     {
-        return unchecked((std.ff*)EmplaceReallocate(unchecked((std.hu*)n), _Where, unchecked((std.hu*)_Val), true));
+        return unchecked((std.ff*)EmplaceReallocate(unchecked((std.hu*)vector), _Where, unchecked((std.hu*)_Val), true));
     }
 
 
@@ -1776,19 +1776,19 @@ internal partial class Module1
     /// Drops the old storage and takes storage for at least _Newsize ints by the growth rule; the
     /// caller fills it.
     /// </summary>
-    internal static unsafe void ClearAndReserve(std.cm* n, uint _Newsize)
+    internal static unsafe void ClearAndReserve(std.cm* vector, uint _Newsize)
     {
-        var _Newcap = CalculateGrowth(unchecked((uint)(*(int*)((long)n + 8) - *(int*)n >> 2)), _Newsize, 1073741823u);
-        FreeStorage(n);
-        AllocateStorage(n, _Newcap);
+        var _Newcap = CalculateGrowth(unchecked((uint)(*(int*)((long)vector + 8) - *(int*)vector >> 2)), _Newsize, 1073741823u);
+        FreeStorage(vector);
+        AllocateStorage(vector, _Newcap);
     }
 
 
-    internal static unsafe void ClearAndReserve(std.ff* n, uint _Newsize)
+    internal static unsafe void ClearAndReserve(std.ff* vector, uint _Newsize)
     {
-        var _Newcap = CalculateGrowth(unchecked((uint)((*(int*)((long)n + 8) - *(int*)n) / 12)), _Newsize, 357913941u);
-        FreeStorage(n);
-        AllocateStorage(n, _Newcap);
+        var _Newcap = CalculateGrowth(unchecked((uint)((*(int*)((long)vector + 8) - *(int*)vector) / 12)), _Newsize, 357913941u);
+        FreeStorage(vector);
+        AllocateStorage(vector, _Newcap);
     }
 
 
@@ -1796,40 +1796,40 @@ internal partial class Module1
     /// Assigns the nested lists of [_First, _Last) as AssignRange does one level down: live slots are
     /// assigned, the rest copy-constructed, and a surplus tail destroyed.
     /// </summary>
-    internal static unsafe void AssignRange(std.fl* n, std.ff* _First, std.ff* _Last, std.forward_iterator_tag __unnamed002)
+    internal static unsafe void AssignRange(std.fl* vector, std.ff* _First, std.ff* _Last, std.forward_iterator_tag tag)
     {
-        var @Lasting = unchecked((uint)(int)(((long)_Last - (long)_First) / 12));
-        var _Start = *(int*)n;
-        var _Oldcap = unchecked((uint)((*(int*)((long)n + 4) - _Start) / 12));
-        if (@Lasting > _Oldcap)
+        var _Newsize = unchecked((uint)(int)(((long)_Last - (long)_First) / 12));
+        var _Start = *(int*)vector;
+        var _Oldsize = unchecked((uint)((*(int*)((long)vector + 4) - _Start) / 12));
+        if (_Newsize > _Oldsize)
         {
-            var _Cap = unchecked((uint)((*(int*)((long)n + 8) - _Start) / 12));
-            if (@Lasting > _Cap)
+            var _Cap = unchecked((uint)((*(int*)((long)vector + 8) - _Start) / 12));
+            if (_Newsize > _Cap)
             {
-                var _Newcap = CalculateGrowth(_Cap, @Lasting, 357913941u);
-                FreeStorage(n);
-                AllocateStorage(unchecked((std.ff*)n), _Newcap);
-                _Oldcap = 0u;
+                var _Newcap = CalculateGrowth(_Cap, _Newsize, 357913941u);
+                FreeStorage(vector);
+                AllocateStorage(unchecked((std.ff*)vector), _Newcap);
+                _Oldsize = 0u;
             }
-            var _Mid = unchecked((std.ff*)((int)(unchecked(_Oldcap * 12u)) + (long)_First));
-            var _Dest = unchecked((std.ff*)*(int*)n);
+            var _Mid = unchecked((std.ff*)((int)(unchecked(_Oldsize * 12u)) + (long)_First));
+            var _Dest = unchecked((std.ff*)*(int*)vector);
             for (var _Source = _First; _Source != _Mid; _Source = unchecked((std.ff*)((long)_Source + 12)))
             {
                 Assign(_Dest, _Source);
                 _Dest = unchecked((std.ff*)((long)_Dest + 12));
             }
-            *(int*)((long)n + 4) = unchecked((int)UninitializedCopy(_Mid, _Last, unchecked((std.ff*)*(int*)((long)n + 4))));
+            *(int*)((long)vector + 4) = unchecked((int)UninitializedCopy(_Mid, _Last, unchecked((std.ff*)*(int*)((long)vector + 4))));
             return;
         }
-        var _Newlast = unchecked((std.ff*)((int)(unchecked(@Lasting * 12u)) + _Start));
+        var _Newlast = unchecked((std.ff*)((int)(unchecked(_Newsize * 12u)) + _Start));
         var _Dest2 = unchecked((std.ff*)_Start);
         for (var _Source2 = _First; _Source2 != _Last; _Source2 = unchecked((std.ff*)((long)_Source2 + 12)))
         {
             Assign(_Dest2, _Source2);
             _Dest2 = unchecked((std.ff*)((long)_Dest2 + 12));
         }
-        DestroyRange(n, _Newlast, unchecked((std.ff*)*(int*)((long)n + 4)));
-        *(int*)((long)n + 4) = unchecked((int)_Newlast);
+        DestroyRange(vector, _Newlast, unchecked((std.ff*)*(int*)((long)vector + 4)));
+        *(int*)((long)vector + 4) = unchecked((int)_Newlast);
     }
 
 
@@ -1839,57 +1839,57 @@ internal partial class Module1
     /// | 15); the bytes, which may come from the text itself, are copied before the buffer it
     /// leaves is freed.
     /// </summary>
-    internal static unsafe std.et* ReplaceFrom(std.et* n, uint _Keep, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.et* ReplaceFrom(std.et* text, uint _Keep, sbyte* _Ptr, uint _Count)
     {
-        var _Max = MaxSize(n);
+        var _Max = MaxSize(text);
         if (_Count > unchecked(_Max - _Keep))
         {
             ThrowLengthError();
         }
         var _Newsize = unchecked(_Keep + _Count);
-        var _Oldcap = unchecked((uint)(*(int*)((long)n + 20)));
-        var _Old = StringPointer(n);
+        var _Oldcap = unchecked((uint)(*(int*)((long)text + 20)));
+        var _Old = StringPointer(text);
         var _Dest = _Old;
         if (_Newsize > _Oldcap)
         {
             var _Newcap = CalculateGrowth(_Oldcap, _Newsize | 15u, _Max);
-            _Dest = Allocate(GetAllocator(n), unchecked(_Newcap + 1u));
+            _Dest = Allocate(GetAllocator(text), unchecked(_Newcap + 1u));
             memmove(unchecked((void*)_Dest), unchecked((void*)_Old), _Keep);
             memmove(unchecked((void*)((long)_Dest + _Keep)), unchecked((void*)_Ptr), _Count);
             if (16u <= _Oldcap)
             {
                 Deallocate(unchecked((void*)_Old), unchecked(_Oldcap + 1u));
             }
-            *(int*)n = unchecked((int)_Dest);
-            *(int*)((long)n + 20) = unchecked((int)_Newcap);
+            *(int*)text = unchecked((int)_Dest);
+            *(int*)((long)text + 20) = unchecked((int)_Newcap);
         }
         else
         {
             memmove(unchecked((void*)((long)_Dest + _Keep)), unchecked((void*)_Ptr), _Count);
         }
-        *(int*)((long)n + 16) = unchecked((int)_Newsize);
+        *(int*)((long)text + 16) = unchecked((int)_Newsize);
         *(sbyte*)((long)_Dest + _Newsize) = 0;
-        return n;
+        return text;
     }
 
 
-    internal static unsafe std.et* Assign(std.et* n, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.et* Assign(std.et* text, sbyte* _Ptr, uint _Count)
     {
-        return ReplaceFrom(n, 0u, _Ptr, _Count);
+        return ReplaceFrom(text, 0u, _Ptr, _Count);
     }
 
 
-    internal static unsafe std.et* Append(std.et* n, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.et* Append(std.et* text, sbyte* _Ptr, uint _Count)
     {
-        return ReplaceFrom(n, unchecked((uint)(*(int*)((long)n + 16))), _Ptr, _Count);
+        return ReplaceFrom(text, unchecked((uint)(*(int*)((long)text + 16))), _Ptr, _Count);
     }
 
 
-    internal static unsafe std.et* Construct(std.et* n, sbyte* _Ptr)
+    internal static unsafe std.et* Construct(std.et* text, sbyte* _Ptr)
     {
-        MakeEmpty(n);
-        Assign(n, _Ptr);
-        return n;
+        MakeEmpty(text);
+        Assign(text, _Ptr);
+        return text;
     }
 
 
@@ -1914,7 +1914,7 @@ internal partial class Module1
     /// Allocates an empty head node of a name table: left, parent and right point to itself, and
     /// it is black and marked as the head.
     /// </summary>
-    internal static unsafe void* AllocateHeadNode(std.hx* n)
+    internal static unsafe void* AllocateHeadNode(std.hx* allocator)
     {
         var _Pnode = unchecked((long)@new(44u));
         *(int*)_Pnode = unchecked((int)_Pnode);
@@ -1929,7 +1929,7 @@ internal partial class Module1
     /// <summary>
     /// Frees every node below the head, with the heap buffer of its text, and then the head.
     /// </summary>
-    internal static unsafe void FreeTree(std.hw* n, std.hx* _Al)
+    internal static unsafe void FreeTree(std.hw* tree, std.hx* _Al)
     {
         static void _Erase(long _Rootnode)
         {
@@ -1946,7 +1946,7 @@ internal partial class Module1
                 _Rootnode = _Left;
             }
         }
-        var _Head = *(int*)n;
+        var _Head = *(int*)tree;
         _Erase(*(int*)((long)_Head + 4));
         delete(unchecked((void*)_Head), 44u);
     }

@@ -37,9 +37,9 @@ internal unsafe partial class Module1
 
     private static uint BlockSize(uint size) => size == 0u ? 16u : (size + 15u) & ~15u;
 
-    internal static partial void* @new(uint p0)
+    internal static partial void* @new(uint bytes)
     {
-        uint size = BlockSize(p0);
+        uint size = BlockSize(bytes);
         lock (RegionLock)
         {
             if (FreeBlocks.TryGetValue(size, out var free) && free.Count > 0)
@@ -54,23 +54,23 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static partial void delete(void* p0, uint p1)
+    internal static partial void delete(void* block, uint bytes)
     {
-        if (p0 == null)
+        if (block == null)
             return;
-        uint size = BlockSize(p1);
+        uint size = BlockSize(bytes);
         lock (RegionLock)
         {
             if (!FreeBlocks.TryGetValue(size, out var free))
                 FreeBlocks[size] = free = new Stack<nint>();
-            free.Push((nint)p0);
+            free.Push((nint)block);
         }
     }
 
-    internal static partial void* memmove(void* p0, void* p1, uint p2)
+    internal static partial void* memmove(void* dest, void* source, uint count)
     {
-        Buffer.MemoryCopy(p1, p0, p2, p2);
-        return p0;
+        Buffer.MemoryCopy(source, dest, count, count);
+        return dest;
     }
 
     internal static partial uint _Random_device()
@@ -80,16 +80,16 @@ internal unsafe partial class Module1
         return BitConverter.ToUInt32(bytes);
     }
 
-    internal static partial void __ExceptionPtrCopy(void* p0, void* p1)
+    internal static partial void __ExceptionPtrCopy(void* dest, void* source)
     {
-        ((int*)p0)[0] = ((int*)p1)[0];
-        ((int*)p0)[1] = ((int*)p1)[1];
+        ((int*)dest)[0] = ((int*)source)[0];
+        ((int*)dest)[1] = ((int*)source)[1];
     }
 
-    internal static partial void __ExceptionPtrDestroy(void* p0)
+    internal static partial void __ExceptionPtrDestroy(void* pointer)
     {
-        ((int*)p0)[0] = 0;
-        ((int*)p0)[1] = 0;
+        ((int*)pointer)[0] = 0;
+        ((int*)pointer)[1] = 0;
     }
 
     // A stream object: its state bits at 0 (the basic_ios and ios_base share its address), and at
@@ -102,19 +102,19 @@ internal unsafe partial class Module1
         return (std.gn*)p;
     }
 
-    internal static partial bool good(std.ios_base* p0) => *(int*)p0 == 0;
+    internal static partial bool good(std.ios_base* ios) => *(int*)ios == 0;
 
-    internal static partial std.gy* rdbuf(std.gp* p0) => (std.gy*)((byte*)p0 + 8);
+    internal static partial std.gy* rdbuf(std.gp* ios) => (std.gy*)((byte*)ios + 8);
 
-    internal static partial long sputn(std.gy* p0, sbyte* p1, long p2)
+    internal static partial long sputn(std.gy* buffer, sbyte* data, long count)
     {
-        var stream = (Stream)GCHandle.FromIntPtr(*(nint*)p0).Target;
-        stream.Write(new ReadOnlySpan<byte>(p1, checked((int)p2)));
-        return p2;
+        var stream = (Stream)GCHandle.FromIntPtr(*(nint*)buffer).Target;
+        stream.Write(new ReadOnlySpan<byte>(data, checked((int)count)));
+        return count;
     }
 
-    internal static partial void setstate(std.gp* p0, int p1, bool p2)
+    internal static partial void setstate(std.gp* ios, int state, bool reraise)
     {
-        *(int*)p0 |= p1;
+        *(int*)ios |= state;
     }
 }
