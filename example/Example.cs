@@ -5,7 +5,7 @@ unsafe
 {
     Judgement judgement = default;
     Module1.LoadRules(&judgement);
-    var tiles = (std.cm*)((byte*)&judgement + 104);
+    var tiles = (std.vector_int*)((byte*)&judgement + 104);
     Module1.Construct(tiles);
     foreach (string arg in args)
     {

@@ -71,48 +71,48 @@ internal unsafe partial class Module1
 
     [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern std.gn* blb(std.gn* p0, uint p1);
+    internal static extern std.ostream* blb(std.ostream* p0, uint p1);
 
     [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern std.gn* blb(std.gn* p0, int p1);
+    internal static extern std.ostream* blb(std.ostream* p0, int p1);
 
     [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern sbyte blc(std.gp* p0);
+    internal static extern sbyte blc(std.ios* p0);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial std.gy* rdbuf(std.gp* ios);
+    internal static partial std.streambuf* rdbuf(std.ios* ios);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial void setstate(std.gp* ios, int state, [MarshalAs(UnmanagedType.U1)] bool reraise);
-
-    [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern std.gn* blf(std.gn* p0);
+    internal static partial void setstate(std.ios* ios, int state, [MarshalAs(UnmanagedType.U1)] bool reraise);
 
     [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void blg(std.gn* p0);
+    internal static extern std.ostream* blf(std.ostream* p0);
 
     [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern std.gn* blh(std.gp* p0);
+    internal static extern void blg(std.ostream* p0);
 
     [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int bli(std.gy* p0, sbyte p1);
+    internal static extern std.ostream* blh(std.ios* p0);
 
     [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern std.gn* blj(std.gn* p0, sbyte p1);
+    internal static extern int bli(std.streambuf* p0, sbyte p1);
 
     [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern sbyte blk(std.gp* p0, sbyte p1);
+    internal static extern std.ostream* blj(std.ostream* p0, sbyte p1);
+
+    [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern sbyte blk(std.ios* p0, sbyte p1);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial long sputn(std.gy* buffer, sbyte* data, long count);
+    internal static partial long sputn(std.streambuf* buffer, sbyte* data, long count);
 
     [DllImport("msvcrt.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
@@ -408,7 +408,7 @@ internal unsafe partial class Module1
     /// <param name="n"> 調査する値 </param>
     /// <param name="gt"> 大きさを調査するフラグ（v の値が n より大きいとき true、v の値が n と等しいとき false） </param>
     /// <returns> &lt;v にある n の数&gt; </returns>
-    internal static unsafe int Count(Judgement* t, std.cm* v, int n, [MarshalAs(UnmanagedType.U1)] bool gt)
+    internal static unsafe int Count(Judgement* t, std.vector_int* v, int n, [MarshalAs(UnmanagedType.U1)] bool gt)
     {
         int count = 0;
         // Reads the vector's first and last-plus-one element pointers from its 4-byte slots at
@@ -449,7 +449,7 @@ internal unsafe partial class Module1
     {
         // The tile list is read as a std::vector at byte offset 104 of the Judgement struct;
         // moving that field changes this offset and the count would read the wrong memory.
-        std.cm* tiles = (std.cm*)((byte*)n + 104);
+        std.vector_int* tiles = (std.vector_int*)((byte*)n + 104);
         // The three codes are checked one at a time and the method returns on the first hit, so
         // the vector is walked up to three times; an empty vector gives 0 for each and the result
         // is false.

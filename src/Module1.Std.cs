@@ -10,7 +10,7 @@ internal partial class Module1
     /// Measures the zero-terminated text up to its terminator and then passes the pointer and
     /// length on. Empty text gives a length of 0.
     /// </summary>
-    internal static unsafe std.et* Assign(std.et* text, sbyte* _Ptr)
+    internal static unsafe std.string_char* Assign(std.string_char* text, sbyte* _Ptr)
     {
         sbyte* _End = _Ptr;
         if (*_Ptr != 0)
@@ -26,7 +26,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.et* AddAssign(std.et* text, sbyte* _Ptr)
+    internal static unsafe std.string_char* AddAssign(std.string_char* text, sbyte* _Ptr)
     {
         sbyte* _End = _Ptr;
         if (*_Ptr != 0)
@@ -42,21 +42,21 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.co* ConstructIterator(std.co* iterator, std.ff* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_vector_vector_int_iterator* ConstructIterator(std.vector_vector_vector_int_iterator* iterator, std.vector_vector_int* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = unchecked((int)_Parg);
         return iterator;
     }
 
 
-    internal static unsafe std.ce* ConstructIterator(std.ce* iterator, std.cm* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_vector_int_iterator* ConstructIterator(std.vector_vector_int_iterator* iterator, std.vector_int* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = unchecked((int)_Parg);
         return iterator;
     }
 
 
-    internal static unsafe std.cd* ConstructIterator(std.cd* iterator, int* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_int_iterator* ConstructIterator(std.vector_int_iterator* iterator, int* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = unchecked((int)_Parg);
         return iterator;
@@ -73,18 +73,18 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void Destroy(std.hn* text)
+    internal static unsafe void Destroy(std._String_val_wchar* text)
     {
     }
 
 
-    internal static unsafe void Destroy(std.ho* text)
+    internal static unsafe void Destroy(std._String_val_char* text)
     {
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsOk(std.gn.sentry* sentry)
+    internal static unsafe bool IsOk(std.ostream.sentry* sentry)
     {
         // The byte at offset 4 records whether the sentry check succeeded.
         return *(sbyte*)((long)sentry + 4) != 0;
@@ -95,22 +95,22 @@ internal partial class Module1
     /// Releases the held vector only when the stored pointer is nonzero, so an empty holder is a
     /// no-op.
     /// </summary>
-    internal static unsafe void Destroy(std.hq* guard)
+    internal static unsafe void Destroy(std._Tidy_guard_vector_int* guard)
     {
         var _Al = unchecked((uint)(*(int*)guard));
         if (_Al != 0u)
         {
-            FreeStorage(unchecked((std.cm*)_Al));
+            FreeStorage(unchecked((std.vector_int*)_Al));
         }
     }
 
 
-    internal static unsafe void Destroy(std.hr* guard)
+    internal static unsafe void Destroy(std._Tidy_guard_vector_vector_int* guard)
     {
         var _Al = unchecked((uint)(*(int*)guard));
         if (_Al != 0u)
         {
-            FreeStorage(unchecked((std.ff*)_Al));
+            FreeStorage(unchecked((std.vector_vector_int*)_Al));
         }
     }
 
@@ -119,23 +119,23 @@ internal partial class Module1
     /// Advances the iterator by _Off elements of 12 bytes each, so an offset of 2 moves it 24
     /// bytes.
     /// </summary>
-    internal static unsafe std.co* Advance(std.co* iterator, int _Off)
+    internal static unsafe std.vector_vector_vector_int_iterator* Advance(std.vector_vector_vector_int_iterator* iterator, int _Off)
     {
         *(int*)iterator = unchecked(*(int*)iterator + unchecked(_Off * 12));
         return iterator;
     }
 
 
-    internal static unsafe std.cp* ConstructIterator(std.cp* iterator, std.ff* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_vector_vector_int_const_iterator* ConstructIterator(std.vector_vector_vector_int_const_iterator* iterator, std.vector_vector_int* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = unchecked((int)_Parg);
         return iterator;
     }
 
 
-    internal static unsafe void RefillUpper(std.fk* engine)
+    internal static unsafe void RefillUpper(std.mersenne_twister* engine)
     {
-        var _State = unchecked((std.fk*)((long)engine + 8));
+        var _State = unchecked((std.mersenne_twister*)((long)engine + 8));
         var _Remaining = 624u;
         do
         {
@@ -148,7 +148,7 @@ internal partial class Module1
             // adds nothing beyond the shift.
             var mag01 = unchecked(((y & 1u) == 0u) ? ((int)(0u)) : ((int)(2567483615u)));
             *(int*)((long)_State + 2492) = unchecked((int)(*(int*)((long)_State + 1584) ^ unchecked((int)(y >> 1)) ^ unchecked((int)(mag01))));
-            _State = unchecked((std.fk*)((long)_State + 4));
+            _State = unchecked((std.mersenne_twister*)((long)_State + 4));
             _Remaining = unchecked(_Remaining - 1u);
         }
         while (_Remaining > 0u);
@@ -160,16 +160,16 @@ internal partial class Module1
     /// word 397 places ahead still holds old values. The second run covers 396 words whose partner
     /// has already been refreshed. The split is 227 + 396 + 1 = 624 words.
     /// </summary>
-    internal static unsafe void RefillLower(std.fk* engine)
+    internal static unsafe void RefillLower(std.mersenne_twister* engine)
     {
 
         // Reading starts at offset 2500, the bank that the copy step filled, and results are
         // written 2496 bytes back. This order keeps every read ahead of the matching write.
-        var _State = unchecked((std.fk*)((long)engine + 2500));
+        var _State = unchecked((std.mersenne_twister*)((long)engine + 2500));
         var _Remaining = 227u;
         do
         {
-            var _Next = unchecked((std.fk*)((long)_State + 4));
+            var _Next = unchecked((std.mersenne_twister*)((long)_State + 4));
             var y = unchecked((uint)((*(int*)_Next ^ *(int*)_State) & int.MaxValue ^ *(int*)_State));
             var mag01 = unchecked(((y & 1u) == 0u) ? ((int)(0u)) : ((int)(2567483615u)));
             *(int*)((long)_State - 2496) = unchecked((int)(*(int*)((long)_State + 1588) ^ unchecked((int)(y >> 1)) ^ unchecked((int)(mag01))));
@@ -180,11 +180,11 @@ internal partial class Module1
 
         // The second run reads its partner 3404 bytes back, in words that the first run has
         // already rewritten. Swapping the order of the two runs would mix old and new state.
-        var _State2 = unchecked((std.fk*)((long)engine + 3408));
+        var _State2 = unchecked((std.mersenne_twister*)((long)engine + 3408));
         var _Remaining2 = 396u;
         do
         {
-            var _Next2 = unchecked((std.fk*)((long)_State2 + 4));
+            var _Next2 = unchecked((std.mersenne_twister*)((long)_State2 + 4));
             var y2 = unchecked((uint)((*(int*)_Next2 ^ *(int*)_State2) & int.MaxValue ^ *(int*)_State2));
             var mag012 = unchecked(((y2 & 1u) == 0u) ? ((int)(0u)) : ((int)(2567483615u)));
             *(int*)((long)_State2 - 2496) = unchecked((int)(*(int*)((long)_State2 - 3404) ^ unchecked((int)(y2 >> 1)) ^ unchecked((int)(mag012))));
@@ -206,7 +206,7 @@ internal partial class Module1
     /// Seeds the generator. The value at offset 4996 has to be stored before seeding because it
     /// sits outside the range that the seeding routine writes.
     /// </summary>
-    internal static unsafe std.fk* ConstructRandomEngine(std.fk* engine, uint _Xx0, uint _Dxarg, uint _Fxarg)
+    internal static unsafe std.mersenne_twister* ConstructRandomEngine(std.mersenne_twister* engine, uint _Xx0, uint _Dxarg, uint _Fxarg)
     {
 
         *(int*)((long)engine + 4996) = unchecked((int)_Dxarg);
@@ -215,7 +215,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.hs* ConstructIterator(std.hs* iterator, std.cm* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_vector_int_const_iterator* ConstructIterator(std.vector_vector_int_const_iterator* iterator, std.vector_int* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = unchecked((int)_Parg);
         return iterator;
@@ -225,64 +225,64 @@ internal partial class Module1
     /// <summary>
     /// Advances the iterator by _Off ints, so an offset of 3 moves it 12 bytes.
     /// </summary>
-    internal static unsafe std.cd* Advance(std.cd* iterator, int _Off)
+    internal static unsafe std.vector_int_iterator* Advance(std.vector_int_iterator* iterator, int _Off)
     {
         *(int*)iterator = unchecked(*(int*)iterator + unchecked(_Off << 2));
         return iterator;
     }
 
 
-    internal static unsafe void CheckCompatible(std.cg* iterator, std.cg* _Right)
+    internal static unsafe void CheckCompatible(std.vector_int_const_iterator* iterator, std.vector_int_const_iterator* _Right)
     {
     }
 
 
-    internal static unsafe std.cg* ConstructIterator(std.cg* iterator, int* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_int_const_iterator* ConstructIterator(std.vector_int_const_iterator* iterator, int* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = unchecked((int)_Parg);
         return iterator;
     }
 
 
-    internal static unsafe std.cm* LastPointer(std.cl* range)
+    internal static unsafe std.vector_int* LastPointer(std.initializer_list_vector_int* range)
     {
-        return unchecked((std.cm*)*(int*)((long)range + 4));
+        return unchecked((std.vector_int*)*(int*)((long)range + 4));
     }
 
 
-    internal static unsafe std.cm* FirstPointer(std.cl* range)
+    internal static unsafe std.vector_int* FirstPointer(std.initializer_list_vector_int* range)
     {
-        return unchecked((std.cm*)*(int*)range);
+        return unchecked((std.vector_int*)*(int*)range);
     }
 
 
-    internal static unsafe int* LastPointer(std.cf* range)
+    internal static unsafe int* LastPointer(std.initializer_list_int* range)
     {
         return unchecked((int*)*(int*)((long)range + 4));
     }
 
 
-    internal static unsafe int* FirstPointer(std.cf* range)
+    internal static unsafe int* FirstPointer(std.initializer_list_int* range)
     {
         return unchecked((int*)*(int*)range);
     }
 
 
-    internal static unsafe std.ht* GetAllocator(std.fl* vector)
+    internal static unsafe std.allocator_vector_vector_int* GetAllocator(std.vector_vector_vector_int* vector)
     {
-        return unchecked((std.ht*)vector);
+        return unchecked((std.allocator_vector_vector_int*)vector);
     }
 
 
-    internal static unsafe void OrphanRange(std.fl* vector, std.ff* _First, std.ff* _Last)
+    internal static unsafe void OrphanRange(std.vector_vector_vector_int* vector, std.vector_vector_int* _First, std.vector_vector_int* _Last)
     {
     }
 
 
-    internal static unsafe void CopyAssign(std.fl* vector, std.fl* _Right, std.cs kind)
+    internal static unsafe void CopyAssign(std.vector_vector_vector_int* vector, std.vector_vector_vector_int* _Right, std.cs kind)
     {
         std.forward_iterator_tag tag = new std.forward_iterator_tag();
-        AssignRange(vector, unchecked((std.ff*)*(int*)_Right), unchecked((std.ff*)*(int*)((long)_Right + 4)), tag);
+        AssignRange(vector, unchecked((std.vector_vector_int*)*(int*)_Right), unchecked((std.vector_vector_int*)*(int*)((long)_Right + 4)), tag);
     }
 
 
@@ -290,7 +290,7 @@ internal partial class Module1
     /// Swaps the three pointer fields one by one. Ownership of both buffers changes sides and
     /// nothing is allocated.
     /// </summary>
-    internal static unsafe void Swap(std.hu* vector, std.hu* _Right)
+    internal static unsafe void Swap(std._Vector_val_vector* vector, std._Vector_val_vector* _Right)
     {
         var x = *(int*)vector;
         *(int*)vector = *(int*)_Right;
@@ -304,19 +304,19 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.fm* GetAllocator(std.ff* vector)
+    internal static unsafe std.allocator_vector_int* GetAllocator(std.vector_vector_int* vector)
     {
-        return unchecked((std.fm*)vector);
+        return unchecked((std.allocator_vector_int*)vector);
     }
 
 
-    internal static unsafe std.fm* GetConstAllocator(std.ff* vector)
+    internal static unsafe std.allocator_vector_int* GetConstAllocator(std.vector_vector_int* vector)
     {
-        return unchecked((std.fm*)vector);
+        return unchecked((std.allocator_vector_int*)vector);
     }
 
 
-    internal static unsafe void OrphanRange(std.ff* vector, std.cm* _First, std.cm* _Last)
+    internal static unsafe void OrphanRange(std.vector_vector_int* vector, std.vector_int* _First, std.vector_int* _Last)
     {
     }
 
@@ -325,19 +325,19 @@ internal partial class Module1
     /// Takes fresh storage for _Newcapacity 12-byte elements and leaves the vector empty, with
     /// begin equal to end and the capacity end at begin + 12 * _Newcapacity.
     /// </summary>
-    internal static unsafe void AllocateStorage(std.ff* vector, uint _Newcapacity)
+    internal static unsafe void AllocateStorage(std.vector_vector_int* vector, uint _Newcapacity)
     {
-        std.cm* _Res = Allocate(unchecked((std.fm*)vector), _Newcapacity);
+        std.vector_int* _Res = Allocate(unchecked((std.allocator_vector_int*)vector), _Newcapacity);
         *(int*)vector = unchecked((int)_Res);
         *(int*)((long)vector + 4) = unchecked((int)_Res);
         *(int*)((long)vector + 8) = unchecked((int)(unchecked((int)_Newcapacity * 12) + (long)_Res));
     }
 
 
-    internal static unsafe void CopyAssign(std.ff* vector, std.ff* _Right, std.cs kind)
+    internal static unsafe void CopyAssign(std.vector_vector_int* vector, std.vector_vector_int* _Right, std.cs kind)
     {
         std.forward_iterator_tag tag = new std.forward_iterator_tag();
-        AssignRange(vector, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), tag);
+        AssignRange(vector, unchecked((std.vector_int*)*(int*)_Right), unchecked((std.vector_int*)*(int*)((long)_Right + 4)), tag);
     }
 
 
@@ -345,7 +345,7 @@ internal partial class Module1
     /// Move assignment. The current contents are released first, then the three pointers are taken
     /// over, and the source is zeroed so that both objects never free the same buffer.
     /// </summary>
-    internal static unsafe void MoveAssign(std.ff* vector, std.ff* _Right, std._Equal_allocators tag)
+    internal static unsafe void MoveAssign(std.vector_vector_int* vector, std.vector_vector_int* _Right, std._Equal_allocators tag)
     {
 
         FreeStorage(vector);
@@ -358,7 +358,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.fm* ConstructAllocator(std.fm* allocator, std.fm* _Al)
+    internal static unsafe std.allocator_vector_int* ConstructAllocator(std.allocator_vector_int* allocator, std.allocator_vector_int* _Al)
     {
         return allocator;
     }
@@ -390,7 +390,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void Swap(std.hz* vector, std.hz* _Right)
+    internal static unsafe void Swap(std._Vector_val_int* vector, std._Vector_val_int* _Right)
     {
         var x = *(int*)vector;
         *(int*)vector = *(int*)_Right;
@@ -404,19 +404,19 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.fo* GetAllocator(std.cm* vector)
+    internal static unsafe std.allocator_int* GetAllocator(std.vector_int* vector)
     {
-        return unchecked((std.fo*)vector);
+        return unchecked((std.allocator_int*)vector);
     }
 
 
-    internal static unsafe std.fo* GetConstAllocator(std.cm* vector)
+    internal static unsafe std.allocator_int* GetConstAllocator(std.vector_int* vector)
     {
-        return unchecked((std.fo*)vector);
+        return unchecked((std.allocator_int*)vector);
     }
 
 
-    internal static unsafe void OrphanRange(std.cm* vector, int* _First, int* _Last)
+    internal static unsafe void OrphanRange(std.vector_int* vector, int* _First, int* _Last)
     {
     }
 
@@ -424,16 +424,16 @@ internal partial class Module1
     /// <summary>
     /// Int version of the above, where the capacity end is begin + 4 * _Newcapacity.
     /// </summary>
-    internal static unsafe void AllocateStorage(std.cm* vector, uint _Newcapacity)
+    internal static unsafe void AllocateStorage(std.vector_int* vector, uint _Newcapacity)
     {
-        int* _Res = Allocate(unchecked((std.fo*)vector), _Newcapacity);
+        int* _Res = Allocate(unchecked((std.allocator_int*)vector), _Newcapacity);
         *(int*)vector = unchecked((int)_Res);
         *(int*)((long)vector + 4) = unchecked((int)_Res);
         *(int*)((long)vector + 8) = unchecked((int)(unchecked((int)_Newcapacity * 4) + (long)_Res));
     }
 
 
-    internal static unsafe void CopyAssign(std.cm* vector, std.cm* _Right, std.cs kind)
+    internal static unsafe void CopyAssign(std.vector_int* vector, std.vector_int* _Right, std.cs kind)
     {
         std.forward_iterator_tag tag = new std.forward_iterator_tag();
         AssignRange(vector, unchecked((int*)*(int*)_Right), unchecked((int*)*(int*)((long)_Right + 4)), tag);
@@ -444,7 +444,7 @@ internal partial class Module1
     /// Int version of the move assignment, with the same ownership rule of releasing first and
     /// zeroing the source afterwards.
     /// </summary>
-    internal static unsafe void MoveAssign(std.cm* vector, std.cm* _Right, std._Equal_allocators tag)
+    internal static unsafe void MoveAssign(std.vector_int* vector, std.vector_int* _Right, std._Equal_allocators tag)
     {
 
         FreeStorage(vector);
@@ -457,15 +457,15 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.fo* ConstructAllocator(std.fo* allocator, std.fo* _Al)
+    internal static unsafe std.allocator_int* ConstructAllocator(std.allocator_int* allocator, std.allocator_int* _Al)
     {
         return allocator;
     }
 
 
-    internal static unsafe std.ig* GetAllocator(std.fd* text)
+    internal static unsafe std.allocator_wchar* GetAllocator(std.string_wchar* text)
     {
-        return unchecked((std.ig*)text);
+        return unchecked((std.allocator_wchar*)text);
     }
 
 
@@ -473,7 +473,7 @@ internal partial class Module1
     /// Resets to empty inline wide text with 0 length and capacity 7, which leaves one slot for the
     /// terminator out of 8.
     /// </summary>
-    internal static unsafe void MakeEmpty(std.fd* text)
+    internal static unsafe void MakeEmpty(std.string_wchar* text)
     {
         *(int*)((long)text + 16) = 0;
         *(int*)((long)text + 20) = 7;
@@ -481,7 +481,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void Destroy(std.hn._Bxty* storage)
+    internal static unsafe void Destroy(std._String_val_wchar._Bxty* storage)
     {
     }
 
@@ -491,7 +491,7 @@ internal partial class Module1
     /// the heap and the first field points to them. Smaller capacities keep the characters inside
     /// the object itself.
     /// </summary>
-    internal static unsafe char* StringPointer(std.hn* text)
+    internal static unsafe char* StringPointer(std._String_val_wchar* text)
     {
 
         char* _Ptr = unchecked((char*)text);
@@ -504,15 +504,15 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ih* GetAllocator(std.et* text)
+    internal static unsafe std.allocator_char* GetAllocator(std.string_char* text)
     {
-        return unchecked((std.ih*)text);
+        return unchecked((std.allocator_char*)text);
     }
 
 
-    internal static unsafe std.ih* GetConstAllocator(std.et* text)
+    internal static unsafe std.allocator_char* GetConstAllocator(std.string_char* text)
     {
-        return unchecked((std.ih*)text);
+        return unchecked((std.allocator_char*)text);
     }
 
 
@@ -520,7 +520,7 @@ internal partial class Module1
     /// Resets to empty inline byte text with capacity 15, which leaves room for the terminator
     /// within 16 bytes.
     /// </summary>
-    internal static unsafe void MakeEmpty(std.et* text)
+    internal static unsafe void MakeEmpty(std.string_char* text)
     {
         *(int*)((long)text + 16) = 0;
         *(int*)((long)text + 20) = 15;
@@ -528,7 +528,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.et* Append(std.et* text, sbyte* _Ptr)
+    internal static unsafe std.string_char* Append(std.string_char* text, sbyte* _Ptr)
     {
 
         sbyte* _End = _Ptr;
@@ -545,7 +545,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void Destroy(std.ho._Bxty* storage)
+    internal static unsafe void Destroy(std._String_val_char._Bxty* storage)
     {
     }
 
@@ -553,7 +553,7 @@ internal partial class Module1
     /// <summary>
     /// Byte text buffer: the threshold is 16 because the inline area holds 16 bytes.
     /// </summary>
-    internal static unsafe sbyte* StringPointer(std.ho* text)
+    internal static unsafe sbyte* StringPointer(std._String_val_char* text)
     {
 
         var _Ptr = unchecked((sbyte*)text);
@@ -566,7 +566,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe sbyte* ConstStringPointer(std.ho* text)
+    internal static unsafe sbyte* ConstStringPointer(std._String_val_char* text)
     {
 
         var _Ptr = unchecked((sbyte*)text);
@@ -579,7 +579,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ih* ConstructAllocator(std.ih* allocator, std.ih* _Al)
+    internal static unsafe std.allocator_char* ConstructAllocator(std.allocator_char* allocator, std.allocator_char* _Al)
     {
         return allocator;
     }
@@ -616,7 +616,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.cp* Advance(std.cp* iterator, int _Off)
+    internal static unsafe std.vector_vector_vector_int_const_iterator* Advance(std.vector_vector_vector_int_const_iterator* iterator, int _Off)
     {
         *(int*)iterator = unchecked(*(int*)iterator + unchecked(_Off * 12));
         return iterator;
@@ -627,13 +627,13 @@ internal partial class Module1
     /// Fills the state from one seed. Each word is i + (prev ^ (prev &gt;&gt; 30)) * _Fx, wrapping
     /// at 32 bits. With seed 1 and _Fx 1, word 1 is 1 + (1 ^ 0) * 1 = 2.
     /// </summary>
-    internal static unsafe void Seed(std.fk* engine, uint _Xx0, uint _Fx)
+    internal static unsafe void Seed(std.mersenne_twister* engine, uint _Xx0, uint _Fx)
     {
 
         *(int*)((long)engine + 4) = unchecked((int)_Xx0);
         var y = unchecked(_Xx0);
         var _Index = 1u;
-        var _State = unchecked((std.fk*)((long)engine + 8));
+        var _State = unchecked((std.mersenne_twister*)((long)engine + 8));
         do
         {
             *(int*)_State = unchecked((int)(_Index + unchecked((y >> 30 ^ y) * _Fx)));
@@ -641,48 +641,48 @@ internal partial class Module1
             // is overwritten, so the chain never reads the slot it has just written.
             y = unchecked(_Index + unchecked((y >> 30 ^ y) * _Fx));
             _Index = unchecked(_Index + 1u);
-            _State = unchecked((std.fk*)((long)_State + 4));
+            _State = unchecked((std.mersenne_twister*)((long)_State + 4));
         }
         while (_Index < 624u);
         *(int*)engine = 624;
     }
 
 
-    internal static unsafe std.cg* Advance(std.cg* iterator, int _Off)
+    internal static unsafe std.vector_int_const_iterator* Advance(std.vector_int_const_iterator* iterator, int _Off)
     {
         *(int*)iterator = unchecked(unchecked(*(int*)iterator + unchecked((int)_Off << 2)));
         return iterator;
     }
 
 
-    internal static unsafe std.cj* LastPointer(std.ci* range)
+    internal static unsafe std.cj* LastPointer(std.initializer_list_pair* range)
     {
         return unchecked((std.cj*)*(int*)((long)range + 4));
     }
 
 
-    internal static unsafe std.cj* FirstPointer(std.ci* range)
+    internal static unsafe std.cj* FirstPointer(std.initializer_list_pair* range)
     {
         return unchecked((std.cj*)*(int*)range);
     }
 
 
-    internal static unsafe std.ht* GetAllocator(std.iq* vector)
+    internal static unsafe std.allocator_vector_vector_int* GetAllocator(std.iq* vector)
     {
-        return unchecked((std.ht*)vector);
+        return unchecked((std.allocator_vector_vector_int*)vector);
     }
 
 
-    internal static unsafe std.ht* GetConstAllocator(std.fl* vector)
+    internal static unsafe std.allocator_vector_vector_int* GetConstAllocator(std.vector_vector_vector_int* vector)
     {
-        return unchecked((std.ht*)vector);
+        return unchecked((std.allocator_vector_vector_int*)vector);
     }
 
 
     /// <summary>
     /// Destroys each 12-byte element in [_First, _Last). An empty range does nothing.
     /// </summary>
-    internal static unsafe void DestroyRange(std.fl* vector, std.ff* _First, std.ff* _Last)
+    internal static unsafe void DestroyRange(std.vector_vector_vector_int* vector, std.vector_vector_int* _First, std.vector_vector_int* _Last)
     {
 
         var _Pnext = _First;
@@ -691,7 +691,7 @@ internal partial class Module1
             do
             {
                 FreeStorage(_Pnext);
-                _Pnext = unchecked((std.ff*)((long)_Pnext + 12));
+                _Pnext = unchecked((std.vector_vector_int*)((long)_Pnext + 12));
             }
             while (_Pnext != _Last);
         }
@@ -708,15 +708,15 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.fm* GetAllocator(std.ir* vector)
+    internal static unsafe std.allocator_vector_int* GetAllocator(std.ir* vector)
     {
-        return unchecked((std.fm*)vector);
+        return unchecked((std.allocator_vector_int*)vector);
     }
 
 
-    internal static unsafe std.fm* GetConstAllocator(std.ir* vector)
+    internal static unsafe std.allocator_vector_int* GetConstAllocator(std.ir* vector)
     {
-        return unchecked((std.fm*)vector);
+        return unchecked((std.allocator_vector_int*)vector);
     }
 
 
@@ -724,7 +724,7 @@ internal partial class Module1
     /// Move construction. This takes the three pointers and empties _Right without releasing
     /// anything, because the destination holds no buffer yet.
     /// </summary>
-    internal static unsafe void MoveConstruct(std.hu* vector, std.hu* _Right)
+    internal static unsafe void MoveConstruct(std._Vector_val_vector* vector, std._Vector_val_vector* _Right)
     {
 
         *(int*)vector = *(int*)_Right;
@@ -736,7 +736,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void DestroyRange(std.ff* vector, std.cm* _First, std.cm* _Last)
+    internal static unsafe void DestroyRange(std.vector_vector_int* vector, std.vector_int* _First, std.vector_int* _Last)
     {
 
         var _Ptr = _First;
@@ -745,7 +745,7 @@ internal partial class Module1
             do
             {
                 FreeStorage(_Ptr);
-                _Ptr = unchecked((std.cm*)((long)_Ptr + 12));
+                _Ptr = unchecked((std.vector_int*)((long)_Ptr + 12));
             }
             while (_Ptr != _Last);
         }
@@ -758,7 +758,7 @@ internal partial class Module1
     /// size still fits in 32 bits, since 357913941 * 12 = 4294967292. Any count above it goes to
     /// the error path before the multiplication can overflow.
     /// </summary>
-    internal static unsafe std.cm* Allocate(std.fm* allocator, uint _Count)
+    internal static unsafe std.vector_int* Allocate(std.allocator_vector_int* allocator, uint _Count)
     {
         if (_Count > 357913941u)
         {
@@ -777,7 +777,7 @@ internal partial class Module1
             // A size of zero returns null and never calls the allocator.
             _Ptr = unchecked(_Size != 0u) ? ((void*)@new(_Size)) : null;
         }
-        return unchecked((std.cm*)_Ptr);
+        return unchecked((std.vector_int*)_Ptr);
     }
 
 
@@ -793,19 +793,19 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.fo* GetAllocator(std.iu* vector)
+    internal static unsafe std.allocator_int* GetAllocator(std.iu* vector)
     {
-        return unchecked((std.fo*)vector);
+        return unchecked((std.allocator_int*)vector);
     }
 
 
-    internal static unsafe std.fo* GetConstAllocator(std.iu* vector)
+    internal static unsafe std.allocator_int* GetConstAllocator(std.iu* vector)
     {
-        return unchecked((std.fo*)vector);
+        return unchecked((std.allocator_int*)vector);
     }
 
 
-    internal static unsafe void MoveConstruct(std.hz* vector, std.hz* _Right)
+    internal static unsafe void MoveConstruct(std._Vector_val_int* vector, std._Vector_val_int* _Right)
     {
 
         *(int*)vector = *(int*)_Right;
@@ -817,7 +817,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void anv(std.cm* vector, int* _First, int* _Last)
+    internal static unsafe void anv(std.vector_int* vector, int* _First, int* _Last)
     {
     }
 
@@ -826,7 +826,7 @@ internal partial class Module1
     /// Same scheme for 4-byte elements. 1073741823 * 4 = 4294967292, the largest size that does not
     /// wrap.
     /// </summary>
-    internal static unsafe int* Allocate(std.fo* allocator, uint _Count)
+    internal static unsafe int* Allocate(std.allocator_int* allocator, uint _Count)
     {
         if (_Count > 1073741823u)
         {
@@ -846,52 +846,52 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ig* GetAllocator(std.hj* pair)
+    internal static unsafe std.allocator_wchar* GetAllocator(std.hj* pair)
     {
-        return unchecked((std.ig*)pair);
+        return unchecked((std.allocator_wchar*)pair);
     }
 
 
-    internal static unsafe std.ig* GetConstAllocator(std.fd* text)
+    internal static unsafe std.allocator_wchar* GetConstAllocator(std.string_wchar* text)
     {
-        return unchecked((std.ig*)text);
+        return unchecked((std.allocator_wchar*)text);
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsOnHeap(std.hn* text)
+    internal static unsafe bool IsOnHeap(std._String_val_wchar* text)
     {
         var _Res = (8u <= (uint)(*(int*)((long)text + 20)));
         return unchecked((byte)(_Res ? byte.MaxValue : 0)) != 0;
     }
 
 
-    internal static unsafe std.ig* ConstructAllocator(std.ig* allocator, std.ig* _Al)
+    internal static unsafe std.allocator_wchar* ConstructAllocator(std.allocator_wchar* allocator, std.allocator_wchar* _Al)
     {
         return allocator;
     }
 
 
-    internal static unsafe std.ih* GetAllocator(std.hk* pair)
+    internal static unsafe std.allocator_char* GetAllocator(std.hk* pair)
     {
-        return unchecked((std.ih*)pair);
+        return unchecked((std.allocator_char*)pair);
     }
 
 
-    internal static unsafe std.ih* GetConstAllocator(std.hk* pair)
+    internal static unsafe std.allocator_char* GetConstAllocator(std.hk* pair)
     {
-        return unchecked((std.ih*)pair);
+        return unchecked((std.allocator_char*)pair);
     }
 
 
-    internal static unsafe uint MaxSize(std.et* text)
+    internal static unsafe uint MaxSize(std.string_char* text)
     {
         return 2147483647u;
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsOnHeap(std.ho* text)
+    internal static unsafe bool IsOnHeap(std._String_val_char* text)
     {
         var _Res = (16u <= (uint)(*(int*)((long)text + 20)));
         return unchecked((byte)(_Res ? byte.MaxValue : 0)) != 0;
@@ -901,7 +901,7 @@ internal partial class Module1
     /// <summary>
     /// Byte buffers need no overflow check because the count is already the size in bytes.
     /// </summary>
-    internal static unsafe sbyte* Allocate(std.ih* allocator, uint _Count)
+    internal static unsafe sbyte* Allocate(std.allocator_char* allocator, uint _Count)
     {
         void* _Ptr;
         if (_Count >= 4096u)
@@ -935,29 +935,29 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void VerifyOffset(std.cp* iterator, int _Off)
+    internal static unsafe void VerifyOffset(std.vector_vector_vector_int_const_iterator* iterator, int _Off)
     {
     }
 
 
-    internal static unsafe void VerifyOffset(std.cg* iterator, int _Off)
+    internal static unsafe void VerifyOffset(std.vector_int_const_iterator* iterator, int _Off)
     {
     }
 
 
-    internal static unsafe std.ht* GetConstAllocator(std.iq* vector)
+    internal static unsafe std.allocator_vector_vector_int* GetConstAllocator(std.iq* vector)
     {
-        return unchecked((std.ht*)vector);
+        return unchecked((std.allocator_vector_vector_int*)vector);
     }
 
 
-    internal static unsafe std.ig* GetConstAllocator(std.hj* pair)
+    internal static unsafe std.allocator_wchar* GetConstAllocator(std.hj* pair)
     {
-        return unchecked((std.ig*)pair);
+        return unchecked((std.allocator_wchar*)pair);
     }
 
 
-    internal static unsafe uint MaxSize(std.fd* text)
+    internal static unsafe uint MaxSize(std.string_wchar* text)
     {
         return 2147483646u;
     }
@@ -966,7 +966,7 @@ internal partial class Module1
     /// <summary>
     /// Same scheme for 2-byte characters. The limit 2147483647 keeps _Count * 2 within 32 bits.
     /// </summary>
-    internal static unsafe char* Allocate(std.ig* allocator, uint _Count)
+    internal static unsafe char* Allocate(std.allocator_wchar* allocator, uint _Count)
     {
         if (_Count > 2147483647u)
         {
@@ -989,7 +989,7 @@ internal partial class Module1
     /// <summary>
     /// Reaches the error path when _Off is beyond the current length stored at offset 16.
     /// </summary>
-    internal static unsafe void CheckOffset(std.ho* text, uint _Off)
+    internal static unsafe void CheckOffset(std._String_val_char* text, uint _Off)
     {
         if ((uint)(*(int*)((long)text + 16)) < _Off)
         {
@@ -998,13 +998,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe uint MaxSize(std.ih* allocator)
+    internal static unsafe uint MaxSize(std.allocator_char* allocator)
     {
         return uint.MaxValue;
     }
 
 
-    internal static unsafe uint MaxSize(std.ig* allocator)
+    internal static unsafe uint MaxSize(std.allocator_wchar* allocator)
     {
         return 2147483647u;
     }
@@ -1039,7 +1039,7 @@ internal partial class Module1
     {
 
         *(int*)pair = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.string_char*)((long)pair + 4)), unchecked((sbyte*)_Val2));
         return pair;
     }
 
@@ -1048,7 +1048,7 @@ internal partial class Module1
     {
 
         *(int*)pair = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.string_char*)((long)pair + 4)), unchecked((sbyte*)_Val2));
         return pair;
     }
 
@@ -1057,7 +1057,7 @@ internal partial class Module1
     {
 
         *(int*)pair = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.string_char*)((long)pair + 4)), unchecked((sbyte*)_Val2));
         return pair;
     }
 
@@ -1066,7 +1066,7 @@ internal partial class Module1
     {
 
         *(int*)pair = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.string_char*)((long)pair + 4)), unchecked((sbyte*)_Val2));
         return pair;
     }
 
@@ -1075,7 +1075,7 @@ internal partial class Module1
     {
 
         *(int*)pair = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.string_char*)((long)pair + 4)), unchecked((sbyte*)_Val2));
         return pair;
     }
 
@@ -1084,7 +1084,7 @@ internal partial class Module1
     {
 
         *(int*)pair = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.string_char*)((long)pair + 4)), unchecked((sbyte*)_Val2));
         return pair;
     }
 
@@ -1093,7 +1093,7 @@ internal partial class Module1
     {
 
         *(int*)pair = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.string_char*)((long)pair + 4)), unchecked((sbyte*)_Val2));
         return pair;
     }
 
@@ -1102,7 +1102,7 @@ internal partial class Module1
     {
 
         *(int*)pair = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.string_char*)((long)pair + 4)), unchecked((sbyte*)_Val2));
         return pair;
     }
 
@@ -1111,7 +1111,7 @@ internal partial class Module1
     {
 
         *(int*)pair = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.string_char*)((long)pair + 4)), unchecked((sbyte*)_Val2));
         return pair;
     }
 
@@ -1120,19 +1120,19 @@ internal partial class Module1
     {
 
         *(int*)pair = *(int*)_Val1;
-        Construct(unchecked((std.et*)((long)pair + 4)), unchecked((sbyte*)_Val2));
+        Construct(unchecked((std.string_char*)((long)pair + 4)), unchecked((sbyte*)_Val2));
         return pair;
     }
 
 
-    internal static unsafe std.ch* Construct(std.ch* iterator, std.cm* _Cont)
+    internal static unsafe std.back_insert_iterator_vector_int* Construct(std.back_insert_iterator_vector_int* iterator, std.vector_int* _Cont)
     {
         *(int*)iterator = unchecked((int)_Cont);
         return iterator;
     }
 
 
-    internal static unsafe int* Dereference(std.cd* _It)
+    internal static unsafe int* Dereference(std.vector_int_iterator* _It)
     {
         return unchecked((int*)*(int*)_It);
     }
@@ -1148,13 +1148,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ch* Increment(std.ch* _It, int _Off)
+    internal static unsafe std.back_insert_iterator_vector_int* Increment(std.back_insert_iterator_vector_int* _It, int _Off)
     {
         return _It;
     }
 
 
-    internal static unsafe int* apv(std.cd* _It)
+    internal static unsafe int* apv(std.vector_int_iterator* _It)
     {
         return unchecked((int*)*(int*)_It);
     }
@@ -1164,7 +1164,7 @@ internal partial class Module1
     /// Writes the text to the stream using its stored length rather than a terminator, so embedded
     /// zero bytes are kept.
     /// </summary>
-    internal static unsafe std.gn* Write(std.gn* _Ostr, std.et* _Str)
+    internal static unsafe std.ostream* Write(std.ostream* _Ostr, std.string_char* _Str)
     {
 
         sbyte* _Ptr = null;
@@ -1189,15 +1189,15 @@ internal partial class Module1
     /// Copy-constructs the source elements into consecutive destination slots and returns one past
     /// the last slot written.
     /// </summary>
-    internal static unsafe std.ff* UninitializedCopy(std.ff* _First, std.ff* _Last, std.ff* _Dest)
+    internal static unsafe std.vector_vector_int* UninitializedCopy(std.vector_vector_int* _First, std.vector_vector_int* _Last, std.vector_vector_int* _Dest)
     {
         if (_First != _Last)
         {
             do
             {
                 CopyConstruct(_Dest, _First);
-                _Dest = unchecked((std.ff*)((long)_Dest + 12));
-                _First = unchecked((std.ff*)((long)_First + 12));
+                _Dest = unchecked((std.vector_vector_int*)((long)_Dest + 12));
+                _First = unchecked((std.vector_vector_int*)((long)_First + 12));
             }
             while (_First != _Last);
         }
@@ -1205,49 +1205,49 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ff* aqg(std.ff* _Ptr)
+    internal static unsafe std.vector_vector_int* aqg(std.vector_vector_int* _Ptr)
     {
         return _Ptr;
     }
 
 
-    internal static unsafe void Destroy(std.ht* allocator, std.ff* _Ptr)
+    internal static unsafe void Destroy(std.allocator_vector_vector_int* allocator, std.vector_vector_int* _Ptr)
     {
         FreeStorage(_Ptr);
     }
 
 
-    internal static unsafe std.fl* aqi(std.fl* _Val)
+    internal static unsafe std.vector_vector_vector_int* aqi(std.vector_vector_vector_int* _Val)
     {
         return _Val;
     }
 
 
-    internal static unsafe std.ff* aqj(std.ff* _Arg)
+    internal static unsafe std.vector_vector_int* aqj(std.vector_vector_int* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.ff* aqk(std.ff* _Arg)
+    internal static unsafe std.vector_vector_int* aqk(std.vector_vector_int* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe void MoveConstruct(std.ht* allocator, std.ff* _Ptr, std.ff* _Val)
+    internal static unsafe void MoveConstruct(std.allocator_vector_vector_int* allocator, std.vector_vector_int* _Ptr, std.vector_vector_int* _Val)
     {
-        MoveConstruct(unchecked((std.hu*)_Ptr), unchecked((std.hu*)_Val));
+        MoveConstruct(unchecked((std._Vector_val_vector*)_Ptr), unchecked((std._Vector_val_vector*)_Val));
     }
 
 
-    internal static unsafe std.ff* aqn(std.ff* _Arg)
+    internal static unsafe std.vector_vector_int* aqn(std.vector_vector_int* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe void CopyConstruct(std.ht* allocator, std.ff* _Ptr, std.ff* _Val)
+    internal static unsafe void CopyConstruct(std.allocator_vector_vector_int* allocator, std.vector_vector_int* _Ptr, std.vector_vector_int* _Val)
     {
         CopyConstruct(_Ptr, _Val);
     }
@@ -1262,19 +1262,19 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.hu* aqr(std.hu* _Val)
+    internal static unsafe std._Vector_val_vector* aqr(std._Vector_val_vector* _Val)
     {
         return _Val;
     }
 
 
-    internal static unsafe std.ff* aqs(std.ff* _Val)
+    internal static unsafe std.vector_vector_int* aqs(std.vector_vector_int* _Val)
     {
         return _Val;
     }
 
 
-    internal static unsafe void aqt(std.fm* _Left, std.fm* _Right)
+    internal static unsafe void aqt(std.allocator_vector_int* _Left, std.allocator_vector_int* _Right)
     {
     }
 
@@ -1285,7 +1285,7 @@ internal partial class Module1
     /// copy-constructed into raw space. Otherwise every element is assigned and the surplus tail is
     /// destroyed.
     /// </summary>
-    internal static unsafe void AssignRange(std.ff* vector, std.cm* _First, std.cm* _Last, std.forward_iterator_tag tag)
+    internal static unsafe void AssignRange(std.vector_vector_int* vector, std.vector_int* _First, std.vector_int* _Last, std.forward_iterator_tag tag)
     {
 
 
@@ -1306,39 +1306,39 @@ internal partial class Module1
 
             // _Mid splits the source at the old size. With 2 live elements and 5 incoming, the
             // first 2 are assigned and the remaining 3 are constructed after the old end.
-            var _Mid = unchecked(unchecked((std.cm*)((int)(unchecked(_Oldsize * 12u)) + (long)_First)));
+            var _Mid = unchecked(unchecked((std.vector_int*)((int)(unchecked(_Oldsize * 12u)) + (long)_First)));
 
-            var _Dest = unchecked((std.cm*)*(int*)vector);
+            var _Dest = unchecked((std.vector_int*)*(int*)vector);
             var _Source = unchecked(_First);
             if (_First != _Mid)
             {
                 do
                 {
                     Assign(_Dest, _Source);
-                    _Dest = unchecked((std.cm*)((long)_Dest + 12));
-                    _Source = unchecked((std.cm*)((long)_Source + 12));
+                    _Dest = unchecked((std.vector_int*)((long)_Dest + 12));
+                    _Source = unchecked((std.vector_int*)((long)_Source + 12));
                 }
                 while (_Source != _Mid);
             }
 
 
-            var _Old_end = unchecked((std.cm*)*(int*)((long)vector + 4));
-            *(int*)((long)vector + 4) = unchecked((int)UninitializedCopy(_Mid, _Last, _Old_end, unchecked((std.fm*)vector)));
+            var _Old_end = unchecked((std.vector_int*)*(int*)((long)vector + 4));
+            *(int*)((long)vector + 4) = unchecked((int)UninitializedCopy(_Mid, _Last, _Old_end, unchecked((std.allocator_vector_int*)vector)));
             return;
         }
 
 
-        var _Newlast = unchecked(unchecked((std.cm*)((int)(unchecked(_Newsize * 12u)) + _Start)));
+        var _Newlast = unchecked(unchecked((std.vector_int*)((int)(unchecked(_Newsize * 12u)) + _Start)));
 
-        var _Dest2 = unchecked((std.cm*)_Start);
+        var _Dest2 = unchecked((std.vector_int*)_Start);
         var _Source2 = unchecked(_First);
         if (_First != _Last)
         {
             do
             {
                 Assign(_Dest2, _Source2);
-                _Dest2 = unchecked((std.cm*)((long)_Dest2 + 12));
-                _Source2 = unchecked((std.cm*)((long)_Source2 + 12));
+                _Dest2 = unchecked((std.vector_int*)((long)_Dest2 + 12));
+                _Source2 = unchecked((std.vector_int*)((long)_Source2 + 12));
             }
             while (_Source2 != _Last);
         }
@@ -1347,14 +1347,14 @@ internal partial class Module1
         // Elements between the new end and the old end were not overwritten and must be destroyed
         // before the end pointer moves back. If the end moved first, their buffers would never be
         // freed.
-        var _Oldlast = unchecked((std.cm*)*(int*)((long)vector + 4));
+        var _Oldlast = unchecked((std.vector_int*)*(int*)((long)vector + 4));
         var _Ptr = _Newlast;
         if (_Newlast != _Oldlast)
         {
             do
             {
                 FreeStorage(_Ptr);
-                _Ptr = unchecked((std.cm*)((long)_Ptr + 12));
+                _Ptr = unchecked((std.vector_int*)((long)_Ptr + 12));
             }
             while (_Ptr != _Oldlast);
         }
@@ -1364,37 +1364,37 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ff* aqv(std.ff* _Val)
+    internal static unsafe std.vector_vector_int* aqv(std.vector_vector_int* _Val)
     {
         return _Val;
     }
 
 
-    internal static unsafe std.cm* aqw(std.cm* _Arg)
+    internal static unsafe std.vector_int* aqw(std.vector_int* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.cm* aqx(std.cm* _Arg)
+    internal static unsafe std.vector_int* aqx(std.vector_int* _Arg)
     {
         return _Arg;
     }
 
 
-    internal static unsafe std.cm* aqy(std.cm* _Ptr)
+    internal static unsafe std.vector_int* aqy(std.vector_int* _Ptr)
     {
         return _Ptr;
     }
 
 
-    internal static unsafe void CopyConstruct(std.fm* allocator, std.cm* _Ptr, std.cm* _Val)
+    internal static unsafe void CopyConstruct(std.allocator_vector_int* allocator, std.vector_int* _Ptr, std.vector_int* _Val)
     {
         CopyConstruct(_Ptr, _Val);
     }
 
 
-    internal static unsafe std.ir* Construct(std.ir* vector, std._One_then_variadic_args_t tag, std.fm* _Val1)
+    internal static unsafe std.ir* Construct(std.ir* vector, std._One_then_variadic_args_t tag, std.allocator_vector_int* _Val1)
     {
         *(int*)vector = 0;
         *(int*)((long)vector + 4) = 0;
@@ -1403,13 +1403,13 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.cm* UninitializedCopy(std.ff* vector, std.cm* _First, std.cm* _Last, std.cm* _Dest)
+    internal static unsafe std.vector_int* UninitializedCopy(std.vector_vector_int* vector, std.vector_int* _First, std.vector_int* _Last, std.vector_int* _Dest)
     {
-        return UninitializedCopy(_First, _Last, _Dest, unchecked((std.fm*)vector));
+        return UninitializedCopy(_First, _Last, _Dest, unchecked((std.allocator_vector_int*)vector));
     }
 
 
-    internal static unsafe std.ir* ard(std.ir* vector, std._One_then_variadic_args_t tag, std.fm* _Val1)
+    internal static unsafe std.ir* ard(std.ir* vector, std._One_then_variadic_args_t tag, std.allocator_vector_int* _Val1)
     {
         *(int*)vector = 0;
         *(int*)((long)vector + 4) = 0;
@@ -1433,19 +1433,19 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.hz* arl(std.hz* _Val)
+    internal static unsafe std._Vector_val_int* arl(std._Vector_val_int* _Val)
     {
         return _Val;
     }
 
 
-    internal static unsafe std.cm* arm(std.cm* _Val)
+    internal static unsafe std.vector_int* arm(std.vector_int* _Val)
     {
         return _Val;
     }
 
 
-    internal static unsafe void arn(std.fo* _Left, std.fo* _Right)
+    internal static unsafe void arn(std.allocator_int* _Left, std.allocator_int* _Right)
     {
     }
 
@@ -1469,7 +1469,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void Destroy(std.fo* allocator, int* _Ptr)
+    internal static unsafe void Destroy(std.allocator_int* allocator, int* _Ptr)
     {
     }
 
@@ -1478,7 +1478,7 @@ internal partial class Module1
     /// Assigns ints from a range. Reallocation happens only when the new count exceeds capacity.
     /// The bytes are then moved in with memmove, and the end pointer is set from the byte count.
     /// </summary>
-    internal static unsafe void AssignRange(std.cm* vector, int* _First, int* _Last, std.forward_iterator_tag tag)
+    internal static unsafe void AssignRange(std.vector_int* vector, int* _First, int* _Last, std.forward_iterator_tag tag)
     {
 
 
@@ -1498,7 +1498,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.cm* art(std.cm* _Val)
+    internal static unsafe std.vector_int* art(std.vector_int* _Val)
     {
         return _Val;
     }
@@ -1510,7 +1510,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void MoveConstruct(std.fo* allocator, int* _Ptr, int* _Val)
+    internal static unsafe void MoveConstruct(std.allocator_int* allocator, int* _Ptr, int* _Val)
     {
         *_Ptr = *_Val;
     }
@@ -1522,7 +1522,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void CopyConstruct(std.fo* allocator, int* _Ptr, int* _Val)
+    internal static unsafe void CopyConstruct(std.allocator_int* allocator, int* _Ptr, int* _Val)
     {
         *_Ptr = *_Val;
     }
@@ -1597,7 +1597,7 @@ internal partial class Module1
     /// Frees the storage of an int list and leaves it empty. The nested lists call it for their
     /// own storage once their elements are gone.
     /// </summary>
-    internal static unsafe void FreeStorage(std.cm* vector)
+    internal static unsafe void FreeStorage(std.vector_int* vector)
     {
         var _First = *(int*)vector;
         if (_First != 0)
@@ -1608,24 +1608,24 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void FreeStorage(std.ff* vector)
+    internal static unsafe void FreeStorage(std.vector_vector_int* vector)
     {
-        DestroyRange(vector, unchecked((std.cm*)*(int*)vector), unchecked((std.cm*)*(int*)((long)vector + 4)));
-        FreeStorage(unchecked((std.cm*)vector));
+        DestroyRange(vector, unchecked((std.vector_int*)*(int*)vector), unchecked((std.vector_int*)*(int*)((long)vector + 4)));
+        FreeStorage(unchecked((std.vector_int*)vector));
     }
 
 
-    internal static unsafe void FreeStorage(std.fl* vector)
+    internal static unsafe void FreeStorage(std.vector_vector_vector_int* vector)
     {
-        DestroyRange(vector, unchecked((std.ff*)*(int*)vector), unchecked((std.ff*)*(int*)((long)vector + 4)));
-        FreeStorage(unchecked((std.cm*)vector));
+        DestroyRange(vector, unchecked((std.vector_vector_int*)*(int*)vector), unchecked((std.vector_vector_int*)*(int*)((long)vector + 4)));
+        FreeStorage(unchecked((std.vector_int*)vector));
     }
 
 
     /// <summary>
     /// Copy-constructs an int list into raw memory, with storage for exactly the source's size.
     /// </summary>
-    internal static unsafe void CopyConstruct(std.cm* vector, std.cm* _Right)
+    internal static unsafe void CopyConstruct(std.vector_int* vector, std.vector_int* _Right)
     {
         Construct(vector);
         var _Count = unchecked((uint)(*(int*)((long)_Right + 4) - *(int*)_Right >> 2));
@@ -1637,27 +1637,27 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void CopyConstruct(std.ff* vector, std.ff* _Right)
+    internal static unsafe void CopyConstruct(std.vector_vector_int* vector, std.vector_vector_int* _Right)
     {
         Construct(vector);
         var _Count = unchecked((uint)((*(int*)((long)_Right + 4) - *(int*)_Right) / 12));
         if (_Count != 0u)
         {
             AllocateStorage(vector, _Count);
-            *(int*)((long)vector + 4) = unchecked((int)UninitializedCopy(vector, unchecked((std.cm*)*(int*)_Right), unchecked((std.cm*)*(int*)((long)_Right + 4)), unchecked((std.cm*)*(int*)vector)));
+            *(int*)((long)vector + 4) = unchecked((int)UninitializedCopy(vector, unchecked((std.vector_int*)*(int*)_Right), unchecked((std.vector_int*)*(int*)((long)_Right + 4)), unchecked((std.vector_int*)*(int*)vector)));
         }
     }
 
 
-    internal static unsafe std.cm* UninitializedCopy(std.cm* _First, std.cm* _Last, std.cm* _Dest, std.fm* _Al)
+    internal static unsafe std.vector_int* UninitializedCopy(std.vector_int* _First, std.vector_int* _Last, std.vector_int* _Dest, std.allocator_vector_int* _Al)
     {
         if (_First != _Last)
         {
             do
             {
                 CopyConstruct(_Dest, _First);
-                _Dest = unchecked((std.cm*)((long)_Dest + 12));
-                _First = unchecked((std.cm*)((long)_First + 12));
+                _Dest = unchecked((std.vector_int*)((long)_Dest + 12));
+                _First = unchecked((std.vector_int*)((long)_First + 12));
             }
             while (_First != _Last);
         }
@@ -1665,7 +1665,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void ConstructFill(std.cm* vector, uint _Count, int* _Val)
+    internal static unsafe void ConstructFill(std.vector_int* vector, uint _Count, int* _Val)
     {
         if (_Count != 0u)
         {
@@ -1680,16 +1680,16 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void ConstructFill(std.ff* vector, uint _Count, std.cm* _Val)
+    internal static unsafe void ConstructFill(std.vector_vector_int* vector, uint _Count, std.vector_int* _Val)
     {
         if (_Count != 0u)
         {
             AllocateStorage(vector, _Count);
-            var _Ptr = unchecked((std.cm*)*(int*)vector);
+            var _Ptr = unchecked((std.vector_int*)*(int*)vector);
             for (var _Idx = 0u; _Idx < _Count; _Idx = unchecked(_Idx + 1u))
             {
                 CopyConstruct(_Ptr, _Val);
-                _Ptr = unchecked((std.cm*)((long)_Ptr + 12));
+                _Ptr = unchecked((std.vector_int*)((long)_Ptr + 12));
             }
             *(int*)((long)vector + 4) = unchecked((int)_Ptr);
         }
@@ -1700,7 +1700,7 @@ internal partial class Module1
     /// Appends an int. A full list takes new storage by the growth rule; the value is written
     /// there before the old storage, where it may lie, is freed.
     /// </summary>
-    internal static unsafe void EmplaceBack(std.cm* vector, int* _Val)
+    internal static unsafe void EmplaceBack(std.vector_int* vector, int* _Val)
     {
         var _Last = *(int*)((long)vector + 4);
         if (_Last != *(int*)((long)vector + 8))
@@ -1712,7 +1712,7 @@ internal partial class Module1
         var _First = *(int*)vector;
         var _Oldsize = unchecked((uint)(_Last - _First >> 2));
         var _Newcap = CalculateGrowth(_Oldsize, unchecked(_Oldsize + 1u), 1073741823u);
-        var _Newvec = Allocate(unchecked((std.fo*)vector), _Newcap);
+        var _Newvec = Allocate(unchecked((std.allocator_int*)vector), _Newcap);
         _Newvec[_Oldsize] = *_Val;
         UninitializedCopy(unchecked((int*)_First), unchecked((int*)_Last), _Newvec);
         FreeStorage(vector);
@@ -1727,18 +1727,18 @@ internal partial class Module1
     /// rule, the value moved or copied in at _Where, the old elements moved across word for word,
     /// and the old storage freed. Returns the new element.
     /// </summary>
-    internal static unsafe std.hu* EmplaceReallocate(std.hu* vector, uint _Where, std.hu* _Val, [MarshalAs(UnmanagedType.U1)] bool _Copy)
+    internal static unsafe std._Vector_val_vector* EmplaceReallocate(std._Vector_val_vector* vector, uint _Where, std._Vector_val_vector* _Val, [MarshalAs(UnmanagedType.U1)] bool _Copy)
     {
         var _First = *(int*)vector;
         var _Last = *(int*)((long)vector + 4);
         var _Oldsize = unchecked((uint)((_Last - _First) / 12));
         var _Newcap = CalculateGrowth(_Oldsize, unchecked(_Oldsize + 1u), 357913941u);
-        var _Newvec = unchecked((long)Allocate(unchecked((std.fm*)vector), _Newcap));
+        var _Newvec = unchecked((long)Allocate(unchecked((std.allocator_vector_int*)vector), _Newcap));
         var _Off = unchecked((int)_Where - _First);
-        var _Newptr = unchecked((std.hu*)(_Newvec + _Off));
+        var _Newptr = unchecked((std._Vector_val_vector*)(_Newvec + _Off));
         if (_Copy)
         {
-            CopyConstruct(unchecked((std.ff*)_Newptr), unchecked((std.ff*)_Val));
+            CopyConstruct(unchecked((std.vector_vector_int*)_Newptr), unchecked((std.vector_vector_int*)_Val));
         }
         else
         {
@@ -1746,7 +1746,7 @@ internal partial class Module1
         }
         memmove(unchecked((void*)_Newvec), unchecked((void*)_First), unchecked((uint)_Off));
         memmove(unchecked((void*)((long)_Newptr + 12)), unchecked((void*)_Where), unchecked((uint)(_Last - (int)_Where)));
-        FreeStorage(unchecked((std.cm*)vector));
+        FreeStorage(unchecked((std.vector_int*)vector));
         *(int*)vector = unchecked((int)_Newvec);
         *(int*)((long)vector + 4) = unchecked((int)(unchecked((long)(_Oldsize + 1u) * 12) + _Newvec));
         *(int*)((long)vector + 8) = unchecked((int)(unchecked((long)_Newcap * 12) + _Newvec));
@@ -1754,21 +1754,21 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.cm* EmplaceReallocateMoved(std.ff* vector, uint _Where, std.cm* _Val)
+    internal static unsafe std.vector_int* EmplaceReallocateMoved(std.vector_vector_int* vector, uint _Where, std.vector_int* _Val)
     {
-        return unchecked((std.cm*)EmplaceReallocate(unchecked((std.hu*)vector), _Where, unchecked((std.hu*)_Val), false));
+        return unchecked((std.vector_int*)EmplaceReallocate(unchecked((std._Vector_val_vector*)vector), _Where, unchecked((std._Vector_val_vector*)_Val), false));
     }
 
 
-    internal static unsafe std.ff* EmplaceReallocateMoved(std.fl* vector, uint _Where, std.ff* _Val)
+    internal static unsafe std.vector_vector_int* EmplaceReallocateMoved(std.vector_vector_vector_int* vector, uint _Where, std.vector_vector_int* _Val)
     {
-        return unchecked((std.ff*)EmplaceReallocate(unchecked((std.hu*)vector), _Where, unchecked((std.hu*)_Val), false));
+        return unchecked((std.vector_vector_int*)EmplaceReallocate(unchecked((std._Vector_val_vector*)vector), _Where, unchecked((std._Vector_val_vector*)_Val), false));
     }
 
 
-    internal static unsafe std.ff* EmplaceReallocateCopied(std.fl* vector, uint _Where, std.ff* _Val)
+    internal static unsafe std.vector_vector_int* EmplaceReallocateCopied(std.vector_vector_vector_int* vector, uint _Where, std.vector_vector_int* _Val)
     {
-        return unchecked((std.ff*)EmplaceReallocate(unchecked((std.hu*)vector), _Where, unchecked((std.hu*)_Val), true));
+        return unchecked((std.vector_vector_int*)EmplaceReallocate(unchecked((std._Vector_val_vector*)vector), _Where, unchecked((std._Vector_val_vector*)_Val), true));
     }
 
 
@@ -1776,7 +1776,7 @@ internal partial class Module1
     /// Drops the old storage and takes storage for at least _Newsize ints by the growth rule; the
     /// caller fills it.
     /// </summary>
-    internal static unsafe void ClearAndReserve(std.cm* vector, uint _Newsize)
+    internal static unsafe void ClearAndReserve(std.vector_int* vector, uint _Newsize)
     {
         var _Newcap = CalculateGrowth(unchecked((uint)(*(int*)((long)vector + 8) - *(int*)vector >> 2)), _Newsize, 1073741823u);
         FreeStorage(vector);
@@ -1784,7 +1784,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void ClearAndReserve(std.ff* vector, uint _Newsize)
+    internal static unsafe void ClearAndReserve(std.vector_vector_int* vector, uint _Newsize)
     {
         var _Newcap = CalculateGrowth(unchecked((uint)((*(int*)((long)vector + 8) - *(int*)vector) / 12)), _Newsize, 357913941u);
         FreeStorage(vector);
@@ -1796,7 +1796,7 @@ internal partial class Module1
     /// Assigns the nested lists of [_First, _Last) as AssignRange does one level down: live slots are
     /// assigned, the rest copy-constructed, and a surplus tail destroyed.
     /// </summary>
-    internal static unsafe void AssignRange(std.fl* vector, std.ff* _First, std.ff* _Last, std.forward_iterator_tag tag)
+    internal static unsafe void AssignRange(std.vector_vector_vector_int* vector, std.vector_vector_int* _First, std.vector_vector_int* _Last, std.forward_iterator_tag tag)
     {
         var _Newsize = unchecked((uint)(int)(((long)_Last - (long)_First) / 12));
         var _Start = *(int*)vector;
@@ -1808,27 +1808,27 @@ internal partial class Module1
             {
                 var _Newcap = CalculateGrowth(_Cap, _Newsize, 357913941u);
                 FreeStorage(vector);
-                AllocateStorage(unchecked((std.ff*)vector), _Newcap);
+                AllocateStorage(unchecked((std.vector_vector_int*)vector), _Newcap);
                 _Oldsize = 0u;
             }
-            var _Mid = unchecked((std.ff*)((int)(unchecked(_Oldsize * 12u)) + (long)_First));
-            var _Dest = unchecked((std.ff*)*(int*)vector);
-            for (var _Source = _First; _Source != _Mid; _Source = unchecked((std.ff*)((long)_Source + 12)))
+            var _Mid = unchecked((std.vector_vector_int*)((int)(unchecked(_Oldsize * 12u)) + (long)_First));
+            var _Dest = unchecked((std.vector_vector_int*)*(int*)vector);
+            for (var _Source = _First; _Source != _Mid; _Source = unchecked((std.vector_vector_int*)((long)_Source + 12)))
             {
                 Assign(_Dest, _Source);
-                _Dest = unchecked((std.ff*)((long)_Dest + 12));
+                _Dest = unchecked((std.vector_vector_int*)((long)_Dest + 12));
             }
-            *(int*)((long)vector + 4) = unchecked((int)UninitializedCopy(_Mid, _Last, unchecked((std.ff*)*(int*)((long)vector + 4))));
+            *(int*)((long)vector + 4) = unchecked((int)UninitializedCopy(_Mid, _Last, unchecked((std.vector_vector_int*)*(int*)((long)vector + 4))));
             return;
         }
-        var _Newlast = unchecked((std.ff*)((int)(unchecked(_Newsize * 12u)) + _Start));
-        var _Dest2 = unchecked((std.ff*)_Start);
-        for (var _Source2 = _First; _Source2 != _Last; _Source2 = unchecked((std.ff*)((long)_Source2 + 12)))
+        var _Newlast = unchecked((std.vector_vector_int*)((int)(unchecked(_Newsize * 12u)) + _Start));
+        var _Dest2 = unchecked((std.vector_vector_int*)_Start);
+        for (var _Source2 = _First; _Source2 != _Last; _Source2 = unchecked((std.vector_vector_int*)((long)_Source2 + 12)))
         {
             Assign(_Dest2, _Source2);
-            _Dest2 = unchecked((std.ff*)((long)_Dest2 + 12));
+            _Dest2 = unchecked((std.vector_vector_int*)((long)_Dest2 + 12));
         }
-        DestroyRange(vector, _Newlast, unchecked((std.ff*)*(int*)((long)vector + 4)));
+        DestroyRange(vector, _Newlast, unchecked((std.vector_vector_int*)*(int*)((long)vector + 4)));
         *(int*)((long)vector + 4) = unchecked((int)_Newlast);
     }
 
@@ -1839,7 +1839,7 @@ internal partial class Module1
     /// | 15); the bytes, which may come from the text itself, are copied before the buffer it
     /// leaves is freed.
     /// </summary>
-    internal static unsafe std.et* ReplaceFrom(std.et* text, uint _Keep, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.string_char* ReplaceFrom(std.string_char* text, uint _Keep, sbyte* _Ptr, uint _Count)
     {
         var _Max = MaxSize(text);
         if (_Count > unchecked(_Max - _Keep))
@@ -1873,19 +1873,19 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.et* Assign(std.et* text, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.string_char* Assign(std.string_char* text, sbyte* _Ptr, uint _Count)
     {
         return ReplaceFrom(text, 0u, _Ptr, _Count);
     }
 
 
-    internal static unsafe std.et* Append(std.et* text, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.string_char* Append(std.string_char* text, sbyte* _Ptr, uint _Count)
     {
         return ReplaceFrom(text, unchecked((uint)(*(int*)((long)text + 16))), _Ptr, _Count);
     }
 
 
-    internal static unsafe std.et* Construct(std.et* text, sbyte* _Ptr)
+    internal static unsafe std.string_char* Construct(std.string_char* text, sbyte* _Ptr)
     {
         MakeEmpty(text);
         Assign(text, _Ptr);
@@ -1897,14 +1897,14 @@ internal partial class Module1
     /// Writes _Count bytes to the stream. When the stream is not good, or its buffer takes fewer
     /// bytes, the bad bit (4) is set.
     /// </summary>
-    internal static unsafe std.gn* Write(std.gn* _Ostr, sbyte* _Data, uint _Count)
+    internal static unsafe std.ostream* Write(std.ostream* _Ostr, sbyte* _Data, uint _Count)
     {
-        std.gn.sentry _Ok;
+        std.ostream.sentry _Ok;
         *(int*)&_Ok = unchecked((int)_Ostr);
         *(sbyte*)((long)&_Ok + 4) = unchecked((sbyte)(good(unchecked((std.ios_base*)_Ostr)) ? 1 : 0));
-        if (!IsOk(&_Ok) || sputn(rdbuf(unchecked((std.gp*)_Ostr)), _Data, _Count) != _Count)
+        if (!IsOk(&_Ok) || sputn(rdbuf(unchecked((std.ios*)_Ostr)), _Data, _Count) != _Count)
         {
-            setstate(unchecked((std.gp*)_Ostr), 4, false);
+            setstate(unchecked((std.ios*)_Ostr), 4, false);
         }
         return _Ostr;
     }

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasExcludingTiles(Judgement* judgement, std.cm* tiles, [MarshalAs(UnmanagedType.U1)] bool chitoi) {
+    internal static unsafe bool HasExcludingTiles(Judgement* judgement, std.vector_int* tiles, [MarshalAs(UnmanagedType.U1)] bool chitoi) {
         // Lists here use a 32-bit layout of three pointers: first at offset 0, last at offset 4,
         // and end of storage at offset 8.
         int* first = (int*)*(int*)tiles;
@@ -23,7 +23,7 @@ internal partial class Module1 {
         }
         return found;
     }
-    internal static unsafe int GradeTiles49And50(Judgement* judgement, std.cm* tiles) {
+    internal static unsafe int GradeTiles49And50(Judgement* judgement, std.vector_int* tiles) {
         int* first = (int*)*(int*)tiles;
         int* last = (int*)*(int*)((nint)tiles + 4);
         int count = 0;
@@ -91,13 +91,13 @@ internal partial class Module1 {
             }
         }
     }
-    internal static unsafe std.fj* ConstructRandomEngine(std.fj* engine, uint _Xx0) {
+    internal static unsafe std.mt19937* ConstructRandomEngine(std.mt19937* engine, uint _Xx0) {
         *(int*)((nint)engine + 4996) = -1;
         // 1812433253 is the mt19937 seeding multiplier. It expands the seed into the state table.
-        Seed((std.fk*)engine, _Xx0, 1812433253u);
+        Seed((std.mersenne_twister*)engine, _Xx0, 1812433253u);
         return engine;
     }
-    internal static unsafe uint NextRandom(std.fk* engine) {
+    internal static unsafe uint NextRandom(std.mersenne_twister* engine) {
         uint result, index;
         uint position = (uint)*(int*)engine;
         // The engine keeps its read position in its first field. At exactly 624 the state table of
@@ -121,179 +121,179 @@ internal partial class Module1 {
         return result ^ result >> 18;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorNotEquals(std.cg* iterator, std.cg* _Right) {
+    internal static unsafe bool IteratorNotEquals(std.vector_int_const_iterator* iterator, std.vector_int_const_iterator* _Right) {
         // Iterators compare only by the address they hold.
         return *(int*)iterator != *(int*)_Right;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorEquals(std.cg* iterator, std.cg* _Right) {
+    internal static unsafe bool IteratorEquals(std.vector_int_const_iterator* iterator, std.vector_int_const_iterator* _Right) {
         return *(int*)iterator == *(int*)_Right;
     }
-    internal static unsafe std.cg* Increment(std.cg* iterator) {
+    internal static unsafe std.vector_int_const_iterator* Increment(std.vector_int_const_iterator* iterator) {
         *(int*)iterator = *(int*)iterator + 4;
         return iterator;
     }
-    internal static unsafe int* Dereference(std.cg* iterator) {
+    internal static unsafe int* Dereference(std.vector_int_const_iterator* iterator) {
         return (int*)*(int*)iterator;
     }
-    internal static unsafe std.cl* ConstructRange(std.cl* range, std.cm* _First_arg, std.cm* _Last_arg) {
+    internal static unsafe std.initializer_list_vector_int* ConstructRange(std.initializer_list_vector_int* range, std.vector_int* _First_arg, std.vector_int* _Last_arg) {
         *(int*)range = (int)_First_arg;
         *(int*)((nint)range + 4) = (int)_Last_arg;
         return range;
     }
-    internal static unsafe std.ci* ConstructRange(std.ci* range, std.cj* _First_arg, std.cj* _Last_arg) {
+    internal static unsafe std.initializer_list_pair* ConstructRange(std.initializer_list_pair* range, std.cj* _First_arg, std.cj* _Last_arg) {
         *(int*)range = (int)_First_arg;
         *(int*)((nint)range + 4) = (int)_Last_arg;
         return range;
     }
-    internal static unsafe std.cf* ConstructRange(std.cf* range, int* _First_arg, int* _Last_arg) {
+    internal static unsafe std.initializer_list_int* ConstructRange(std.initializer_list_int* range, int* _First_arg, int* _Last_arg) {
         *(int*)range = (int)_First_arg;
         *(int*)((nint)range + 4) = (int)_Last_arg;
         return range;
     }
-    internal static unsafe std.ff* Back(std.fl* vector) {
+    internal static unsafe std.vector_vector_int* Back(std.vector_vector_vector_int* vector) {
         // Elements of this list are 12 bytes each, so the last element begins 12 bytes before
         // last. The list must not be empty.
-        return (std.ff*)(*(int*)((nint)vector + 4) - 12);
+        return (std.vector_vector_int*)(*(int*)((nint)vector + 4) - 12);
     }
-    internal static unsafe std.ff* At(std.fl* vector, uint _Pos) {
+    internal static unsafe std.vector_vector_int* At(std.vector_vector_vector_int* vector, uint _Pos) {
         // No bounds check is made. _Pos must be less than Size.
-        return (std.ff*)((int)(_Pos*12u) + *(int*)vector);
+        return (std.vector_vector_int*)((int)(_Pos*12u) + *(int*)vector);
     }
-    internal static unsafe uint Size(std.fl* vector) {
+    internal static unsafe uint Size(std.vector_vector_vector_int* vector) {
         // With a 12-byte element size, a list whose last is 36 bytes past first holds 3 elements.
         return (uint)((*(int*)((nint)vector + 4) - *(int*)vector) / 12);
     }
-    internal static unsafe std.ff* LastPointer(std.fl* vector) {
-        return (std.ff*)*(int*)((nint)vector + 4);
+    internal static unsafe std.vector_vector_int* LastPointer(std.vector_vector_vector_int* vector) {
+        return (std.vector_vector_int*)*(int*)((nint)vector + 4);
     }
-    internal static unsafe std.ff* FirstPointer(std.fl* vector) {
-        return (std.ff*)*(int*)vector;
+    internal static unsafe std.vector_vector_int* FirstPointer(std.vector_vector_vector_int* vector) {
+        return (std.vector_vector_int*)*(int*)vector;
     }
-    internal static unsafe std.co* End(std.fl* vector, std.co* iterator) {
+    internal static unsafe std.vector_vector_vector_int_iterator* End(std.vector_vector_vector_int* vector, std.vector_vector_vector_int_iterator* iterator) {
         *(int*)iterator = *(int*)((nint)vector + 4);
         return iterator;
     }
-    internal static unsafe std.co* Begin(std.fl* vector, std.co* iterator) {
+    internal static unsafe std.vector_vector_vector_int_iterator* Begin(std.vector_vector_vector_int* vector, std.vector_vector_vector_int_iterator* iterator) {
         *(int*)iterator = *(int*)vector;
         return iterator;
     }
-    internal static unsafe std.fl* Assign(std.fl* vector, std.fl* _Right) {
+    internal static unsafe std.vector_vector_vector_int* Assign(std.vector_vector_vector_int* vector, std.vector_vector_vector_int* _Right) {
         // Assigning a list to itself leaves it unchanged.
         if ((nint)vector != (nint)_Right) {
             std.forward_iterator_tag tag = new std.forward_iterator_tag();
-            AssignRange(vector, (std.ff*)*(int*)_Right, (std.ff*)*(int*)((nint)_Right + 4), tag);
+            AssignRange(vector, (std.vector_vector_int*)*(int*)_Right, (std.vector_vector_int*)*(int*)((nint)_Right + 4), tag);
         }
         return vector;
     }
-    internal static unsafe void PushBackMoved(std.fl* vector, std.ff* _Val) {
+    internal static unsafe void PushBackMoved(std.vector_vector_vector_int* vector, std.vector_vector_int* _Val) {
         EmplaceBackMoved(vector, _Val);
     }
-    internal static unsafe void EmplaceBackMoved(std.fl* vector, std.ff* value) {
-        std.ff** lastSlot;
+    internal static unsafe void EmplaceBackMoved(std.vector_vector_vector_int* vector, std.vector_vector_int* value) {
+        std.vector_vector_int** lastSlot;
         uint last;
-        std.fl* lastField = (std.fl*)((nint)vector + 4);
+        std.vector_vector_vector_int* lastField = (std.vector_vector_vector_int*)((nint)vector + 4);
         last = (uint)*(int*)lastField;
         // When last equals end of storage there is no spare room, so the reallocating path takes
         // over. Otherwise the element is built in place at last, and last moves up by one element.
         if ((int)last != *(int*)((nint)vector + 8)) {
-            lastSlot = (std.ff**)lastField;
-            MoveConstruct((std.hu*)*(int*)lastSlot, (std.hu*)value);
+            lastSlot = (std.vector_vector_int**)lastField;
+            MoveConstruct((std._Vector_val_vector*)*(int*)lastSlot, (std._Vector_val_vector*)value);
             *(int*)lastSlot = *(int*)lastSlot + 12;
         } else {
             EmplaceReallocateMoved(vector, last, value);
         }
     }
-    internal static unsafe void ConstructAtEndMoved(std.fl* vector, std.ff* value) {
+    internal static unsafe void ConstructAtEndMoved(std.vector_vector_vector_int* vector, std.vector_vector_int* value) {
         // This assumes spare capacity. Nothing here checks last against end of storage.
-        MoveConstruct((std.hu*)*(int*)((nint)vector + 4), (std.hu*)value);
+        MoveConstruct((std._Vector_val_vector*)*(int*)((nint)vector + 4), (std._Vector_val_vector*)value);
         *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 12;
     }
-    internal static unsafe void PushBackCopied(std.fl* vector, std.ff* _Val) {
+    internal static unsafe void PushBackCopied(std.vector_vector_vector_int* vector, std.vector_vector_int* _Val) {
         EmplaceBackCopied(vector, _Val);
     }
-    internal static unsafe void EmplaceBackCopied(std.fl* vector, std.ff* value) {
-        std.ff** lastSlot;
+    internal static unsafe void EmplaceBackCopied(std.vector_vector_vector_int* vector, std.vector_vector_int* value) {
+        std.vector_vector_int** lastSlot;
         uint last;
-        std.fl* lastField = (std.fl*)((nint)vector + 4);
+        std.vector_vector_vector_int* lastField = (std.vector_vector_vector_int*)((nint)vector + 4);
         last = (uint)*(int*)lastField;
         if ((int)last != *(int*)((nint)vector + 8)) {
-            lastSlot = (std.ff**)lastField;
-            CopyConstruct((std.ff*)*(int*)lastSlot, value);
+            lastSlot = (std.vector_vector_int**)lastField;
+            CopyConstruct((std.vector_vector_int*)*(int*)lastSlot, value);
             *(int*)lastSlot = *(int*)lastSlot + 12;
         } else {
             EmplaceReallocateCopied(vector, last, value);
         }
     }
-    internal static unsafe void ConstructAtEndCopied(std.fl* vector, std.ff* value) {
-        CopyConstruct((std.ff*)*(int*)((nint)vector + 4), value);
+    internal static unsafe void ConstructAtEndCopied(std.vector_vector_vector_int* vector, std.vector_vector_int* value) {
+        CopyConstruct((std.vector_vector_int*)*(int*)((nint)vector + 4), value);
         *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 12;
     }
-    internal static unsafe void Destroy(std.fl* vector) {
+    internal static unsafe void Destroy(std.vector_vector_vector_int* vector) {
         FreeStorage(vector);
     }
-    internal static unsafe std.fl* Construct(std.fl* vector) {
+    internal static unsafe std.vector_vector_vector_int* Construct(std.vector_vector_vector_int* vector) {
         *(int*)vector = 0;
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
         return vector;
     }
-    internal static unsafe std.cm* At(std.ff* vector, uint _Pos) {
-        return (std.cm*)((int)(_Pos*12u) + *(int*)vector);
+    internal static unsafe std.vector_int* At(std.vector_vector_int* vector, uint _Pos) {
+        return (std.vector_int*)((int)(_Pos*12u) + *(int*)vector);
     }
-    internal static unsafe uint Size(std.ff* vector) {
+    internal static unsafe uint Size(std.vector_vector_int* vector) {
         return (uint)((*(int*)((nint)vector + 4) - *(int*)vector) / 12);
     }
-    internal static unsafe std.cm* LastPointer(std.ff* vector) {
-        return (std.cm*)*(int*)((nint)vector + 4);
+    internal static unsafe std.vector_int* LastPointer(std.vector_vector_int* vector) {
+        return (std.vector_int*)*(int*)((nint)vector + 4);
     }
-    internal static unsafe std.cm* FirstPointer(std.ff* vector) {
-        return (std.cm*)*(int*)vector;
+    internal static unsafe std.vector_int* FirstPointer(std.vector_vector_int* vector) {
+        return (std.vector_int*)*(int*)vector;
     }
-    internal static unsafe std.ce* End(std.ff* vector, std.ce* iterator) {
+    internal static unsafe std.vector_vector_int_iterator* End(std.vector_vector_int* vector, std.vector_vector_int_iterator* iterator) {
         *(int*)iterator = *(int*)((nint)vector + 4);
         return iterator;
     }
-    internal static unsafe std.ce* Begin(std.ff* vector, std.ce* iterator) {
+    internal static unsafe std.vector_vector_int_iterator* Begin(std.vector_vector_int* vector, std.vector_vector_int_iterator* iterator) {
         *(int*)iterator = *(int*)vector;
         return iterator;
     }
-    internal static unsafe void Swap(std.ff* vector, std.ff* _Right) {
+    internal static unsafe void Swap(std.vector_vector_int* vector, std.vector_vector_int* _Right) {
         if ((nint)vector != (nint)_Right) {
-            Swap((std.hu*)vector, (std.hu*)_Right);
+            Swap((std._Vector_val_vector*)vector, (std._Vector_val_vector*)_Right);
         }
     }
-    internal static unsafe std.ff* Assign(std.ff* vector, std.ff* _Right) {
+    internal static unsafe std.vector_vector_int* Assign(std.vector_vector_int* vector, std.vector_vector_int* _Right) {
         if ((nint)vector != (nint)_Right) {
             std.forward_iterator_tag tag = new std.forward_iterator_tag();
-            AssignRange(vector, (std.cm*)*(int*)_Right, (std.cm*)*(int*)((nint)_Right + 4), tag);
+            AssignRange(vector, (std.vector_int*)*(int*)_Right, (std.vector_int*)*(int*)((nint)_Right + 4), tag);
         }
         return vector;
     }
-    internal static unsafe void PushBackMoved(std.ff* vector, std.cm* _Val) {
+    internal static unsafe void PushBackMoved(std.vector_vector_int* vector, std.vector_int* _Val) {
         EmplaceBackMoved(vector, _Val);
     }
-    internal static unsafe void EmplaceBackMoved(std.ff* vector, std.cm* value) {
-        std.cm** lastSlot;
+    internal static unsafe void EmplaceBackMoved(std.vector_vector_int* vector, std.vector_int* value) {
+        std.vector_int** lastSlot;
         uint last;
-        std.ff* lastField = (std.ff*)((nint)vector + 4);
+        std.vector_vector_int* lastField = (std.vector_vector_int*)((nint)vector + 4);
         last = (uint)*(int*)lastField;
         if ((int)last != *(int*)((nint)vector + 8)) {
-            lastSlot = (std.cm**)lastField;
-            MoveConstruct((std.cm*)*(int*)lastSlot, value);
+            lastSlot = (std.vector_int**)lastField;
+            MoveConstruct((std.vector_int*)*(int*)lastSlot, value);
             *(int*)lastSlot = *(int*)lastSlot + 12;
         } else {
             EmplaceReallocateMoved(vector, last, value);
         }
     }
-    internal static unsafe void ConstructAtEndMoved(std.ff* vector, std.cm* value) {
-        MoveConstruct((std.cm*)*(int*)((nint)vector + 4), value);
+    internal static unsafe void ConstructAtEndMoved(std.vector_vector_int* vector, std.vector_int* value) {
+        MoveConstruct((std.vector_int*)*(int*)((nint)vector + 4), value);
         *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 12;
     }
-    internal static unsafe void Destroy(std.ff* vector) {
+    internal static unsafe void Destroy(std.vector_vector_int* vector) {
         FreeStorage(vector);
     }
-    internal static unsafe std.ff* MoveAssign(std.ff* vector, std.ff* _Right) {
+    internal static unsafe std.vector_vector_int* MoveAssign(std.vector_vector_int* vector, std.vector_vector_int* _Right) {
         if ((nint)vector != (nint)_Right) {
             // The current storage is released first. Then the three pointers are taken over, and
             // the source is zeroed so it no longer owns the buffer and cannot free it a second
@@ -308,7 +308,7 @@ internal partial class Module1 {
         }
         return vector;
     }
-    internal static unsafe std.ff* Construct(std.ff* vector, uint _Count, std.cm* _Val, std.fm* _Al) {
+    internal static unsafe std.vector_vector_int* Construct(std.vector_vector_int* vector, uint _Count, std.vector_int* _Val, std.allocator_vector_int* _Al) {
         *(int*)vector = 0;
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
@@ -317,63 +317,63 @@ internal partial class Module1 {
         ConstructFill(vector, _Count, _Val);
         return vector;
     }
-    internal static unsafe std.ff* Construct(std.ff* vector) {
+    internal static unsafe std.vector_vector_int* Construct(std.vector_vector_int* vector) {
         *(int*)vector = 0;
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
         return vector;
     }
-    internal static unsafe std.fm* ConstructAllocator(std.fm* allocator) {
+    internal static unsafe std.allocator_vector_int* ConstructAllocator(std.allocator_vector_int* allocator) {
         return allocator;
     }
     internal static unsafe void Release(std.fn* container) {
         FreeTree((std.hw*)container, (std.hx*)container);
     }
-    internal static unsafe int* At(std.cm* vector, uint _Pos) {
+    internal static unsafe int* At(std.vector_int* vector, uint _Pos) {
         // No bounds check is made here either.
         return (int*)((int)(_Pos*4u) + *(int*)vector);
     }
-    internal static unsafe uint Size(std.cm* vector) {
+    internal static unsafe uint Size(std.vector_int* vector) {
         // The elements are 4-byte ints, so the byte distance is shifted right by 2. For example,
         // 20 bytes gives 5 elements.
         return (uint)(*(int*)((nint)vector + 4) - *(int*)vector >> 2);
     }
-    internal static unsafe int* LastPointer(std.cm* vector) {
+    internal static unsafe int* LastPointer(std.vector_int* vector) {
         return (int*)*(int*)((nint)vector + 4);
     }
-    internal static unsafe int* FirstPointer(std.cm* vector) {
+    internal static unsafe int* FirstPointer(std.vector_int* vector) {
         return (int*)*(int*)vector;
     }
-    internal static unsafe std.cd* End(std.cm* vector, std.cd* iterator) {
+    internal static unsafe std.vector_int_iterator* End(std.vector_int* vector, std.vector_int_iterator* iterator) {
         *(int*)iterator = *(int*)((nint)vector + 4);
         return iterator;
     }
-    internal static unsafe std.cd* Begin(std.cm* vector, std.cd* iterator) {
+    internal static unsafe std.vector_int_iterator* Begin(std.vector_int* vector, std.vector_int_iterator* iterator) {
         *(int*)iterator = *(int*)vector;
         return iterator;
     }
-    internal static unsafe void Swap(std.cm* vector, std.cm* _Right) {
+    internal static unsafe void Swap(std.vector_int* vector, std.vector_int* _Right) {
         if ((nint)vector != (nint)_Right) {
-            Swap((std.hz*)vector, (std.hz*)_Right);
+            Swap((std._Vector_val_int*)vector, (std._Vector_val_int*)_Right);
         }
     }
-    internal static unsafe std.cm* Assign(std.cm* vector, std.cm* _Right) {
+    internal static unsafe std.vector_int* Assign(std.vector_int* vector, std.vector_int* _Right) {
         if ((nint)vector != (nint)_Right) {
             std.forward_iterator_tag tag = new std.forward_iterator_tag();
             AssignRange(vector, (int*)*(int*)_Right, (int*)*(int*)((nint)_Right + 4), tag);
         }
         return vector;
     }
-    internal static unsafe void PushBack(std.cm* vector, int* _Val) {
+    internal static unsafe void PushBack(std.vector_int* vector, int* _Val) {
         EmplaceBack(vector, _Val);
     }
-    internal static unsafe void PushBackMoved(std.cm* vector, int* _Val) {
+    internal static unsafe void PushBackMoved(std.vector_int* vector, int* _Val) {
         EmplaceBack(vector, _Val);
     }
-    internal static unsafe void Destroy(std.cm* vector) {
+    internal static unsafe void Destroy(std.vector_int* vector) {
         FreeStorage(vector);
     }
-    internal static unsafe std.cm* MoveAssign(std.cm* vector, std.cm* _Right) {
+    internal static unsafe std.vector_int* MoveAssign(std.vector_int* vector, std.vector_int* _Right) {
         if ((nint)vector != (nint)_Right) {
             FreeStorage(vector);
             *(int*)vector = *(int*)_Right;
@@ -385,7 +385,7 @@ internal partial class Module1 {
         }
         return vector;
     }
-    internal static unsafe std.cm* MoveConstruct(std.cm* vector, std.cm* _Right) {
+    internal static unsafe std.vector_int* MoveConstruct(std.vector_int* vector, std.vector_int* _Right) {
         int first, last;
         // The pointers are read and zeroed one by one, so the source ends up empty. Because the
         // target's old values are overwritten without being released, the target must not yet own
@@ -401,27 +401,27 @@ internal partial class Module1 {
         *(int*)((nint)vector + 8) = end;
         return vector;
     }
-    internal static unsafe std.cm* Construct(std.cm* vector, uint _Count, int* _Val, std.fo* _Al) {
+    internal static unsafe std.vector_int* Construct(std.vector_int* vector, uint _Count, int* _Val, std.allocator_int* _Al) {
         *(int*)vector = 0;
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
         ConstructFill(vector, _Count, _Val);
         return vector;
     }
-    internal static unsafe std.cm* Construct(std.cm* vector) {
+    internal static unsafe std.vector_int* Construct(std.vector_int* vector) {
         *(int*)vector = 0;
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
         return vector;
     }
-    internal static unsafe std.fo* ConstructAllocator(std.fo* allocator) {
+    internal static unsafe std.allocator_int* ConstructAllocator(std.allocator_int* allocator) {
         return allocator;
     }
-    internal static unsafe uint StringSize(std.et* text) {
+    internal static unsafe uint StringSize(std.string_char* text) {
         // The length is stored at offset 16 and the capacity at offset 20.
         return (uint)*(int*)((nint)text + 16);
     }
-    internal static unsafe sbyte* StringPointer(std.et* text) {
+    internal static unsafe sbyte* StringPointer(std.string_char* text) {
         sbyte* characters = (sbyte*)text;
         // With a capacity of 16 or more, the characters live in a separate buffer whose address is
         // stored at offset 0. Below that, they sit inline in the first 16 bytes of the object.

@@ -94,26 +94,26 @@ internal unsafe partial class Module1
 
     // A stream object: its state bits at 0 (the basic_ios and ios_base share its address), and at
     // 8 its buffer, which holds a handle to the System.IO.Stream that takes the bytes.
-    internal static std.gn* MakeStream(Stream stream)
+    internal static std.ostream* MakeStream(Stream stream)
     {
         byte* p = (byte*)@new(16);
         *(int*)p = 0;
         *(nint*)(p + 8) = GCHandle.ToIntPtr(GCHandle.Alloc(stream));
-        return (std.gn*)p;
+        return (std.ostream*)p;
     }
 
     internal static partial bool good(std.ios_base* ios) => *(int*)ios == 0;
 
-    internal static partial std.gy* rdbuf(std.gp* ios) => (std.gy*)((byte*)ios + 8);
+    internal static partial std.streambuf* rdbuf(std.ios* ios) => (std.streambuf*)((byte*)ios + 8);
 
-    internal static partial long sputn(std.gy* buffer, sbyte* data, long count)
+    internal static partial long sputn(std.streambuf* buffer, sbyte* data, long count)
     {
         var stream = (Stream)GCHandle.FromIntPtr(*(nint*)buffer).Target;
         stream.Write(new ReadOnlySpan<byte>(data, checked((int)count)));
         return count;
     }
 
-    internal static partial void setstate(std.gp* ios, int state, bool reraise)
+    internal static partial void setstate(std.ios* ios, int state, bool reraise)
     {
         *(int*)ios |= state;
     }

@@ -10,7 +10,7 @@ public unsafe class JudgementTests
         Assert.Equal(2, Module1.Count(null, new[] { 5, 7, 7 }, 5, true));
         Assert.Equal(1, Module1.Count(null, new[] { 5, 7, 7 }, 5, false));
         Assert.Equal(0, Module1.Count(null, new int[0], 5, false));
-        std.cm tiles;
+        std.vector_int tiles;
         Lists.Fill(&tiles, 5, 7, 7, 3, 7);
         Assert.Equal(3, Module1.Count(null, &tiles, 5, true));
         Assert.Equal(3, Module1.Count(null, &tiles, 7, false));
@@ -22,7 +22,7 @@ public unsafe class JudgementTests
     public void FindsADragonTileInTheJudgedHand()
     {
         Judgement judgement = default;
-        var tiles = (std.cm*)((byte*)&judgement + 104);
+        var tiles = (std.vector_int*)((byte*)&judgement + 104);
         Assert.False(Module1.HasDragonTile(&judgement));
         Lists.Fill(tiles, 11, 19, 46, 50);
         Assert.False(Module1.HasDragonTile(&judgement));
@@ -49,7 +49,7 @@ public unsafe class JudgementTests
     [Fact]
     public void FindsTilesThatExcludeAHand()
     {
-        std.cm tiles;
+        std.vector_int tiles;
         Assert.False(Module1.HasExcludingTiles(null, Lists.Fill(&tiles), false));
         Lists.Fill(&tiles, 11, 71, 12);
         Assert.True(Module1.HasExcludingTiles(null, &tiles, false));
@@ -63,7 +63,7 @@ public unsafe class JudgementTests
     [Fact]
     public void GradesTiles49And50()
     {
-        std.cm tiles;
+        std.vector_int tiles;
         Assert.Equal(0, Module1.GradeTiles49And50(null, Lists.Fill(&tiles, 49, 50, 11)));
         Assert.Equal(1, Module1.GradeTiles49And50(null, Lists.Fill(&tiles, 49, 50, 49)));
         Assert.Equal(2, Module1.GradeTiles49And50(null, Lists.Fill(&tiles, 49, 50, 49, 50)));

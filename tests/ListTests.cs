@@ -5,7 +5,7 @@ public unsafe class ListTests
     [Fact]
     public void IntListJob()
     {
-        std.cm a, b;
+        std.vector_int a, b;
         int seven = 7;
         Module1.Construct(&a, 3u, &seven, null);
         Assert.Equal(new[] { 7, 7, 7 }, Lists.Read(&a));
@@ -26,14 +26,14 @@ public unsafe class ListTests
         Module1.MoveConstruct(&a, &b);
         Assert.Equal(0u, Module1.Size(&b));
 
-        std.cd it, end;
+        std.vector_int_iterator it, end;
         Module1.Begin(&a, &it);
         Module1.End(&a, &end);
         Assert.True(Module1.FirstPointer(&a) == Module1.Dereference(&it));
         Assert.True(Module1.LastPointer(&a) == Module1.apv(&end));
         Assert.Equal(7, Module1.Distance((int**)&it, (int**)&end));
         Assert.Equal(0, *Module1.Dereference(Module1.Advance(&it, 3)));
-        std.cg at, last;
+        std.vector_int_const_iterator at, last;
         Module1.ConstructIterator(&at, Module1.FirstPointer(&a), null);
         Module1.ConstructIterator(&last, Module1.At(&a, 1), null);
         Assert.True(Module1.IteratorEquals(Module1.Increment(&at), &last));
@@ -47,7 +47,7 @@ public unsafe class ListTests
     [Fact]
     public void IntListGrowsByHalfAndKeepsAValueTakenFromItself()
     {
-        std.cm a;
+        std.vector_int a;
         Lists.Fill(&a, 1, 2, 3, 4, 5, 6, 7);
         Assert.Equal(9u, Lists.Capacity(&a, 4));
         Lists.Fill(&a, 1, 2, 3, 4, 5, 6);
@@ -66,7 +66,7 @@ public unsafe class ListTests
     [Fact]
     public void IntListAssignTakesStorageOnlyWhenTooSmall()
     {
-        std.cm a, small, large;
+        std.vector_int a, small, large;
         Lists.Fill(&a, 1, 2, 3, 4);
         int* storage = Module1.FirstPointer(&a);
         Module1.Assign(&a, Lists.Fill(&small, 8, 9));
@@ -77,18 +77,18 @@ public unsafe class ListTests
         Assert.Equal(6u, Lists.Capacity(&a, 4));
     }
 
-    static std.ff* Rows(std.ff* rows, params int[][] values)
+    static std.vector_vector_int* Rows(std.vector_vector_int* rows, params int[][] values)
     {
         Module1.Construct(rows);
         foreach (var row in values)
         {
-            std.cm r;
+            std.vector_int r;
             Module1.PushBackMoved(rows, Lists.Fill(&r, row));
         }
         return rows;
     }
 
-    static int[][] Read(std.ff* rows)
+    static int[][] Read(std.vector_vector_int* rows)
     {
         var values = new int[Module1.Size(rows)][];
         for (uint i = 0; i < values.Length; i++)
@@ -99,8 +99,8 @@ public unsafe class ListTests
     [Fact]
     public void NestedListJob()
     {
-        std.cm row, other;
-        std.ff rows, copy, swapped;
+        std.vector_int row, other;
+        std.vector_vector_int rows, copy, swapped;
         Lists.Fill(&row, 1, 2);
         Module1.Construct(&rows, 2u, &row, null);
         *Module1.At(Module1.At(&rows, 0), 0) = 5;
@@ -117,7 +117,7 @@ public unsafe class ListTests
         Assert.Equal(0u, Module1.Size(&swapped));
         Assert.Equal(Read(&rows), Read(&copy));
 
-        std.fl grid, grid2;
+        std.vector_vector_vector_int grid, grid2;
         Module1.Construct(&grid);
         Module1.PushBackCopied(&grid, &rows);
         Module1.PushBackCopied(&grid, &rows);
@@ -140,7 +140,7 @@ public unsafe class ListTests
     [Fact]
     public void NestedAssignKeepsAssignsConstructsAndDropsElements()
     {
-        std.ff rows, one, two, five;
+        std.vector_vector_int rows, one, two, five;
         Rows(&rows, new[] { 1 }, new[] { 2 }, new[] { 3 });
         Module1.Assign(&rows, Rows(&one, new[] { 9, 9 }));
         Assert.Equal(new[] { new[] { 9, 9 } }, Read(&rows));
@@ -149,7 +149,7 @@ public unsafe class ListTests
         Module1.Assign(&rows, Rows(&five, new[] { 1 }, new[] { 2 }, new[] { 3 }, new[] { 4 }, new[] { 5 }));
         Assert.Equal(Read(&five), Read(&rows));
 
-        std.fl grid, small, large;
+        std.vector_vector_vector_int grid, small, large;
         Module1.Construct(&grid);
         Module1.Construct(&small);
         Module1.Construct(&large);
@@ -176,8 +176,8 @@ public unsafe class ListTests
     [Fact]
     public void NestedPushBackKeepsAnElementTakenFromItself()
     {
-        std.ff rows;
-        std.fl grid;
+        std.vector_vector_int rows;
+        std.vector_vector_vector_int grid;
         Rows(&rows, new[] { 6, 7 });
         Module1.Construct(&grid);
         Module1.PushBackCopied(&grid, &rows);

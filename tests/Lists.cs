@@ -1,7 +1,7 @@
 // Test helpers: an int list filled through Construct and PushBack, and its contents read back.
 static unsafe class Lists
 {
-    internal static std.cm* Fill(std.cm* list, params int[] values)
+    internal static std.vector_int* Fill(std.vector_int* list, params int[] values)
     {
         Module1.Construct(list);
         foreach (int value in values)
@@ -12,7 +12,7 @@ static unsafe class Lists
         return list;
     }
 
-    internal static int[] Read(std.cm* list)
+    internal static int[] Read(std.vector_int* list)
     {
         var values = new int[Module1.Size(list)];
         for (uint i = 0; i < values.Length; i++)

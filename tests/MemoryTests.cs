@@ -8,16 +8,16 @@ public unsafe class MemoryTests
     {
         void* small = Module1.Allocate(100u);
         Assert.True(small != null && (long)small < int.MaxValue);
-        int* large = Module1.Allocate((std.fo*)null, 1024u);
+        int* large = Module1.Allocate((std.allocator_int*)null, 1024u);
         Assert.Equal(0L, (long)large % 32);
         long block = *((int*)large - 1);
         Assert.InRange((long)large - block, 4L, 35L);
         Assert.True(Module1.@new(4u, small, default) == small);
         Assert.True(Module1.@new(4u, small) == small);
 
-        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.Allocate((std.fm*)null, 357913942u));
-        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.Allocate((std.fo*)null, 1073741824u));
-        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.Allocate((std.ig*)null, 2147483648u));
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.Allocate((std.allocator_vector_int*)null, 357913942u));
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.Allocate((std.allocator_int*)null, 1073741824u));
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.Allocate((std.allocator_wchar*)null, 2147483648u));
     }
 
     [Fact]
@@ -46,7 +46,7 @@ public unsafe class NameTableTests
         fixed (byte* name = "a constant's long name\0"u8)
             Module1.Construct(&pair, &constant, (a.al*)name);
         Assert.Equal(12, *(int*)&pair);
-        var text = (std.et*)((byte*)&pair + 4);
+        var text = (std.string_char*)((byte*)&pair + 4);
         Assert.Equal(22u, Module1.StringSize(text));
         sbyte* buffer = Module1.StringPointer(text);
 

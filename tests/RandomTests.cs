@@ -6,15 +6,15 @@ public unsafe class RandomTests
     [Fact]
     public void MersenneTwisterGivesTheStandardSequenceThroughBothRefills()
     {
-        std.fj engine;
+        std.mt19937 engine;
         Module1.ConstructRandomEngine(&engine, 5489u);
-        Assert.Equal(3499211612u, Module1.NextRandom((std.fk*)&engine));
+        Assert.Equal(3499211612u, Module1.NextRandom((std.mersenne_twister*)&engine));
         uint value = 0;
         for (int i = 2; i <= 10000; i++)
-            value = Module1.NextRandom((std.fk*)&engine);
+            value = Module1.NextRandom((std.mersenne_twister*)&engine);
         Assert.Equal(4123659995u, value);
 
-        std.fk seeded;
+        std.mersenne_twister seeded;
         Module1.ConstructRandomEngine(&seeded, 5489u, uint.MaxValue, 1812433253u);
         Assert.Equal(3499211612u, Module1.NextRandom(&seeded));
     }

@@ -6,14 +6,14 @@ using Xunit;
 
 public unsafe class TextTests
 {
-    static string Read(std.et* text) => Marshal.PtrToStringAnsi((nint)Module1.StringPointer(text), (int)Module1.StringSize(text));
+    static string Read(std.string_char* text) => Marshal.PtrToStringAnsi((nint)Module1.StringPointer(text), (int)Module1.StringSize(text));
 
-    static uint Capacity(std.et* text) => *(uint*)((byte*)text + 20);
+    static uint Capacity(std.string_char* text) => *(uint*)((byte*)text + 20);
 
     [Fact]
     public void TextJob()
     {
-        std.et text;
+        std.string_char text;
         fixed (byte* abc = "abc\0"u8, hello = "hello\0"u8, tail = ", and a longer tail\0"u8)
         {
             Module1.Construct(&text, (sbyte*)abc);
@@ -26,24 +26,24 @@ public unsafe class TextTests
             Assert.False(Module1.StringPointer(&text) == (sbyte*)&text);
             Assert.Equal(0, Module1.StringPointer(&text)[24]);
         }
-        Module1.CheckOffset((std.ho*)&text, 24u);
-        Assert.Throws<ArgumentOutOfRangeException>(() => { std.et t; Module1.MakeEmpty(&t); Module1.CheckOffset((std.ho*)&t, 1u); });
+        Module1.CheckOffset((std._String_val_char*)&text, 24u);
+        Assert.Throws<ArgumentOutOfRangeException>(() => { std.string_char t; Module1.MakeEmpty(&t); Module1.CheckOffset((std._String_val_char*)&t, 1u); });
         Module1.MakeEmpty(&text);
         Assert.Equal(0u, Module1.StringSize(&text));
         Assert.Equal(15u, Capacity(&text));
 
-        std.fd wide;
+        std.string_wchar wide;
         Module1.MakeEmpty(&wide);
-        Assert.True(Module1.StringPointer((std.hn*)&wide) == (char*)&wide);
-        Assert.False(Module1.IsOnHeap((std.hn*)&wide));
-        Assert.True(Module1.Allocate((std.ig*)null, 8u) != null);
-        Assert.True(Module1.Allocate((std.ig*)null, 0u) == null);
+        Assert.True(Module1.StringPointer((std._String_val_wchar*)&wide) == (char*)&wide);
+        Assert.False(Module1.IsOnHeap((std._String_val_wchar*)&wide));
+        Assert.True(Module1.Allocate((std.allocator_wchar*)null, 8u) != null);
+        Assert.True(Module1.Allocate((std.allocator_wchar*)null, 0u) == null);
     }
 
     [Fact]
     public void TextGrowsByRuleAndTakesBytesFromItself()
     {
-        std.et text;
+        std.string_char text;
         fixed (byte* digits = "0123456789\0"u8, one = "x\0"u8)
         {
             Module1.Construct(&text, (sbyte*)digits);
@@ -64,15 +64,15 @@ public unsafe class TextTests
     public void WritesATextToAStream()
     {
         var bytes = new MemoryStream();
-        std.gn* stream = Module1.MakeStream(bytes);
-        std.et text;
+        std.ostream* stream = Module1.MakeStream(bytes);
+        std.string_char text;
         fixed (byte* words = "tiles and more tiles\0"u8)
             Module1.Construct(&text, (sbyte*)words);
         Assert.True(Module1.Write(stream, &text) == stream);
         Assert.Equal("tiles and more tiles", Encoding.ASCII.GetString(bytes.ToArray()));
         Assert.True(Module1.good((std.ios_base*)stream));
 
-        Module1.setstate((std.gp*)stream, 4, false);
+        Module1.setstate((std.ios*)stream, 4, false);
         Module1.Write(stream, &text);
         Assert.Equal(20, bytes.Length);
         Assert.False(Module1.good((std.ios_base*)stream));
