@@ -257,7 +257,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void Destroy(std.exception_ptr* pointer)
     {
-        __ExceptionPtrDestroy((void*)pointer);
+        __ExceptionPtrDestroy(pointer);
     }
 
     /// <summary>
@@ -267,7 +267,7 @@ internal unsafe partial class Module1
     [SpecialName]
     internal static std.exception_ptr* Assign(std.exception_ptr* pointer, std.exception_ptr* _Rhs)
     {
-        __ExceptionPtrCopy((void*)pointer, (void*)_Rhs);
+        __ExceptionPtrCopy(pointer, _Rhs);
         return pointer;
     }
 

@@ -22,7 +22,7 @@ internal partial class Module1
             while (*_End != 0);
         }
         var _Count = unchecked((int)((long)_End - (long)_Ptr));
-        return Assign(text, _Ptr, unchecked((uint)(int)_Count));
+        return Assign(text, _Ptr, unchecked((uint)_Count));
     }
 
 
@@ -38,7 +38,7 @@ internal partial class Module1
             while (*_End != 0);
         }
         var _Count = unchecked((int)((long)_End - (long)_Ptr));
-        return Append(text, _Ptr, unchecked((uint)(int)_Count));
+        return Append(text, _Ptr, unchecked((uint)_Count));
     }
 
 
@@ -146,8 +146,8 @@ internal partial class Module1
             var y = unchecked((uint)((*(int*)((long)_State - 4) ^ *(int*)_State) & int.MaxValue ^ *(int*)((long)_State - 4)));
             // The odd-bit mask is XORed in only when the combined word is odd, so an even word
             // adds nothing beyond the shift.
-            var mag01 = unchecked(((y & 1u) == 0u) ? ((int)(0u)) : ((int)(2567483615u)));
-            *(int*)((long)_State + 2492) = unchecked((int)(*(int*)((long)_State + 1584) ^ unchecked((int)(y >> 1)) ^ unchecked((int)(mag01))));
+            var mag01 = (y & 1u) == 0u ? 0u : 2567483615u;
+            *(int*)((long)_State + 2492) = *(int*)((long)_State + 1584) ^ unchecked((int)(y >> 1 ^ mag01));
             _State = unchecked((std.mersenne_twister*)((long)_State + 4));
             _Remaining = unchecked(_Remaining - 1u);
         }
@@ -171,9 +171,9 @@ internal partial class Module1
         {
             var _Next = unchecked((std.mersenne_twister*)((long)_State + 4));
             var y = unchecked((uint)((*(int*)_Next ^ *(int*)_State) & int.MaxValue ^ *(int*)_State));
-            var mag01 = unchecked(((y & 1u) == 0u) ? ((int)(0u)) : ((int)(2567483615u)));
-            *(int*)((long)_State - 2496) = unchecked((int)(*(int*)((long)_State + 1588) ^ unchecked((int)(y >> 1)) ^ unchecked((int)(mag01))));
-            _State = unchecked(_Next);
+            var mag01 = (y & 1u) == 0u ? 0u : 2567483615u;
+            *(int*)((long)_State - 2496) = *(int*)((long)_State + 1588) ^ unchecked((int)(y >> 1 ^ mag01));
+            _State = _Next;
             _Remaining = unchecked(_Remaining - 1u);
         }
         while (_Remaining > 0u);
@@ -186,9 +186,9 @@ internal partial class Module1
         {
             var _Next2 = unchecked((std.mersenne_twister*)((long)_State2 + 4));
             var y2 = unchecked((uint)((*(int*)_Next2 ^ *(int*)_State2) & int.MaxValue ^ *(int*)_State2));
-            var mag012 = unchecked(((y2 & 1u) == 0u) ? ((int)(0u)) : ((int)(2567483615u)));
-            *(int*)((long)_State2 - 2496) = unchecked((int)(*(int*)((long)_State2 - 3404) ^ unchecked((int)(y2 >> 1)) ^ unchecked((int)(mag012))));
-            _State2 = unchecked(_Next2);
+            var mag012 = (y2 & 1u) == 0u ? 0u : 2567483615u;
+            *(int*)((long)_State2 - 2496) = *(int*)((long)_State2 - 3404) ^ unchecked((int)(y2 >> 1 ^ mag012));
+            _State2 = _Next2;
             _Remaining2 = unchecked(_Remaining2 - 1u);
         }
         while (_Remaining2 > 0u);
@@ -196,8 +196,8 @@ internal partial class Module1
         // The last word wraps around and pairs with the first state word at offset 4, so it is
         // handled on its own after both loops.
         var y3 = unchecked((uint)((*(int*)((long)engine + 4992) ^ *(int*)((long)engine + 4)) & int.MaxValue ^ *(int*)((long)engine + 4992)));
-        var mag013 = unchecked(((y3 & 1u) == 0u) ? ((int)(0u)) : ((int)(2567483615u)));
-        *(int*)((long)engine + 2496) = unchecked((int)(*(int*)((long)engine + 1588) ^ unchecked((int)(y3 >> 1)) ^ unchecked((int)(mag013))));
+        var mag013 = (y3 & 1u) == 0u ? 0u : 2567483615u;
+        *(int*)((long)engine + 2496) = *(int*)((long)engine + 1588) ^ unchecked((int)(y3 >> 1 ^ mag013));
         *(int*)engine = 0;
     }
 
@@ -495,8 +495,7 @@ internal partial class Module1
     {
 
         char* _Ptr = unchecked((char*)text);
-        var _Res = (8u <= (uint)(*(int*)((long)text + 20)));
-        if (unchecked((byte)(_Res ? byte.MaxValue : 0)) != 0)
+        if (8u <= (uint)*(int*)((long)text + 20))
         {
             _Ptr = unchecked((char*)*(int*)text);
         }
@@ -541,7 +540,7 @@ internal partial class Module1
             while (*_End != 0);
         }
         var _Count = unchecked((int)((long)_End - (long)_Ptr));
-        return Append(text, _Ptr, unchecked((uint)(int)_Count));
+        return Append(text, _Ptr, unchecked((uint)_Count));
     }
 
 
@@ -557,8 +556,7 @@ internal partial class Module1
     {
 
         var _Ptr = unchecked((sbyte*)text);
-        var _Res2 = (16u <= (uint)(*(int*)((long)text + 20)));
-        if (unchecked((byte)(_Res2 ? byte.MaxValue : 0)) != 0)
+        if (16u <= (uint)*(int*)((long)text + 20))
         {
             _Ptr = unchecked((sbyte*)*(int*)text);
         }
@@ -570,8 +568,7 @@ internal partial class Module1
     {
 
         var _Ptr = unchecked((sbyte*)text);
-        var _Res2 = (16u <= (uint)(*(int*)((long)text + 20)));
-        if (unchecked((byte)(_Res2 ? byte.MaxValue : 0)) != 0)
+        if (16u <= (uint)*(int*)((long)text + 20))
         {
             _Ptr = unchecked((sbyte*)*(int*)text);
         }
@@ -594,7 +591,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool amw(int* _Left, int* _Right)
     {
-        return unchecked((byte)(*_Left == *_Right ? byte.MaxValue : 0)) != 0;
+        return *_Left == *_Right;
     }
 
 
@@ -631,7 +628,7 @@ internal partial class Module1
     {
 
         *(int*)((long)engine + 4) = unchecked((int)_Xx0);
-        var y = unchecked(_Xx0);
+        var y = _Xx0;
         var _Index = 1u;
         var _State = unchecked((std.mersenne_twister*)((long)engine + 8));
         do
@@ -650,7 +647,7 @@ internal partial class Module1
 
     internal static unsafe std.vector_int_const_iterator* Advance(std.vector_int_const_iterator* iterator, int _Off)
     {
-        *(int*)iterator = unchecked(unchecked(*(int*)iterator + unchecked((int)_Off << 2)));
+        *(int*)iterator = unchecked(*(int*)iterator + (_Off << 2));
         return iterator;
     }
 
@@ -775,7 +772,7 @@ internal partial class Module1
         else
         {
             // A size of zero returns null and never calls the allocator.
-            _Ptr = unchecked(_Size != 0u) ? ((void*)@new(_Size)) : null;
+            _Ptr = _Size != 0u ? @new(_Size) : null;
         }
         return unchecked((std.vector_int*)_Ptr);
     }
@@ -840,7 +837,7 @@ internal partial class Module1
         }
         else
         {
-            _Ptr = unchecked(_Size != 0u) ? ((void*)@new(_Size)) : null;
+            _Ptr = _Size != 0u ? @new(_Size) : null;
         }
         return unchecked((int*)_Ptr);
     }
@@ -861,8 +858,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsOnHeap(std._String_val_wchar* text)
     {
-        var _Res = (8u <= (uint)(*(int*)((long)text + 20)));
-        return unchecked((byte)(_Res ? byte.MaxValue : 0)) != 0;
+        return 8u <= (uint)*(int*)((long)text + 20);
     }
 
 
@@ -893,8 +889,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsOnHeap(std._String_val_char* text)
     {
-        var _Res = (16u <= (uint)(*(int*)((long)text + 20)));
-        return unchecked((byte)(_Res ? byte.MaxValue : 0)) != 0;
+        return 16u <= (uint)*(int*)((long)text + 20);
     }
 
 
@@ -910,7 +905,7 @@ internal partial class Module1
         }
         else
         {
-            _Ptr = unchecked(_Count != 0u) ? ((void*)@new(_Count)) : null;
+            _Ptr = _Count != 0u ? @new(_Count) : null;
         }
         return unchecked((sbyte*)_Ptr);
     }
@@ -924,7 +919,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* MoveChars(sbyte* _First1, sbyte* _First2, uint _Count)
     {
-        memmove(unchecked((void*)_First1), unchecked((void*)_First2), _Count);
+        memmove(_First1, _First2, _Count);
         return _First1;
     }
 
@@ -980,7 +975,7 @@ internal partial class Module1
         }
         else
         {
-            _Ptr = unchecked(_Size != 0u) ? ((void*)@new(_Size)) : null;
+            _Ptr = _Size != 0u ? @new(_Size) : null;
         }
         return unchecked((char*)_Ptr);
     }
@@ -1170,12 +1165,11 @@ internal partial class Module1
         sbyte* _Ptr = null;
         var _Size = unchecked((uint)(*(int*)((long)_Str + 16)));
         _Ptr = unchecked((sbyte*)_Str);
-        var _Res = (16u <= (uint)(*(int*)((long)_Str + 20)));
-        if (unchecked((byte)(_Res ? byte.MaxValue : 0)) != 0)
+        if (16u <= (uint)*(int*)((long)_Str + 20))
         {
             _Ptr = unchecked((sbyte*)*(int*)_Str);
         }
-        return Write(_Ostr, unchecked((sbyte*)_Ptr), _Size);
+        return Write(_Ostr, _Ptr, _Size);
     }
 
 
@@ -1306,10 +1300,10 @@ internal partial class Module1
 
             // _Mid splits the source at the old size. With 2 live elements and 5 incoming, the
             // first 2 are assigned and the remaining 3 are constructed after the old end.
-            var _Mid = unchecked(unchecked((std.vector_int*)((int)(unchecked(_Oldsize * 12u)) + (long)_First)));
+            var _Mid = unchecked((std.vector_int*)((int)(_Oldsize * 12u) + (long)_First));
 
             var _Dest = unchecked((std.vector_int*)*(int*)vector);
-            var _Source = unchecked(_First);
+            var _Source = _First;
             if (_First != _Mid)
             {
                 do
@@ -1328,10 +1322,10 @@ internal partial class Module1
         }
 
 
-        var _Newlast = unchecked(unchecked((std.vector_int*)((int)(unchecked(_Newsize * 12u)) + _Start)));
+        var _Newlast = unchecked((std.vector_int*)((int)(_Newsize * 12u) + _Start));
 
         var _Dest2 = unchecked((std.vector_int*)_Start);
-        var _Source2 = unchecked(_First);
+        var _Source2 = _First;
         if (_First != _Last)
         {
             do
@@ -1457,8 +1451,8 @@ internal partial class Module1
     internal static unsafe int* UninitializedCopy(int* _First, int* _Last, int* _Dest)
     {
 
-        var _Count = unchecked(unchecked((uint)(int)((long)_Last - (long)_First)));
-        memmove(unchecked((void*)_Dest), unchecked((void*)_First), _Count);
+        var _Count = unchecked((uint)((long)_Last - (long)_First));
+        memmove(_Dest, _First, _Count);
         return unchecked((int*)((int)_Count + (long)_Dest));
     }
 
@@ -1493,7 +1487,7 @@ internal partial class Module1
         }
 
         var _Ptr = *(int*)vector;
-        memmove(unchecked((void*)_Ptr), unchecked((void*)_First), _Bytes);
+        memmove(unchecked((void*)_Ptr), _First, _Bytes);
         *(int*)_Oldlast = unchecked((int)(_Bytes + (long)_Ptr));
     }
 
@@ -1811,7 +1805,7 @@ internal partial class Module1
                 AllocateStorage(unchecked((std.vector_vector_int*)vector), _Newcap);
                 _Oldsize = 0u;
             }
-            var _Mid = unchecked((std.vector_vector_int*)((int)(unchecked(_Oldsize * 12u)) + (long)_First));
+            var _Mid = unchecked((std.vector_vector_int*)((int)(_Oldsize * 12u) + (long)_First));
             var _Dest = unchecked((std.vector_vector_int*)*(int*)vector);
             for (var _Source = _First; _Source != _Mid; _Source = unchecked((std.vector_vector_int*)((long)_Source + 12)))
             {
@@ -1821,7 +1815,7 @@ internal partial class Module1
             *(int*)((long)vector + 4) = unchecked((int)UninitializedCopy(_Mid, _Last, unchecked((std.vector_vector_int*)*(int*)((long)vector + 4))));
             return;
         }
-        var _Newlast = unchecked((std.vector_vector_int*)((int)(unchecked(_Newsize * 12u)) + _Start));
+        var _Newlast = unchecked((std.vector_vector_int*)((int)(_Newsize * 12u) + _Start));
         var _Dest2 = unchecked((std.vector_vector_int*)_Start);
         for (var _Source2 = _First; _Source2 != _Last; _Source2 = unchecked((std.vector_vector_int*)((long)_Source2 + 12)))
         {
@@ -1854,18 +1848,18 @@ internal partial class Module1
         {
             var _Newcap = CalculateGrowth(_Oldcap, _Newsize | 15u, _Max);
             _Dest = Allocate(GetAllocator(text), unchecked(_Newcap + 1u));
-            memmove(unchecked((void*)_Dest), unchecked((void*)_Old), _Keep);
-            memmove(unchecked((void*)((long)_Dest + _Keep)), unchecked((void*)_Ptr), _Count);
+            memmove(_Dest, _Old, _Keep);
+            memmove(_Dest + _Keep, _Ptr, _Count);
             if (16u <= _Oldcap)
             {
-                Deallocate(unchecked((void*)_Old), unchecked(_Oldcap + 1u));
+                Deallocate(_Old, unchecked(_Oldcap + 1u));
             }
             *(int*)text = unchecked((int)_Dest);
             *(int*)((long)text + 20) = unchecked((int)_Newcap);
         }
         else
         {
-            memmove(unchecked((void*)((long)_Dest + _Keep)), unchecked((void*)_Ptr), _Count);
+            memmove(_Dest + _Keep, _Ptr, _Count);
         }
         *(int*)((long)text + 16) = unchecked((int)_Newsize);
         *(sbyte*)((long)_Dest + _Newsize) = 0;

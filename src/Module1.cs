@@ -180,7 +180,7 @@ internal partial class Module1 {
     }
     internal static unsafe std.vector_vector_vector_int* Assign(std.vector_vector_vector_int* vector, std.vector_vector_vector_int* _Right) {
         // Assigning a list to itself leaves it unchanged.
-        if ((nint)vector != (nint)_Right) {
+        if (vector != _Right) {
             std.forward_iterator_tag tag = new std.forward_iterator_tag();
             AssignRange(vector, (std.vector_vector_int*)*(int*)_Right, (std.vector_vector_int*)*(int*)((nint)_Right + 4), tag);
         }
@@ -259,12 +259,12 @@ internal partial class Module1 {
         return iterator;
     }
     internal static unsafe void Swap(std.vector_vector_int* vector, std.vector_vector_int* _Right) {
-        if ((nint)vector != (nint)_Right) {
+        if (vector != _Right) {
             Swap((std._Vector_val_vector*)vector, (std._Vector_val_vector*)_Right);
         }
     }
     internal static unsafe std.vector_vector_int* Assign(std.vector_vector_int* vector, std.vector_vector_int* _Right) {
-        if ((nint)vector != (nint)_Right) {
+        if (vector != _Right) {
             std.forward_iterator_tag tag = new std.forward_iterator_tag();
             AssignRange(vector, (std.vector_int*)*(int*)_Right, (std.vector_int*)*(int*)((nint)_Right + 4), tag);
         }
@@ -294,7 +294,7 @@ internal partial class Module1 {
         FreeStorage(vector);
     }
     internal static unsafe std.vector_vector_int* MoveAssign(std.vector_vector_int* vector, std.vector_vector_int* _Right) {
-        if ((nint)vector != (nint)_Right) {
+        if (vector != _Right) {
             // The current storage is released first. Then the three pointers are taken over, and
             // the source is zeroed so it no longer owns the buffer and cannot free it a second
             // time.
@@ -353,12 +353,12 @@ internal partial class Module1 {
         return iterator;
     }
     internal static unsafe void Swap(std.vector_int* vector, std.vector_int* _Right) {
-        if ((nint)vector != (nint)_Right) {
+        if (vector != _Right) {
             Swap((std._Vector_val_int*)vector, (std._Vector_val_int*)_Right);
         }
     }
     internal static unsafe std.vector_int* Assign(std.vector_int* vector, std.vector_int* _Right) {
-        if ((nint)vector != (nint)_Right) {
+        if (vector != _Right) {
             std.forward_iterator_tag tag = new std.forward_iterator_tag();
             AssignRange(vector, (int*)*(int*)_Right, (int*)*(int*)((nint)_Right + 4), tag);
         }
@@ -374,7 +374,7 @@ internal partial class Module1 {
         FreeStorage(vector);
     }
     internal static unsafe std.vector_int* MoveAssign(std.vector_int* vector, std.vector_int* _Right) {
-        if ((nint)vector != (nint)_Right) {
+        if (vector != _Right) {
             FreeStorage(vector);
             *(int*)vector = *(int*)_Right;
             *(int*)((nint)vector + 4) = *(int*)((nint)_Right + 4);
