@@ -1,6 +1,3 @@
-using Microsoft;
-using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
 using System.Runtime.InteropServices;
 
 

@@ -3,7 +3,7 @@ using Xunit;
 public unsafe class ListTests
 {
     [Fact]
-    public void IntListJob()
+    public void IntListFillsCopiesSwapsMovesAndIterates()
     {
         std.vector_int a, b;
         int seven = 7;
@@ -97,7 +97,7 @@ public unsafe class ListTests
     }
 
     [Fact]
-    public void NestedListJob()
+    public void NestedListsFillCopySwapMoveAndPushBack()
     {
         std.vector_int row, other;
         std.vector_vector_int rows, copy, swapped;

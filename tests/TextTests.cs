@@ -11,7 +11,7 @@ public unsafe class TextTests
     static uint Capacity(std.string_char* text) => *(uint*)((byte*)text + 20);
 
     [Fact]
-    public void TextJob()
+    public void TextConstructsAssignsAppendsAndEmpties()
     {
         std.string_char text;
         fixed (byte* abc = "abc\0"u8, hello = "hello\0"u8, tail = ", and a longer tail\0"u8)
