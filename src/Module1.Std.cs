@@ -579,14 +579,14 @@ internal partial class Module1
     }
 
 
-    internal static int amv()
+    internal static int EndOfFile()
     {
         return -1;
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool amw(int* _Left, int* _Right)
+    internal static unsafe bool IntTypesEqual(int* _Left, int* _Right)
     {
         return *_Left == *_Right;
     }
