@@ -367,7 +367,7 @@ internal unsafe partial class Module1
     /// <param name="n"> 調査する値 </param>
     /// <param name="gt"> 大きさを調査するフラグ（arr の値が n より大きいとき true、arr の値が n と等しいとき false） </param>
     /// <returns> &lt;arr にある n の数&gt; </returns>
-    internal static unsafe int Count(Judgement* t, int[] arr, int n, [MarshalAs(UnmanagedType.U1)] bool gt)
+    internal static unsafe int Count(Judgement* judgement, int[] arr, int n, [MarshalAs(UnmanagedType.U1)] bool gt)
     {
         // The count cannot exceed the array length, so it never overflows int.
         int count = 0;
@@ -378,7 +378,7 @@ internal unsafe partial class Module1
         // NullReferenceException on the Length read above.
         if (0 < length)
         {
-            // The t argument is not read in either overload; callers may pass any Judgement
+            // The judgement argument is not read in either overload; callers may pass any Judgement
             // pointer.
             do
             {
@@ -407,7 +407,7 @@ internal unsafe partial class Module1
     /// <param name="n"> 調査する値 </param>
     /// <param name="gt"> 大きさを調査するフラグ（v の値が n より大きいとき true、v の値が n と等しいとき false） </param>
     /// <returns> &lt;v にある n の数&gt; </returns>
-    internal static unsafe int Count(Judgement* t, std.vector_int* v, int n, [MarshalAs(UnmanagedType.U1)] bool gt)
+    internal static unsafe int Count(Judgement* judgement, std.vector_int* v, int n, [MarshalAs(UnmanagedType.U1)] bool gt)
     {
         int count = 0;
         // Reads the vector's first and last-plus-one element pointers from its 4-byte slots at
@@ -441,34 +441,34 @@ internal unsafe partial class Module1
         return count;
     }
 
-    /// <summary> n のオフセット 104 にある std::vector に 47 / 48 / 49 のいずれかがあるか判定する </summary>
+    /// <summary> judgement のオフセット 104 にある std::vector に 47 / 48 / 49 のいずれかがあるか判定する </summary>
     /// <returns> いずれかがある場合 true、ない場合 false を返す </returns>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasDragonTile(Judgement* n)
+    internal static unsafe bool HasDragonTile(Judgement* judgement)
     {
         // The tile list is read as a std::vector at byte offset 104 of the Judgement struct;
         // moving that field changes this offset and the count would read the wrong memory.
-        std.vector_int* tiles = (std.vector_int*)((byte*)n + 104);
+        std.vector_int* tiles = (std.vector_int*)((byte*)judgement + 104);
         // The three codes are checked one at a time and the method returns on the first hit, so
         // the vector is walked up to three times; an empty vector gives 0 for each and the result
         // is false.
-        if (Count(n, tiles, 47, false) != 0)
+        if (Count(judgement, tiles, 47, false) != 0)
         {
             return true;
         }
-        if (Count(n, tiles, 48, false) != 0)
+        if (Count(judgement, tiles, 48, false) != 0)
         {
             return true;
         }
         // Only the count for 49 decides the result here, since 47 and 48 have already returned
         // when present.
-        return Count(n, tiles, 49, false) != 0;
+        return Count(judgement, tiles, 49, false) != 0;
     }
 
     /// <summary> n を 10 で割ったあまりが 1 / 9 かどうかを返す </summary>
     /// <returns> n を 10 で割った商が 0 のとき、またはあまりが 1 / 9 のとき true、その他では false を返す </returns>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsTerminalOrOneDigit(Judgement* t, int n)
+    internal static unsafe bool IsTerminalOrOneDigit(Judgement* judgement, int n)
     {
         // Integer division truncates toward zero, so for negative n the remainder below is zero or
         // negative; -11 gives quotient -1 and remainder -1, which returns false.
