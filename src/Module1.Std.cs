@@ -94,20 +94,20 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Destroy(std._Tidy_guard_vector_int* guard)
     {
-        var _Al = unchecked((uint)(*(int*)guard));
-        if (_Al != 0u)
+        var _Target = unchecked((uint)(*(int*)guard));
+        if (_Target != 0u)
         {
-            FreeStorage(unchecked((std.vector_int*)_Al));
+            FreeStorage(unchecked((std.vector_int*)_Target));
         }
     }
 
 
     internal static unsafe void Destroy(std._Tidy_guard_vector_vector_int* guard)
     {
-        var _Al = unchecked((uint)(*(int*)guard));
-        if (_Al != 0u)
+        var _Target = unchecked((uint)(*(int*)guard));
+        if (_Target != 0u)
         {
-            FreeStorage(unchecked((std.vector_vector_int*)_Al));
+            FreeStorage(unchecked((std.vector_vector_int*)_Target));
         }
     }
 
